@@ -1,0 +1,96 @@
+using System;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+
+namespace ClientDll
+{
+    public class Client
+    {
+        private Socket ClientSocket;
+        public bool Initialized { get; protected set; }
+        private byte[] ReceiveBuffer = new byte[4096];
+
+        public Client()
+        {
+            Initialized = false;
+        }
+
+        public void Connect()
+        {
+            try
+            {
+                ClientSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.IP);
+                IPAddress IP;
+                IP = IPAddress.Parse("127.0.0.1");
+                IPEndPoint EndPoint = new IPEndPoint(IP, 8881);
+                ClientSocket.Connect(EndPoint);
+
+                Send("Hello");
+                string msg = Receive();
+                if (msg == "YES")
+                    Initialized = true;
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine(e.Message);
+                Console.WriteLine(e.StackTrace);
+                Initialized = false;
+            }
+        }
+
+        public void Send(string msg)
+        {
+            try
+            {
+                // Appends the terminator that the server reads as end of message.
+                msg += "$";
+                byte[] Buffer = Encoding.ASCII.GetBytes(msg);
+                ClientSocket.Send(Buffer);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.Message);
+                Console.WriteLine(ex.StackTrace);
+            }
+        }
+
+        public string Receive()
+        {
+            string res = "";
+            try
+            {
+                // The byte count is ignored, so the buffer holds bytes from earlier replies past
+                // the new data; the message is cut at the first '$', which must arrive within this
+                // one read.
+                ClientSocket.Receive(ReceiveBuffer);
+                res = Encoding.Default.GetString(ReceiveBuffer);
+                int nameInd = res.IndexOf('$');
+                // With no '$' in the buffer IndexOf gives -1, Remove throws, and the empty string
+                // is returned.
+                res = res.Remove(nameInd);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.Message);
+                Console.WriteLine(ex.StackTrace);
+            }
+            return res;
+        }
+        public void Disconnect()
+        {
+            Send("Bye");
+            string answer = Receive();
+            if (answer == "YES")
+            {
+                // Waits half a second after the server accepts "Bye".
+                Thread.Sleep(500);
+            }
+            else
+            {
+                Console.WriteLine("Client failed to disconnect.\n");
+            }
+        }
+    }
+}

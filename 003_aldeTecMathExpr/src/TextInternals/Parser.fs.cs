@@ -1,0 +1,685 @@
+using System;
+using Microsoft.FSharp.Core;
+using Microsoft.FSharp.Collections;
+using Microsoft.FSharp.Reflection;
+using Microsoft.FSharp.Text;
+using Microsoft.FSharp.Text.Lexing;
+using Microsoft.FSharp.Text.Parsing;
+
+namespace aldeTec.MathExpr.TextInternals
+{
+    public static partial class Parser
+    {
+        /// <summary>
+        /// Reduction action for a rule of the form "left &lt; right", run when the parser reduces
+        /// that rule. It is marked Serializable so the action table that holds it can be serialized
+        /// along with the rest of the parser.
+        /// </summary>
+        [global::System.Serializable]
+        internal class dn : Microsoft.FSharp.Core.FastFunc<Microsoft.FSharp.Text.Parsing.IParseState,object>
+        {
+          /// <summary>
+          /// Holds no state. One instance can be shared by every parse, so the action table only
+          /// ever needs one.
+          /// </summary>
+          internal dn() { }
+          public override object Invoke(Microsoft.FSharp.Text.Parsing.IParseState parseState)
+          {
+            // GetInput takes 1-based positions in the rule body. Position 2 is the relation token,
+            // which carries no value needed here, so only 1 and 3 are read. The casts throw
+            // InvalidCastException if a grammar change puts something other than an Expr at either
+            // position. For "a < b" the result is a CompositeExpr headed by WellKnownSym.lessthan
+            // with arguments [a, b], in source order.
+            Expr left;left= ((global::aldeTec.MathExpr.Expr)((global::System.Object)parseState.GetInput(1)));Expr right;right= ((global::aldeTec.MathExpr.Expr)((global::System.Object)parseState.GetInput(3)));return ((object)(new aldeTec.MathExpr.CompositeExpr((Expr)aldeTec.MathExpr.WellKnownSym.lessthan, new Expr[]{left, right})));
+          }
+        }
+
+        /// <summary>
+        /// Reduction action for a rule of the form "left = right". It has the same shape as dn and
+        /// differs only in the head symbol.
+        /// </summary>
+        [global::System.Serializable]
+        internal class dp : Microsoft.FSharp.Core.FastFunc<Microsoft.FSharp.Text.Parsing.IParseState,object>
+        {
+          internal dp() { }
+          public override object Invoke(Microsoft.FSharp.Text.Parsing.IParseState parseState)
+          {
+            // Positions 1 and 3 are the two operands and position 2 is the "=" token. The argument
+            // order follows the source, so for "x = 2" the arguments are [x, 2]. Swapping them
+            // would change the tree that callers receive.
+            Expr left;left= ((global::aldeTec.MathExpr.Expr)((global::System.Object)parseState.GetInput(1)));Expr right;right= ((global::aldeTec.MathExpr.Expr)((global::System.Object)parseState.GetInput(3)));return ((object)(new aldeTec.MathExpr.CompositeExpr((Expr)aldeTec.MathExpr.WellKnownSym.equals, new Expr[]{left, right})));
+          }
+        }
+
+        /// <summary>
+        /// Reduction action that turns a list of summands, gathered by another rule, into a single
+        /// sum expression.
+        /// </summary>
+        [global::System.Serializable]
+        internal class dq : Microsoft.FSharp.Core.FastFunc<Microsoft.FSharp.Text.Parsing.IParseState,object>
+        {
+          internal dq() { }
+          public override object Invoke(Microsoft.FSharp.Text.Parsing.IParseState parseState)
+          {
+            // The value at position 1 is an F# list, not an Expr, so it is unboxed with
+            // UnboxGeneric rather than cast. If the rule that builds it yields any other type,
+            // this throws. How the list is combined into one expression, including the empty and
+            // one-element cases, is decided entirely by makeplus.
+            FSharpList<aldeTec.MathExpr.Expr> terms;terms= global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<Microsoft.FSharp.Collections.FSharpList<aldeTec.MathExpr.Expr>>(((global::System.Object)parseState.GetInput(1)));return ((object)(global::aldeTec.MathExpr.TextInternals.Parser.makeplus(terms)));
+          }
+        }
+
+        /// <summary>
+        /// Reduction action for a unit rule that passes its single child's value up unchanged. This
+        /// lets one precedence level stand in for the level above it without wrapping.
+        /// </summary>
+        [global::System.Serializable]
+        internal class dr : Microsoft.FSharp.Core.FastFunc<Microsoft.FSharp.Text.Parsing.IParseState,object>
+        {
+          internal dr() { }
+          public override object Invoke(Microsoft.FSharp.Text.Parsing.IParseState parseState)
+          {
+            // The cast is only there to check the type. The same object is returned, so no new
+            // node is created for the pass-through.
+            Expr inner;inner= ((global::aldeTec.MathExpr.Expr)((global::System.Object)parseState.GetInput(1)));return ((object)(inner));
+          }
+        }
+
+        /// <summary>
+        /// Accept action for the start rule. It ends the whole parse and hands back the finished
+        /// expression.
+        /// </summary>
+        [global::System.Serializable]
+        internal class ds : Microsoft.FSharp.Core.FastFunc<Microsoft.FSharp.Text.Parsing.IParseState,object>
+        {
+          internal ds() { }
+          public override object Invoke(Microsoft.FSharp.Text.Parsing.IParseState parseState)
+          {
+            // The parse engine treats AcceptException as the normal way to finish, taking the
+            // result from the exception. This is why the expression travels inside the exception
+            // instead of being returned, and why the return is never reached. Catching
+            // AcceptException in code between the parser and this action would stop the parse from
+            // ending.
+            Expr result;result= ((global::aldeTec.MathExpr.Expr)((global::System.Object)parseState.GetInput(1)));return (object)(global::Microsoft.FSharp.Core.Operators.raise<System.Object>(((global::System.Exception)(new global::Microsoft.FSharp.Text.Parsing.AcceptException((object)result)))));
+          }
+        }
+
+        [global::System.Serializable]
+        [global::System.Diagnostics.DebuggerDisplayAttribute("{__DebugDisplay()}")]
+        [global::System.Runtime.InteropServices.StructLayoutAttribute(global::System.Runtime.InteropServices.LayoutKind.Auto, CharSet=global::System.Runtime.InteropServices.CharSet.Auto)]
+        [global::Microsoft.FSharp.Core.CompilationMappingAttribute(global::Microsoft.FSharp.Core.SourceConstructFlags.SumType)]
+        public partial class nonTerminalId : global::System.IComparable, global::Microsoft.FSharp.Core.IStructuralComparable, global::Microsoft.FSharp.Core.IStructuralEquatable
+        {
+          /// <summary>
+          /// Numeric case of this nonterminal identifier. The value matches the UnionCase index in
+          /// the CompilationMapping attribute on the corresponding property, from 0 for startexpr
+          /// to 23 for wellknownsym, and the parse tables rely on that numbering.
+          /// </summary>
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          public int tag;
+
+          /// <summary>
+          /// Read-only view of tag, so the case can be tested with one integer comparison or a
+          /// switch on the tag_ constants.
+          /// </summary>
+          [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          public int Tag
+          {
+            [global::System.Diagnostics.DebuggerNonUserCode]
+            get
+            {
+              return tag;
+            }
+          }
+
+          /// <summary>
+          /// The constructor is public, so values can be built outside the cached instances. Such a
+          /// value has the right tag but is a different object from the matching _uniq instance.
+          /// Compare by Tag, or through the Is methods, rather than by reference.
+          /// </summary>
+          [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+          public nonTerminalId(int tag)
+          {
+            this.tag = tag;
+          }
+
+          /// <summary>
+          /// Case 0, the start symbol whose reduction runs the accept action.
+          /// </summary>
+          [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          public static global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId NONTERM__startexpr
+          {
+            [global::Microsoft.FSharp.Core.CompilationMappingAttribute(global::Microsoft.FSharp.Core.SourceConstructFlags.UnionCase, 0)]
+            get
+            {
+              // Returns the shared instance instead of allocating. Every read therefore gives the
+              // same object.
+              return global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId.get_uniq_NONTERM__startexpr();
+            }
+          }
+
+          [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+          public static global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId get_uniq_NONTERM__startexpr()
+          {
+            return global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId.NONTERM__startexpr_uniq;
+          }
+
+          /// <summary>
+          /// The test is on the tag alone, so it also holds for an instance built directly with tag
+          /// 0.
+          /// </summary>
+          [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+          public bool IsNONTERM__startexpr()
+          {
+            return tag == 0;
+          }
+
+          /// <summary>
+          /// Constant that pairs with the UnionCase index 0 above. Changing one without the other
+          /// would make reflection-based F# code and tag checks disagree.
+          /// </summary>
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          public const int tag_NONTERM__startexpr = 0;
+
+          /// <summary>
+          /// Cached instance created once, during type initialization.
+          /// </summary>
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          internal static readonly global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId NONTERM__startexpr_uniq = new aldeTec.MathExpr.TextInternals.Parser.nonTerminalId(0) ;      
+
+          /// <summary>
+          /// Case 1. Its tag follows directly after the start symbol.
+          /// </summary>
+          [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          public static global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId NONTERM_expr
+          {
+            [global::Microsoft.FSharp.Core.CompilationMappingAttribute(global::Microsoft.FSharp.Core.SourceConstructFlags.UnionCase, 1)]
+            get
+            {
+              return global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId.get_uniq_NONTERM_expr();
+            }
+          }
+
+          [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+          public static global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId get_uniq_NONTERM_expr()
+          {
+            return global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId.NONTERM_expr_uniq;
+          }
+
+          /// <summary>
+          /// The literal 1 must stay equal to tag_NONTERM_expr.
+          /// </summary>
+          [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+          public bool IsNONTERM_expr()
+          {
+            return tag == 1;
+          }
+
+          /// <summary>
+          /// The tag constants from 0 to 23 are dense and unique. The parser's tables index
+          /// nonterminals by these numbers.
+          /// </summary>
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          public const int tag_NONTERM_expr = 1;
+
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          internal static readonly global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId NONTERM_expr_uniq = new aldeTec.MathExpr.TextInternals.Parser.nonTerminalId(1) ;      
+
+          /// <summary>
+          /// Case 2, the relation level. The reductions built by dn and dp belong here.
+          /// </summary>
+          [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          public static global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId NONTERM_relnexpr
+          {
+            [global::Microsoft.FSharp.Core.CompilationMappingAttribute(global::Microsoft.FSharp.Core.SourceConstructFlags.UnionCase, 2)]
+            get
+            {
+              return global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId.get_uniq_NONTERM_relnexpr();
+            }
+          }
+
+          [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+          public static global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId get_uniq_NONTERM_relnexpr()
+          {
+            return global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId.NONTERM_relnexpr_uniq;
+          }
+
+          /// <summary>
+          /// The literal 2 must stay equal to tag_NONTERM_relnexpr.
+          /// </summary>
+          [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+          public bool IsNONTERM_relnexpr()
+          {
+            return tag == 2;
+          }
+
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          public const int tag_NONTERM_relnexpr = 2;
+
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          internal static readonly global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId NONTERM_relnexpr_uniq = new aldeTec.MathExpr.TextInternals.Parser.nonTerminalId(2) ;      
+
+          /// <summary>
+          /// Case 3, the sum level. Its value comes from the reduction in dq.
+          /// </summary>
+          [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          public static global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId NONTERM_plusexpr
+          {
+            [global::Microsoft.FSharp.Core.CompilationMappingAttribute(global::Microsoft.FSharp.Core.SourceConstructFlags.UnionCase, 3)]
+            get
+            {
+              return global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId.get_uniq_NONTERM_plusexpr();
+            }
+          }
+
+          [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+          public static global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId get_uniq_NONTERM_plusexpr()
+          {
+            return global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId.NONTERM_plusexpr_uniq;
+          }
+
+          /// <summary>
+          /// The literal 3 must stay equal to tag_NONTERM_plusexpr.
+          /// </summary>
+          [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+          public bool IsNONTERM_plusexpr()
+          {
+            return tag == 3;
+          }
+
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          public const int tag_NONTERM_plusexpr = 3;
+
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          internal static readonly global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId NONTERM_plusexpr_uniq = new aldeTec.MathExpr.TextInternals.Parser.nonTerminalId(3) ;      
+
+          /// <summary>
+          /// Case 4.
+          /// </summary>
+          [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          public static global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId NONTERM_timesexpr
+          {
+            [global::Microsoft.FSharp.Core.CompilationMappingAttribute(global::Microsoft.FSharp.Core.SourceConstructFlags.UnionCase, 4)]
+            get
+            {
+              return global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId.get_uniq_NONTERM_timesexpr();
+            }
+          }
+
+          [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+          public static global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId get_uniq_NONTERM_timesexpr()
+          {
+            return global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId.NONTERM_timesexpr_uniq;
+          }
+
+          /// <summary>
+          /// The literal 4 must stay equal to tag_NONTERM_timesexpr.
+          /// </summary>
+          [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+          public bool IsNONTERM_timesexpr()
+          {
+            return tag == 4;
+          }
+
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          public const int tag_NONTERM_timesexpr = 4;
+
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          internal static readonly global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId NONTERM_timesexpr_uniq = new aldeTec.MathExpr.TextInternals.Parser.nonTerminalId(4) ;      
+
+          /// <summary>
+          /// Case 5.
+          /// </summary>
+          [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          public static global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId NONTERM_powerexpr
+          {
+            [global::Microsoft.FSharp.Core.CompilationMappingAttribute(global::Microsoft.FSharp.Core.SourceConstructFlags.UnionCase, 5)]
+            get
+            {
+              return global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId.get_uniq_NONTERM_powerexpr();
+            }
+          }
+
+          [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+          public static global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId get_uniq_NONTERM_powerexpr()
+          {
+            return global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId.NONTERM_powerexpr_uniq;
+          }
+
+          /// <summary>
+          /// The literal 5 must stay equal to tag_NONTERM_powerexpr.
+          /// </summary>
+          [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+          public bool IsNONTERM_powerexpr()
+          {
+            return tag == 5;
+          }
+
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          public const int tag_NONTERM_powerexpr = 5;
+
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          internal static readonly global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId NONTERM_powerexpr_uniq = new aldeTec.MathExpr.TextInternals.Parser.nonTerminalId(5) ;      
+
+          /// <summary>
+          /// Case 6.
+          /// </summary>
+          [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          public static global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId NONTERM_nonpfxpowerexpr
+          {
+            [global::Microsoft.FSharp.Core.CompilationMappingAttribute(global::Microsoft.FSharp.Core.SourceConstructFlags.UnionCase, 6)]
+            get
+            {
+              return global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId.get_uniq_NONTERM_nonpfxpowerexpr();
+            }
+          }
+
+          [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+          public static global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId get_uniq_NONTERM_nonpfxpowerexpr()
+          {
+            return global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId.NONTERM_nonpfxpowerexpr_uniq;
+          }
+
+          /// <summary>
+          /// The literal 6 must stay equal to tag_NONTERM_nonpfxpowerexpr.
+          /// </summary>
+          [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+          public bool IsNONTERM_nonpfxpowerexpr()
+          {
+            return tag == 6;
+          }
+
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          public const int tag_NONTERM_nonpfxpowerexpr = 6;
+
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          internal static readonly global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId NONTERM_nonpfxpowerexpr_uniq = new aldeTec.MathExpr.TextInternals.Parser.nonTerminalId(6) ;      
+
+          /// <summary>
+          /// Case 7.
+          /// </summary>
+          [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          public static global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId NONTERM_prefixexpr
+          {
+            [global::Microsoft.FSharp.Core.CompilationMappingAttribute(global::Microsoft.FSharp.Core.SourceConstructFlags.UnionCase, 7)]
+            get
+            {
+              return global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId.get_uniq_NONTERM_prefixexpr();
+            }
+          }
+
+          [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+          public static global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId get_uniq_NONTERM_prefixexpr()
+          {
+            return global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId.NONTERM_prefixexpr_uniq;
+          }
+
+          /// <summary>
+          /// The literal 7 must stay equal to tag_NONTERM_prefixexpr.
+          /// </summary>
+          [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+          public bool IsNONTERM_prefixexpr()
+          {
+            return tag == 7;
+          }
+
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          public const int tag_NONTERM_prefixexpr = 7;
+
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          internal static readonly global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId NONTERM_prefixexpr_uniq = new aldeTec.MathExpr.TextInternals.Parser.nonTerminalId(7) ;      
+
+          /// <summary>
+          /// Case 8.
+          /// </summary>
+          [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          public static global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId NONTERM_postfixexpr
+          {
+            [global::Microsoft.FSharp.Core.CompilationMappingAttribute(global::Microsoft.FSharp.Core.SourceConstructFlags.UnionCase, 8)]
+            get
+            {
+              return global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId.get_uniq_NONTERM_postfixexpr();
+            }
+          }
+
+          [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+          public static global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId get_uniq_NONTERM_postfixexpr()
+          {
+            return global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId.NONTERM_postfixexpr_uniq;
+          }
+
+          /// <summary>
+          /// The literal 8 must stay equal to tag_NONTERM_postfixexpr.
+          /// </summary>
+          [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+          public bool IsNONTERM_postfixexpr()
+          {
+            return tag == 8;
+          }
+
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          public const int tag_NONTERM_postfixexpr = 8;
+
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          internal static readonly global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId NONTERM_postfixexpr_uniq = new aldeTec.MathExpr.TextInternals.Parser.nonTerminalId(8) ;      
+
+          /// <summary>
+          /// Case 9.
+          /// </summary>
+          [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          public static global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId NONTERM_primaryexpr
+          {
+            [global::Microsoft.FSharp.Core.CompilationMappingAttribute(global::Microsoft.FSharp.Core.SourceConstructFlags.UnionCase, 9)]
+            get
+            {
+              return global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId.get_uniq_NONTERM_primaryexpr();
+            }
+          }
+
+          [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+          public static global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId get_uniq_NONTERM_primaryexpr()
+          {
+            return global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId.NONTERM_primaryexpr_uniq;
+          }
+
+          /// <summary>
+          /// The literal 9 must stay equal to tag_NONTERM_primaryexpr.
+          /// </summary>
+          [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+          public bool IsNONTERM_primaryexpr()
+          {
+            return tag == 9;
+          }
+
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          public const int tag_NONTERM_primaryexpr = 9;
+
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          internal static readonly global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId NONTERM_primaryexpr_uniq = new aldeTec.MathExpr.TextInternals.Parser.nonTerminalId(9) ;      
+
+          /// <summary>
+          /// Case 10.
+          /// </summary>
+          [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          public static global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId NONTERM_primaryexprnovb
+          {
+            [global::Microsoft.FSharp.Core.CompilationMappingAttribute(global::Microsoft.FSharp.Core.SourceConstructFlags.UnionCase, 10)]
+            get
+            {
+              return global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId.get_uniq_NONTERM_primaryexprnovb();
+            }
+          }
+
+          [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+          public static global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId get_uniq_NONTERM_primaryexprnovb()
+          {
+            return global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId.NONTERM_primaryexprnovb_uniq;
+          }
+
+          /// <summary>
+          /// This compares against the named constant rather than a literal. The two forms are
+          /// equivalent.
+          /// </summary>
+          [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+          public bool IsNONTERM_primaryexprnovb()
+          {
+            return tag == tag_NONTERM_primaryexprnovb;
+          }
+
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          public const int tag_NONTERM_primaryexprnovb = 10;
+
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          internal static readonly global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId NONTERM_primaryexprnovb_uniq = new aldeTec.MathExpr.TextInternals.Parser.nonTerminalId(10) ;      
+
+          /// <summary>
+          /// Case 11.
+          /// </summary>
+          [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          public static global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId NONTERM_arrlist
+          {
+            [global::Microsoft.FSharp.Core.CompilationMappingAttribute(global::Microsoft.FSharp.Core.SourceConstructFlags.UnionCase, 11)]
+            get
+            {
+              return global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId.get_uniq_NONTERM_arrlist();
+            }
+          }
+
+          [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+          public static global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId get_uniq_NONTERM_arrlist()
+          {
+            return global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId.NONTERM_arrlist_uniq;
+          }
+
+          [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+          public bool IsNONTERM_arrlist()
+          {
+            return tag == tag_NONTERM_arrlist;
+          }
+
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          public const int tag_NONTERM_arrlist = 11;
+
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          internal static readonly global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId NONTERM_arrlist_uniq = new aldeTec.MathExpr.TextInternals.Parser.nonTerminalId(11) ;      
+
+          /// <summary>
+          /// Case 12.
+          /// </summary>
+          [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          public static global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId NONTERM_arglist
+          {
+            [global::Microsoft.FSharp.Core.CompilationMappingAttribute(global::Microsoft.FSharp.Core.SourceConstructFlags.UnionCase, 12)]
+            get
+            {
+              return global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId.get_uniq_NONTERM_arglist();
+            }
+          }
+
+          [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+          public static global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId get_uniq_NONTERM_arglist()
+          {
+            return global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId.NONTERM_arglist_uniq;
+          }
+
+          [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+          public bool IsNONTERM_arglist()
+          {
+            return tag == tag_NONTERM_arglist;
+          }
+
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          public const int tag_NONTERM_arglist = 12;
+
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          internal static readonly global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId NONTERM_arglist_uniq = new aldeTec.MathExpr.TextInternals.Parser.nonTerminalId(12) ;      
+
+          /// <summary>
+          /// Tags 13 to 23 continue the same dense numbering. Adding a case in the middle would
+          /// shift every later tag.
+          /// </summary>
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          public const int tag_NONTERM_sym = 13;
+
+          /// <summary>
+          /// Cached instance for tag 13. The same pattern follows for each tag up to 23.
+          /// </summary>
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          internal static readonly global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId NONTERM_sym_uniq = new aldeTec.MathExpr.TextInternals.Parser.nonTerminalId(13) ;      
+
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          public const int tag_NONTERM_number = 14;
+
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          internal static readonly global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId NONTERM_number_uniq = new aldeTec.MathExpr.TextInternals.Parser.nonTerminalId(14) ;      
+
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          public const int tag_NONTERM_realnumber = 15;
+
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          internal static readonly global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId NONTERM_realnumber_uniq = new aldeTec.MathExpr.TextInternals.Parser.nonTerminalId(15) ;      
+
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          public const int tag_NONTERM_doublenumber = 16;
+
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          internal static readonly global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId NONTERM_doublenumber_uniq = new aldeTec.MathExpr.TextInternals.Parser.nonTerminalId(16) ;      
+
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          public const int tag_NONTERM_integernumber = 17;
+
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          internal static readonly global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId NONTERM_integernumber_uniq = new aldeTec.MathExpr.TextInternals.Parser.nonTerminalId(17) ;      
+
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          public const int tag_NONTERM_complexnumber = 18;
+
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          internal static readonly global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId NONTERM_complexnumber_uniq = new aldeTec.MathExpr.TextInternals.Parser.nonTerminalId(18) ;      
+
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          public const int tag_NONTERM_lettersym = 19;
+
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          internal static readonly global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId NONTERM_lettersym_uniq = new aldeTec.MathExpr.TextInternals.Parser.nonTerminalId(19) ;      
+
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          public const int tag_NONTERM_groupedlettersym = 20;
+
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          internal static readonly global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId NONTERM_groupedlettersym_uniq = new aldeTec.MathExpr.TextInternals.Parser.nonTerminalId(20) ;      
+
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          public const int tag_NONTERM_lettersymlist = 21;
+
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          internal static readonly global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId NONTERM_lettersymlist_uniq = new aldeTec.MathExpr.TextInternals.Parser.nonTerminalId(21) ;      
+
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          public const int tag_NONTERM_wordsym = 22;
+
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          internal static readonly global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId NONTERM_wordsym_uniq = new aldeTec.MathExpr.TextInternals.Parser.nonTerminalId(22) ;      
+
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          public const int tag_NONTERM_wellknownsym = 23;
+
+          [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+          internal static readonly global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId NONTERM_wellknownsym_uniq = new aldeTec.MathExpr.TextInternals.Parser.nonTerminalId(23) ;
+        }
+    }
+}
