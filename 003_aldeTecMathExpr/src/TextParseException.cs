@@ -18,5 +18,6 @@ namespace aldeTec.MathExpr {
         public int Character { get { return @char; } }
         public int Column { get { return col; } }
         public string Lexeme { get { return lexeme; } }
+        public TextParseException(string message) : base(message) { }
     }
 }

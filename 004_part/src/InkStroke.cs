@@ -179,7 +179,7 @@ public class InkStroke {
 			if (dist >= currMax) {
 				currMax = dist;
 			} else {
-				for (int k = this.points.Count - 1; k > i; k--){
+				for (int k = i + 1; k < this.points.Count; k++){
 					badPtsToRemove.Add(this.points [k]);
 				}
 				break; //remove all hidden points

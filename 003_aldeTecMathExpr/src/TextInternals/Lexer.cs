@@ -5,13 +5,13 @@ using Microsoft.FSharp.Compatibility.OCaml;
 namespace aldeTec.MathExpr.TextInternals {
   public static partial class Lexer {
     internal static ushort[][] trans {
-      get { return transTable; }
+      get { return Generated.Lexer.transitionTables; }
     }
     internal static ushort[] actions {
-      get { return actionTable; }
+      get { return Generated.Lexer.actions; }
     }
     internal static Microsoft.FSharp.Text.Lexing.AsciiTables _fslex_tables {
-      get { return lexTables; }
+      get { return Generated.Lexer.lexerTables; }
     }
 
     public static Parser.token token(Microsoft.FSharp.Text.Lexing.LexBuffer<byte> lexbuf) {

@@ -917,7 +917,7 @@ namespace aldeTec.MathExpr.TextInternals.Generated
     /// Tables for the lexer automaton. The readonly arrays are filled once during static
     /// initialization and are shared by every lexing run, so they must not be mutated.
     /// </summary>
-    internal static class Lexer
+    internal static partial class Lexer
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         internal static int initializationCounter = 0;
@@ -935,7 +935,7 @@ namespace aldeTec.MathExpr.TextInternals.Generated
     /// Parser tables laid out as sparse arrays. Each *RowOffsets array indexes into its matching
     /// elements array, so the two must be regenerated together.
     /// </summary>
-    internal static class Parser
+    internal static partial class Parser
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         internal static int initializationCounter = 0;

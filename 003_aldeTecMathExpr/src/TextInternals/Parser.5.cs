@@ -6,6 +6,80 @@ namespace aldeTec.MathExpr.TextInternals
     public static partial class Parser {
         public partial class token : IComparable {
 
+            public int tag;
+            internal token (int tag) { this.tag = tag; }
+
+            public const int tag_EOF = 0, tag_LE = 1, tag_GE = 2, tag_NE = 3, tag_PM = 4, tag_MP = 5,
+                tag_ERRS = 6, tag_ERRE = 7, tag_LSB = 8, tag_RSB = 9, tag_US = 10, tag_LT = 11, tag_GT = 12,
+                tag_COMMA = 13, tag_LP = 14, tag_RP = 15, tag_LCB = 16, tag_RCB = 17, tag_EQ = 18,
+                tag_FACT = 19, tag_PLUS = 20, tag_MINUS = 21, tag_TIMES = 22, tag_DIVIDE = 23, tag_POW = 24,
+                tag_VB = 25, tag_LLT = 26, tag_GGT = 27, tag_ID = 28, tag_WKS = 29, tag_LETTERSYM = 30,
+                tag_GROUPEDLETTERSYM = 31, tag_WORDSYM = 32, tag_NULL = 33, tag_TOKEN = 34,
+                tag_INTEGER = 35, tag_DOUBLE = 36;
+
+            internal static readonly token EOF_uniq = new token(0), LE_uniq = new token(1),
+                GE_uniq = new token(2), NE_uniq = new token(3), PM_uniq = new token(4),
+                MP_uniq = new token(5), ERRS_uniq = new token(6), ERRE_uniq = new token(7),
+                LSB_uniq = new token(8), RSB_uniq = new token(9), US_uniq = new token(10),
+                LT_uniq = new token(11), GT_uniq = new token(12), COMMA_uniq = new token(13),
+                LP_uniq = new token(14), RP_uniq = new token(15), LCB_uniq = new token(16),
+                RCB_uniq = new token(17), EQ_uniq = new token(18), FACT_uniq = new token(19),
+                PLUS_uniq = new token(20), MINUS_uniq = new token(21), TIMES_uniq = new token(22),
+                DIVIDE_uniq = new token(23), POW_uniq = new token(24), VB_uniq = new token(25),
+                LLT_uniq = new token(26), GGT_uniq = new token(27), LETTERSYM_uniq = new token(30),
+                GROUPEDLETTERSYM_uniq = new token(31), WORDSYM_uniq = new token(32),
+                NULL_uniq = new token(33);
+
+            public static token get_uniq_EOF () { return EOF_uniq; }
+            public bool IsEOF () { return tag == tag_EOF; }
+            public static token EOF { get { return get_uniq_EOF(); } }
+
+            public static token get_uniq_LE () { return LE_uniq; }
+            public bool IsLE () { return tag == tag_LE; }
+            public static token LE { get { return get_uniq_LE(); } }
+
+            public static token get_uniq_GE () { return GE_uniq; }
+            public bool IsGE () { return tag == tag_GE; }
+            public static token GE { get { return get_uniq_GE(); } }
+
+            public static token get_uniq_NE () { return NE_uniq; }
+            public bool IsNE () { return tag == tag_NE; }
+            public static token NE { get { return get_uniq_NE(); } }
+
+            public static token get_uniq_PM () { return PM_uniq; }
+            public bool IsPM () { return tag == tag_PM; }
+            public static token PM { get { return get_uniq_PM(); } }
+
+            public static token get_uniq_MP () { return MP_uniq; }
+            public bool IsMP () { return tag == tag_MP; }
+            public static token MP { get { return get_uniq_MP(); } }
+
+            public static token get_uniq_ERRS () { return ERRS_uniq; }
+            public bool IsERRS () { return tag == tag_ERRS; }
+            public static token ERRS { get { return get_uniq_ERRS(); } }
+
+            public static token get_uniq_ERRE () { return ERRE_uniq; }
+            public bool IsERRE () { return tag == tag_ERRE; }
+            public static token ERRE { get { return get_uniq_ERRE(); } }
+
+            public static token get_uniq_LSB () { return LSB_uniq; }
+            public bool IsLSB () { return tag == tag_LSB; }
+            public static token LSB { get { return get_uniq_LSB(); } }
+
+            public static token get_uniq_RSB () { return RSB_uniq; }
+            public bool IsRSB () { return tag == tag_RSB; }
+            public static token RSB { get { return get_uniq_RSB(); } }
+
+            public static token get_uniq_US () { return US_uniq; }
+            public bool IsUS () { return tag == tag_US; }
+            public static token US { get { return get_uniq_US(); } }
+
+            public static token get_uniq_LT () { return LT_uniq; }
+            public bool IsLT () { return tag == tag_LT; }
+            public static token LT { get { return get_uniq_LT(); } }
+
+            public static token get_uniq_GT () { return GT_uniq; }
+            public bool IsGT () { return tag == tag_GT; }
             public static token GT { get { return get_uniq_GT(); } }
 
             /// <summary>

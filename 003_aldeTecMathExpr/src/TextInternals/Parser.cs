@@ -171,125 +171,125 @@ namespace aldeTec.MathExpr.TextInternals
     public static Parser.tokenId tokenTagToTokenId(int tokenIdx) {
       switch ((tokenIdx)) {
         case 0:{
-          return Parser.tokenId.uniq_TOKEN_EOF;}
+          return Parser.tokenId.get_uniq_TOKEN_EOF();}
         
         case 1:{
-          return Parser.tokenId.uniq_TOKEN_LE;}
+          return Parser.tokenId.get_uniq_TOKEN_LE();}
         
         case 2:{
-          return Parser.tokenId.uniq_TOKEN_GE;}
+          return Parser.tokenId.get_uniq_TOKEN_GE();}
         
         case 3:{
-          return Parser.tokenId.uniq_TOKEN_NE;}
+          return Parser.tokenId.get_uniq_TOKEN_NE();}
         
         case 4:{
-          return Parser.tokenId.uniq_TOKEN_PM;}
+          return Parser.tokenId.get_uniq_TOKEN_PM();}
         
         case 5:{
-          return Parser.tokenId.uniq_TOKEN_MP;}
+          return Parser.tokenId.get_uniq_TOKEN_MP();}
         
         case 6:{
-          return Parser.tokenId.uniq_TOKEN_ERRS;}
+          return Parser.tokenId.get_uniq_TOKEN_ERRS();}
         
         case 7:{
-          return Parser.tokenId.uniq_TOKEN_ERRE;}
+          return Parser.tokenId.get_uniq_TOKEN_ERRE();}
         
         case 8:{
-          return Parser.tokenId.uniq_TOKEN_LSB;}
+          return Parser.tokenId.get_uniq_TOKEN_LSB();}
         
         case 9:{
-          return Parser.tokenId.uniq_TOKEN_RSB;}
+          return Parser.tokenId.get_uniq_TOKEN_RSB();}
         
         case 10:{
-          return Parser.tokenId.uniq_TOKEN_US;}
+          return Parser.tokenId.get_uniq_TOKEN_US();}
         
         case 11:{
-          return Parser.tokenId.uniq_TOKEN_LT;}
+          return Parser.tokenId.get_uniq_TOKEN_LT();}
         
         case 12:{
-          return Parser.tokenId.uniq_TOKEN_GT;}
+          return Parser.tokenId.get_uniq_TOKEN_GT();}
         
         case 13:{
-          return Parser.tokenId.uniq_TOKEN_COMMA;}
+          return Parser.tokenId.get_uniq_TOKEN_COMMA();}
         
         case 14:{
-          return Parser.tokenId.uniq_TOKEN_LP;}
+          return Parser.tokenId.get_uniq_TOKEN_LP();}
         
         case 15:{
-          return Parser.tokenId.uniq_TOKEN_RP;}
+          return Parser.tokenId.get_uniq_TOKEN_RP();}
         
         case 16:{
-          return Parser.tokenId.uniq_TOKEN_LCB;}
+          return Parser.tokenId.get_uniq_TOKEN_LCB();}
         
         case 17:{
-          return Parser.tokenId.uniq_TOKEN_RCB;}
+          return Parser.tokenId.get_uniq_TOKEN_RCB();}
         
         case 18:{
-          return Parser.tokenId.uniq_TOKEN_EQ;}
+          return Parser.tokenId.get_uniq_TOKEN_EQ();}
         
         case 19:{
-          return Parser.tokenId.uniq_TOKEN_FACT;}
+          return Parser.tokenId.get_uniq_TOKEN_FACT();}
         
         case 20:{
-          return Parser.tokenId.uniq_TOKEN_PLUS;}
+          return Parser.tokenId.get_uniq_TOKEN_PLUS();}
         
         case 21:{
-          return Parser.tokenId.uniq_TOKEN_MINUS;}
+          return Parser.tokenId.get_uniq_TOKEN_MINUS();}
         
         case 22:{
-          return Parser.tokenId.uniq_TOKEN_TIMES;}
+          return Parser.tokenId.get_uniq_TOKEN_TIMES();}
         
         case 23:{
-          return Parser.tokenId.uniq_TOKEN_DIVIDE;}
+          return Parser.tokenId.get_uniq_TOKEN_DIVIDE();}
         
         case 24:{
-          return Parser.tokenId.uniq_TOKEN_POW;}
+          return Parser.tokenId.get_uniq_TOKEN_POW();}
         
         case 25:{
-          return Parser.tokenId.uniq_TOKEN_VB;}
+          return Parser.tokenId.get_uniq_TOKEN_VB();}
         
         case 26:{
-          return Parser.tokenId.uniq_TOKEN_LLT;}
+          return Parser.tokenId.get_uniq_TOKEN_LLT();}
         
         case 27:{
-          return Parser.tokenId.uniq_TOKEN_GGT;}
+          return Parser.tokenId.get_uniq_TOKEN_GGT();}
         
         case 28:{
-          return Parser.tokenId.uniq_TOKEN_ID;}
+          return Parser.tokenId.get_uniq_TOKEN_ID();}
         
         case 29:{
-          return Parser.tokenId.uniq_TOKEN_WKS;}
+          return Parser.tokenId.get_uniq_TOKEN_WKS();}
         
         case 30:{
-          return Parser.tokenId.uniq_TOKEN_LETTERSYM;}
+          return Parser.tokenId.get_uniq_TOKEN_LETTERSYM();}
         
         case 31:{
-          return Parser.tokenId.uniq_TOKEN_GROUPEDLETTERSYM;}
+          return Parser.tokenId.get_uniq_TOKEN_GROUPEDLETTERSYM();}
         
         case 32:{
-          return Parser.tokenId.uniq_TOKEN_WORDSYM;}
+          return Parser.tokenId.get_uniq_TOKEN_WORDSYM();}
         
         case 33:{
-          return Parser.tokenId.uniq_TOKEN_NULL;}
+          return Parser.tokenId.get_uniq_TOKEN_NULL();}
         
         case 34:{
-          return Parser.tokenId.uniq_TOKEN_TOKEN;}
+          return Parser.tokenId.get_uniq_TOKEN_TOKEN();}
         
         case 35:{
-          return Parser.tokenId.uniq_TOKEN_INTEGER;}
+          return Parser.tokenId.get_uniq_TOKEN_INTEGER();}
         
         case 36:{
-          return Parser.tokenId.uniq_TOKEN_DOUBLE;}
+          return Parser.tokenId.get_uniq_TOKEN_DOUBLE();}
         
         case 37:{
-          return Parser.tokenId.uniq_TOKEN_error;}
+          return Parser.tokenId.get_uniq_TOKEN_error();}
         
         default:{
           // Tag 38 is skipped and 39 maps to end of input; any other index throws through
           // failwith. Shifting the terminal list changes both numbers.
           switch ((tokenIdx - 39)) {
             case 0:{
-              return Parser.tokenId.uniq_TOKEN_end_of_input;}
+              return Parser.tokenId.get_uniq_TOKEN_end_of_input();}
             
             default:{
               return Operators.failwith<Parser.tokenId>("tokenTagToTokenId: bad token");}
@@ -306,190 +306,190 @@ namespace aldeTec.MathExpr.TextInternals
     public static Parser.nonTerminalId prodIdxToNonTerminal(int prodIdx) {
       switch ((prodIdx)) {
         case 0:{
-          return Parser.nonTerminalId.uniq_NONTERM__startexpr;}
+          return Parser.nonTerminalId.get_uniq_NONTERM__startexpr();}
         
         case 1:{
-          return Parser.nonTerminalId.uniq_NONTERM_expr;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_expr();}
         
         case 2:{
-          return Parser.nonTerminalId.uniq_NONTERM_relnexpr;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_relnexpr();}
         
         case 3:{
-          return Parser.nonTerminalId.uniq_NONTERM_relnexpr;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_relnexpr();}
         
         case 4:{
-          return Parser.nonTerminalId.uniq_NONTERM_relnexpr;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_relnexpr();}
         
         case 5:{
-          return Parser.nonTerminalId.uniq_NONTERM_relnexpr;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_relnexpr();}
         
         case 6:{
-          return Parser.nonTerminalId.uniq_NONTERM_relnexpr;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_relnexpr();}
         
         case 7:{
-          return Parser.nonTerminalId.uniq_NONTERM_relnexpr;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_relnexpr();}
         
         case 8:{
-          return Parser.nonTerminalId.uniq_NONTERM_relnexpr;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_relnexpr();}
         
         case 9:{
-          return Parser.nonTerminalId.uniq_NONTERM_plusexpr;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_plusexpr();}
         
         case 10:{
-          return Parser.nonTerminalId.uniq_NONTERM_plusexpr;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_plusexpr();}
         
         case 11:{
-          return Parser.nonTerminalId.uniq_NONTERM_plusexpr;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_plusexpr();}
         
         case 12:{
-          return Parser.nonTerminalId.uniq_NONTERM_plusexpr;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_plusexpr();}
         
         case 13:{
-          return Parser.nonTerminalId.uniq_NONTERM_plusexpr;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_plusexpr();}
         
         case 14:{
-          return Parser.nonTerminalId.uniq_NONTERM_timesexpr;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_timesexpr();}
         
         case 15:{
-          return Parser.nonTerminalId.uniq_NONTERM_timesexpr;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_timesexpr();}
         
         case 16:{
-          return Parser.nonTerminalId.uniq_NONTERM_timesexpr;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_timesexpr();}
         
         case 17:{
-          return Parser.nonTerminalId.uniq_NONTERM_timesexpr;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_timesexpr();}
         
         case 18:{
-          return Parser.nonTerminalId.uniq_NONTERM_powerexpr;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_powerexpr();}
         
         case 19:{
-          return Parser.nonTerminalId.uniq_NONTERM_powerexpr;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_powerexpr();}
         
         case 20:{
-          return Parser.nonTerminalId.uniq_NONTERM_nonpfxpowerexpr;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_nonpfxpowerexpr();}
         
         case 21:{
-          return Parser.nonTerminalId.uniq_NONTERM_nonpfxpowerexpr;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_nonpfxpowerexpr();}
         
         case 22:{
-          return Parser.nonTerminalId.uniq_NONTERM_prefixexpr;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_prefixexpr();}
         
         case 23:{
-          return Parser.nonTerminalId.uniq_NONTERM_prefixexpr;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_prefixexpr();}
         
         case 24:{
-          return Parser.nonTerminalId.uniq_NONTERM_prefixexpr;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_prefixexpr();}
         
         case 25:{
-          return Parser.nonTerminalId.uniq_NONTERM_postfixexpr;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_postfixexpr();}
         
         case 26:{
-          return Parser.nonTerminalId.uniq_NONTERM_postfixexpr;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_postfixexpr();}
         
         case 27:{
-          return Parser.nonTerminalId.uniq_NONTERM_postfixexpr;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_postfixexpr();}
         
         case 28:{
-          return Parser.nonTerminalId.uniq_NONTERM_primaryexpr;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_primaryexpr();}
         
         case 29:{
-          return Parser.nonTerminalId.uniq_NONTERM_primaryexpr;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_primaryexpr();}
         
         case 30:{
-          return Parser.nonTerminalId.uniq_NONTERM_primaryexprnovb;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_primaryexprnovb();}
         
         case 31:{
-          return Parser.nonTerminalId.uniq_NONTERM_primaryexprnovb;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_primaryexprnovb();}
         
         case 32:{
-          return Parser.nonTerminalId.uniq_NONTERM_primaryexprnovb;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_primaryexprnovb();}
         
         case 33:{
-          return Parser.nonTerminalId.uniq_NONTERM_primaryexprnovb;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_primaryexprnovb();}
         
         case 34:{
-          return Parser.nonTerminalId.uniq_NONTERM_primaryexprnovb;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_primaryexprnovb();}
         
         case 35:{
-          return Parser.nonTerminalId.uniq_NONTERM_primaryexprnovb;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_primaryexprnovb();}
         
         case 36:{
-          return Parser.nonTerminalId.uniq_NONTERM_primaryexprnovb;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_primaryexprnovb();}
         
         case 37:{
-          return Parser.nonTerminalId.uniq_NONTERM_arrlist;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_arrlist();}
         
         case 38:{
-          return Parser.nonTerminalId.uniq_NONTERM_arrlist;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_arrlist();}
         
         case 39:{
-          return Parser.nonTerminalId.uniq_NONTERM_arglist;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_arglist();}
         
         case 40:{
-          return Parser.nonTerminalId.uniq_NONTERM_arglist;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_arglist();}
         
         case 41:{
-          return Parser.nonTerminalId.uniq_NONTERM_arglist;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_arglist();}
         
         case 42:{
-          return Parser.nonTerminalId.uniq_NONTERM_sym;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_sym();}
         
         case 43:{
-          return Parser.nonTerminalId.uniq_NONTERM_sym;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_sym();}
         
         case 44:{
-          return Parser.nonTerminalId.uniq_NONTERM_sym;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_sym();}
         
         case 45:{
-          return Parser.nonTerminalId.uniq_NONTERM_sym;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_sym();}
         
         case 46:{
-          return Parser.nonTerminalId.uniq_NONTERM_sym;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_sym();}
         
         case 47:{
-          return Parser.nonTerminalId.uniq_NONTERM_number;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_number();}
         
         case 48:{
-          return Parser.nonTerminalId.uniq_NONTERM_number;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_number();}
         
         case 49:{
-          return Parser.nonTerminalId.uniq_NONTERM_realnumber;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_realnumber();}
         
         case 50:{
-          return Parser.nonTerminalId.uniq_NONTERM_realnumber;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_realnumber();}
         
         case 51:{
-          return Parser.nonTerminalId.uniq_NONTERM_doublenumber;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_doublenumber();}
         
         case 52:{
-          return Parser.nonTerminalId.uniq_NONTERM_integernumber;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_integernumber();}
         
         case 53:{
-          return Parser.nonTerminalId.uniq_NONTERM_complexnumber;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_complexnumber();}
         
         case 54:{
-          return Parser.nonTerminalId.uniq_NONTERM_lettersym;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_lettersym();}
         
         case 55:{
-          return Parser.nonTerminalId.uniq_NONTERM_lettersym;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_lettersym();}
         
         case 56:{
-          return Parser.nonTerminalId.uniq_NONTERM_groupedlettersym;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_groupedlettersym();}
         
         case 57:{
-          return Parser.nonTerminalId.uniq_NONTERM_lettersymlist;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_lettersymlist();}
         
         case 58:{
-          return Parser.nonTerminalId.uniq_NONTERM_lettersymlist;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_lettersymlist();}
         
         case 59:{
-          return Parser.nonTerminalId.uniq_NONTERM_wordsym;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_wordsym();}
         
         case 60:{
-          return Parser.nonTerminalId.uniq_NONTERM_wordsym;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_wordsym();}
         
         case 61:{
-          return Parser.nonTerminalId.uniq_NONTERM_wellknownsym;}
+          return Parser.nonTerminalId.get_uniq_NONTERM_wellknownsym();}
         
         // Indexes above 61 have no production and throw, because the grammar defines productions 0
         // through 61 only.
@@ -506,14 +506,14 @@ namespace aldeTec.MathExpr.TextInternals
     [CompilationMapping(SourceConstructFlags.Value)]
     internal static int _fsyacc_endOfInputTag {
       get {
-          return f.g.MathExpr.TextInternals.Parser.tf;
+          return Generated.Parser.endOfInputTag;
       }
     }
     
     [CompilationMapping(SourceConstructFlags.Value)]
     internal static int _fsyacc_tagOfErrorTerminal {
       get {
-          return f.g.MathExpr.TextInternals.Parser.tg;
+          return Generated.Parser.errorTerminalTag;
       }
     }
     
@@ -779,70 +779,70 @@ namespace aldeTec.MathExpr.TextInternals
     [CompilationMapping(SourceConstructFlags.Value)]
     internal static ushort[] _fsyacc_gotos {
       get {
-          return f.g.MathExpr.TextInternals.Parser.th;
+          return Generated.Parser.gotos;
       }
     }
     
     [CompilationMapping(SourceConstructFlags.Value)]
     internal static ushort[] _fsyacc_sparseGotoTableRowOffsets {
       get {
-          return f.g.MathExpr.TextInternals.Parser.ti;
+          return Generated.Parser.sparseGotoTableRowOffsets;
       }
     }
     
     [CompilationMapping(SourceConstructFlags.Value)]
     internal static ushort[] _fsyacc_stateToProdIdxsTableElements {
       get {
-          return f.g.MathExpr.TextInternals.Parser.tj;
+          return Generated.Parser.stateToProductionElements;
       }
     }
     
     [CompilationMapping(SourceConstructFlags.Value)]
     internal static ushort[] _fsyacc_stateToProdIdxsTableRowOffsets {
       get {
-          return f.g.MathExpr.TextInternals.Parser.tk;
+          return Generated.Parser.stateToProductionRowOffsets;
       }
     }
     
     [CompilationMapping(SourceConstructFlags.Value)]
     internal static int _fsyacc_action_rows {
       get {
-          return f.g.MathExpr.TextInternals.Parser.tl;
+          return Generated.Parser.actionRows;
       }
     }
     
     [CompilationMapping(SourceConstructFlags.Value)]
     internal static ushort[] _fsyacc_actionTableElements {
       get {
-          return f.g.MathExpr.TextInternals.Parser.tm;
+          return Generated.Parser.actionTableElements;
       }
     }
     
     [CompilationMapping(SourceConstructFlags.Value)]
     internal static ushort[] _fsyacc_actionTableRowOffsets {
       get {
-          return f.g.MathExpr.TextInternals.Parser.tn;
+          return Generated.Parser.actionTableRowOffsets;
       }
     }
     
     [CompilationMapping(SourceConstructFlags.Value)]
     internal static ushort[] _fsyacc_reductionSymbolCounts {
       get {
-          return f.g.MathExpr.TextInternals.Parser.to;
+          return Generated.Parser.reductionSymbolCounts;
       }
     }
     
     [CompilationMapping(SourceConstructFlags.Value)]
     internal static ushort[] _fsyacc_productionToNonTerminalTable {
       get {
-          return f.g.MathExpr.TextInternals.Parser.tp;
+          return Generated.Parser.productionToNonTerminal;
       }
     }
     
     [CompilationMapping(SourceConstructFlags.Value)]
     internal static ushort[] _fsyacc_immediateActions {
       get {
-          return f.g.MathExpr.TextInternals.Parser.tq;
+          return Generated.Parser.immediateActions;
       }
     }
     
@@ -886,8 +886,8 @@ namespace aldeTec.MathExpr.TextInternals
     /// above reads it.
     /// </summary>
     static Parser() {
-      f.g.MathExpr.TextInternals.Parser.te = 0;
-      int initialized = f.g.MathExpr.TextInternals.Parser.te;
+      Generated.Parser.initializationCounter = 0;
+      int initialized = Generated.Parser.initializationCounter;
     }
     
     [Serializable()]

@@ -524,7 +524,7 @@ namespace aldeTec.MathExpr.TextInternals
             {
                 // Delegates to the structural overload with the F# equality comparer. The comparer
                 // is ignored there, so the result is always the tag.
-                return this.GetHashCode(LanguagePrimitives.FSharpEqualityComparer);
+                return this.GetHashCode(LanguagePrimitives.FSharpEqualityComparer());
             }
             
             public int CompareTo(tokenId obj)

@@ -1,6 +1,5 @@
 // Stand-in for the F# PowerPack's OCaml compatibility members that 003's Lexer calls:
 // Lexing.lexeme (the last token's text, read as UTF-8) and FloatModule.of_string.
-using System;
 using System.Globalization;
 using System.Text;
 using Microsoft.FSharp.Text.Lexing;
