@@ -110,7 +110,7 @@ public class MenuGraph : MonoBehaviour {
 		if(currentResolution != resolution){
 			CreatePoints();
 		}
-		if (inkbox != null && inkbox.HasNewEquation()) generatorFunc = inkbox.generatorFunc;
+		if (inkbox.HasNewEquation()) generatorFunc = inkbox.generatorFunc;
           
 
         float time = Time.timeSinceLevelLoad;
