@@ -22,7 +22,7 @@ import os
 # ---------------------------------------------------------------- lexer
 WKSID = """plus minus times divide power root equals lessthan greaterthan lessequal greaterequal
 notequal plusminus minusplus factorial absolutevalue sin cos tan sec csc cot arcsin arccos arctan
-sinh cosh tanh ln log exp e i pi infinity""".split()  # model.md's WKSID names, in sync
+sinh cosh tanh ln log exp e i pi infinity""".split()  # the names of WKSID (002_aldeTec/src/aldeTec/MathExpr/WKSID.cs), in sync
 EOF = 256
 ANY = frozenset(range(256))
 
