@@ -1,8 +1,7 @@
-// Stand-in for sprintf of the old FSharp.Core (FastFunc era): the format string is read at run time and
-// the printer is built as curried closures; %A prints unions, lists, arrays and strings readably.
+// Stand-in for sprintf of the old FSharp.Core (FastFunc era), for the one-value %A formats its callers
+// use: %A prints unions, lists, arrays and strings readably.
 using System;
 using System.Collections;
-using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
@@ -23,70 +22,28 @@ namespace Microsoft.FSharp.Core
 
     public static class ExtraTopLevelOperators
     {
-        private static readonly Regex spec = new Regex(@"%([-+ 0#]*)(\d+|\*)?(?:\.(\d+))?([a-zA-Z%])");
+        private static readonly Regex spec = new Regex(@"%[-+ 0#]*\d*(?:\.\d+)?A");
 
-        /// <summary>Formats per the format string; T is string or a curried FastFunc taking one argument per %-spec.</summary>
+        /// <summary>Every caller prints one value with a %A spec: T is a FastFunc taking that value.</summary>
         public static T sprintf<T>(PrintfFormat<T, Unit, string, string> format)
         {
-            return (T)Printer.Continue(typeof(T), format.Value, new List<object>());
+            return (T)Activator.CreateInstance(typeof(Printer<>).MakeGenericType(typeof(T).GetGenericArguments()[0]),
+                BindingFlags.NonPublic | BindingFlags.Instance, null, new object[] { format.Value }, null);
         }
 
-        private sealed class Printer<A, R> : FastFunc<A, R>
+        private sealed class Printer<A> : FastFunc<A, string>
         {
             private readonly string fmt;
-            private readonly List<object> args;
 
-            internal Printer(string fmt, List<object> args)
+            internal Printer(string fmt)
             {
                 this.fmt = fmt;
-                this.args = args;
             }
 
-            public override R Invoke(A arg)
+            public override string Invoke(A arg)
             {
-                return (R)Printer.Continue(typeof(R), fmt, new List<object>(args) { arg });
+                return spec.Replace(fmt, m => Format(arg), 1);
             }
-        }
-
-        private static class Printer
-        {
-            internal static object Continue(Type t, string fmt, List<object> args)
-            {
-                if (t == typeof(string))
-                    return Render(fmt, args);
-                Type[] ta = t.GetGenericArguments();
-                return Activator.CreateInstance(typeof(Printer<,>).MakeGenericType(ta), BindingFlags.NonPublic | BindingFlags.Instance, null, new object[] { fmt, args }, null);
-            }
-        }
-
-        private static string Render(string fmt, List<object> args)
-        {
-            int n = 0;
-            return spec.Replace(fmt, m =>
-            {
-                char kind = m.Groups[4].Value[0];
-                if (kind == '%')
-                    return "%";
-                object a = args[n++];
-                string flags = m.Groups[1].Value;
-                string prec = m.Groups[3].Value;
-                string s;
-                switch (kind)
-                {
-                    case 'A': s = Format(a); break;
-                    case 'f': case 'F': case 'e': case 'E': case 'g': case 'G':
-                        s = ((IFormattable)a).ToString(char.ToUpperInvariant(kind) == 'F' ? "F" + (prec == "" ? "6" : prec) : kind + prec, CultureInfo.InvariantCulture);
-                        if (flags.Contains('+') && !s.StartsWith("-"))
-                            s = "+" + s;
-                        break;
-                    case 'b': s = (bool)a ? "true" : "false"; break;
-                    default: s = a is IFormattable f ? f.ToString(null, CultureInfo.InvariantCulture) : a?.ToString() ?? ""; break;
-                }
-                int width = m.Groups[2].Success && m.Groups[2].Value != "*" ? int.Parse(m.Groups[2].Value) : 0;
-                if (s.Length < width)
-                    s = flags.Contains('-') ? s.PadRight(width) : s.PadLeft(width, flags.Contains('0') && kind != 'A' && kind != 's' ? '0' : ' ');
-                return s;
-            });
         }
 
         /// <summary>The %A layout: union cases as "Case field ...", lists "[a; b]", arrays "[|a; b|]", strings quoted.</summary>

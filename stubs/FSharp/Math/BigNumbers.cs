@@ -16,45 +16,14 @@ namespace Microsoft.FSharp.Math
             this.value = value;
         }
 
-        public BigInt(int value) : this(new BigInteger(value)) { }
-
         public BigInteger Value
         {
             get { return value; }
         }
 
-        public static BigInt Zero { get; } = new BigInt(0);
-        public static BigInt One { get; } = new BigInt(1);
-
-        public int Sign
-        {
-            get { return value.Sign; }
-        }
-
         public static BigInt Parse(string text)
         {
             return new BigInt(BigInteger.Parse(text.Trim(), NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture));
-        }
-
-        public static BigInt operator +(BigInt a, BigInt b) { return new BigInt(a.value + b.value); }
-        public static BigInt operator -(BigInt a, BigInt b) { return new BigInt(a.value - b.value); }
-        public static BigInt operator *(BigInt a, BigInt b) { return new BigInt(a.value * b.value); }
-        public static BigInt operator /(BigInt a, BigInt b) { return new BigInt(a.value / b.value); }
-        public static BigInt operator %(BigInt a, BigInt b) { return new BigInt(a.value % b.value); }
-        public static BigInt operator -(BigInt a) { return new BigInt(-a.value); }
-        public static bool operator <(BigInt a, BigInt b) { return a.value < b.value; }
-        public static bool operator >(BigInt a, BigInt b) { return a.value > b.value; }
-        public static bool operator <=(BigInt a, BigInt b) { return a.value <= b.value; }
-        public static bool operator >=(BigInt a, BigInt b) { return a.value >= b.value; }
-
-        public static BigInt Pow(BigInt x, int n)
-        {
-            return new BigInt(BigInteger.Pow(x.value, n));
-        }
-
-        public static explicit operator double(BigInt x)
-        {
-            return (double)x.value;
         }
 
         public int CompareTo(BigInt other)
@@ -108,51 +77,6 @@ namespace Microsoft.FSharp.Math
         public static BigRat Create(BigInt numerator, BigInt denominator)
         {
             return new BigRat(numerator.Value, denominator.Value);
-        }
-
-        public static BigRat FromBigInt(BigInt x)
-        {
-            return new BigRat(x.Value, BigInteger.One);
-        }
-
-        public static BigRat FromInt(int x)
-        {
-            return new BigRat(x, BigInteger.One);
-        }
-
-        /// <summary>Reads "n" or "n/d".</summary>
-        public static BigRat Parse(string text)
-        {
-            int slash = text.IndexOf('/');
-            return slash < 0 ? FromBigInt(BigInt.Parse(text)) : Create(BigInt.Parse(text.Substring(0, slash)), BigInt.Parse(text.Substring(slash + 1)));
-        }
-
-        public BigInt Numerator
-        {
-            get { return new BigInt(num); }
-        }
-
-        public BigInt Denominator
-        {
-            get { return new BigInt(den); }
-        }
-
-        public bool IsInteger
-        {
-            get { return den.IsOne; }
-        }
-
-        public static BigRat operator +(BigRat a, BigRat b) { return new BigRat(a.num * b.den + b.num * a.den, a.den * b.den); }
-        public static BigRat operator -(BigRat a, BigRat b) { return new BigRat(a.num * b.den - b.num * a.den, a.den * b.den); }
-        public static BigRat operator *(BigRat a, BigRat b) { return new BigRat(a.num * b.num, a.den * b.den); }
-        public static BigRat operator /(BigRat a, BigRat b) { return new BigRat(a.num * b.den, a.den * b.num); }
-        public static BigRat operator -(BigRat a) { return new BigRat(-a.num, a.den); }
-        public static bool operator <(BigRat a, BigRat b) { return a.CompareTo(b) < 0; }
-        public static bool operator >(BigRat a, BigRat b) { return a.CompareTo(b) > 0; }
-
-        public static explicit operator double(BigRat x)
-        {
-            return (double)x.num / (double)x.den;
         }
 
         public int CompareTo(BigRat other)
