@@ -33,31 +33,6 @@ namespace Microsoft.FSharp.Collections
             }
         }
 
-        public static FSharpList<T> Empty
-        {
-            get { return uniq_Empty; }
-        }
-
-        public static FSharpList<T> Cons(T head, FSharpList<T> tail)
-        {
-            return new _Cons(head, tail);
-        }
-
-        public bool IsEmpty
-        {
-            get { return this is _Empty; }
-        }
-
-        public T Head
-        {
-            get { return this is _Cons c ? c.__Head : throw new InvalidOperationException("The input list was empty."); }
-        }
-
-        public FSharpList<T> Tail
-        {
-            get { return this is _Cons c ? c.__Tail : throw new InvalidOperationException("The input list was empty."); }
-        }
-
         public int Length
         {
             get
