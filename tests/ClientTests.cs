@@ -1,4 +1,9 @@
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
 using ClientDll;
 using Xunit;
 
@@ -25,6 +30,43 @@ public class ClientTests
             client.Disconnect();
         }
         finally { Recognizer.Stop(server); }
+    }
+
+    [Fact]
+    public void RepliesSplitAcrossReadsAreJoinedAndDisconnectCloses()
+    {
+        TcpListener listener = new TcpListener(IPAddress.Loopback, 8881);
+        listener.Start();
+        try
+        {
+            // A server that writes each reply in two pieces, then reads until the client closes.
+            Task<int> server = Task.Run(() =>
+            {
+                using (Socket s = listener.AcceptSocket())
+                {
+                    s.ReceiveTimeout = 5000;
+                    byte[] buffer = new byte[256];
+                    foreach (string reply in new[] { "YES$", "Result,2,35$", "Result,1,7$", "YES$" })
+                    {
+                        s.Receive(buffer);
+                        s.Send(Encoding.ASCII.GetBytes(reply.Substring(0, reply.Length - 2)));
+                        Thread.Sleep(100);
+                        s.Send(Encoding.ASCII.GetBytes(reply.Substring(reply.Length - 2)));
+                    }
+                    return s.Receive(buffer);
+                }
+            });
+            var client = new Client();
+            client.Connect();
+            Assert.True(client.Initialized);
+            client.Send("Stroke,,1,2");
+            Assert.Equal("Result,2,35", client.Receive());
+            client.Send("ClearStroke,,0");
+            Assert.Equal("Result,1,7", client.Receive());
+            client.Disconnect();
+            Assert.Equal(0, server.Result);
+        }
+        finally { listener.Stop(); }
     }
 
     [Fact]

@@ -11,6 +11,7 @@ namespace ClientDll
         private Socket ClientSocket;
         public bool Initialized { get; protected set; }
         private byte[] ReceiveBuffer = new byte[4096];
+        private string Received = "";
 
         public Client()
         {
@@ -36,6 +37,7 @@ namespace ClientDll
             {
                 Console.WriteLine(e.Message);
                 Console.WriteLine(e.StackTrace);
+                ClientSocket?.Close();
                 Initialized = false;
             }
         }
@@ -61,15 +63,20 @@ namespace ClientDll
             string res = "";
             try
             {
-                // The byte count is ignored, so the buffer holds bytes from earlier replies past
-                // the new data; the message is cut at the first '$', which must arrive within this
-                // one read.
-                ClientSocket.Receive(ReceiveBuffer);
-                res = Encoding.Default.GetString(ReceiveBuffer);
-                int nameInd = res.IndexOf('$');
-                // With no '$' in the buffer IndexOf gives -1, Remove throws, and the empty string
-                // is returned.
-                res = res.Remove(nameInd);
+                // Reads until a '$' has arrived; the message is cut there and what follows it is
+                // kept for the next call.
+                int nameInd;
+                while ((nameInd = Received.IndexOf('$')) < 0)
+                {
+                    int count = ClientSocket.Receive(ReceiveBuffer);
+                    // A closed connection before any '$' gives -1, Remove throws, and the empty
+                    // string is returned.
+                    if (count == 0)
+                        break;
+                    Received += Encoding.Default.GetString(ReceiveBuffer, 0, count);
+                }
+                res = Received.Remove(nameInd);
+                Received = Received.Substring(nameInd + 1);
             }
             catch (Exception ex)
             {
@@ -91,6 +98,7 @@ namespace ClientDll
             {
                 Console.WriteLine("Client failed to disconnect.\n");
             }
+            ClientSocket?.Close();
         }
     }
 }
