@@ -377,9 +377,11 @@ namespace MathMLConversion
                 IEnumerable<XmlNode> nodes = SequenceExpressionHelpers.EnumerateFromFunctions<IEnumerator, XmlNode>(new XmlNodeListEnumeratorFactory(childNodes), new EnumeratorMoveNext(), new EnumeratorCurrentToXmlNode());
                 foreach (XmlNode node in nodes)
                 {
-                    // Every child node is cast to XmlElement, so a child that is not an element,
-                    // such as text, whitespace or a comment, throws InvalidCastException when the
-                    // sequence is enumerated.
+                    // Comments and whitespace are skipped. Any other child node is cast to
+                    // XmlElement, so one that is not an element, such as text, throws
+                    // InvalidCastException when the sequence is enumerated.
+                    if (node is XmlComment || node is XmlWhitespace || node is XmlSignificantWhitespace)
+                        continue;
                     yield return MathMLInput.ToAST((XmlElement)node);
                 }
             }
