@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using UnityEngine;
 using Xunit;
 
@@ -25,9 +26,12 @@ public class PartInkTests
     [Fact]
     public void HandwrittenDigitsFillTheHoveredField()
     {
+        Process left = Recognizer.Start();
         using (Scene s = new Scene())
         {
             InkBoxBaseball ball = Open<InkBoxBaseball>(s);
+            Assert.True(left.HasExited);
+            Recognizer.Stop(left);
             Assert.False(ExeLocations.stylusEmulator.HasExited);
             Scene.WriteInField(ball, Label(400, 140), "25");
             Assert.Equal(25f, ball.mass);
@@ -57,6 +61,14 @@ public class PartInkTests
             Assert.Equal(7f, biker.height);
             Assert.Equal(0f, biker.mass);
         }
+        // A level that ends before Start ends the recognizer its box started.
+        using (Scene s = new Scene())
+        {
+            Scene.Add<InkBoxBaseball>();
+            Scene.Send("Awake");
+            Recognizer.WaitUntilAccepts();
+        }
+        Assert.All(Process.GetProcessesByName("RemoteRecognizer"), p => Assert.True(p.WaitForExit(2000)));
     }
 
     [Fact]
@@ -87,11 +99,14 @@ public class PartInkTests
     [Theory]
     [InlineData(typeof(InkBoxBaseball), "m=3\nf=20\na=30\nb=60", "mass=3 force=20 theta=30 rho=60")]
     [InlineData(typeof(InkBoxBaseball), "m=x\nf=20", "mass=1 force=20")]
+    [InlineData(typeof(InkBoxBaseball), "m\nf=20", "mass=1 force=20")]
     [InlineData(typeof(InkBoxOutfield), "v=20\nt=4", "velocity=20 time=4")]
     [InlineData(typeof(InkBoxWrench), "f=5\nr=3\na=450", "forcePerp=5 radius=3 theta=90 torque=15")]
     [InlineData(typeof(InkBoxWrench), "a=90\nt=20", "radius=5 forcePerp=4")]
     [InlineData(typeof(InkBoxWrench), "a=90\nt=80", "radius=10 forcePerp=8 torque=80")]
+    [InlineData(typeof(InkBoxWrench), "t=80", "radius=10 forcePerp=-8 torque=80")]
     [InlineData(typeof(InkBoxBikerLevel1), "h=7\nm=3", "height=7 mass=0")]
+    [InlineData(typeof(InkBoxBikerLevel1), "h\nh=7", "height=7")]
     public void TypedLinesSetTheNamedFields(Type panel, string typed, string expected)
     {
         using (Scene s = new Scene())
@@ -136,5 +151,24 @@ public class PartInkTests
         GestureRecognition gr = new GestureRecognition();
         gr.Analyze(stroke, straw.corners);
         Assert.Equal(shape, gr.recognized.shape);
+    }
+
+    // A polyline drawn by a shaky hand (each point moved up to jitter / 2 along x and y) has its
+    // vertices, and only them, as corners.
+    [Theory]
+    [InlineData(new float[] { 80, 110, 70, 50, 120, 0 }, 961, 3)]
+    [InlineData(new float[] { 40, 110, 0, 30, 120, 20 }, 629, 3)]
+    [InlineData(new float[] { 80, 40, 120, 60, 120, 110 }, 812, 2)]
+    public void CornersAreTheVerticesOfAShakyPolyline(float[] path, int seed, float jitter)
+    {
+        System.Random shake = new System.Random(seed);
+        InkStroke stroke = new InkStroke();
+        foreach (Vector2 p in Scene.Dense(path, new Vector2(100, 100)))
+            stroke.Add(new Vector3(p.x + jitter * (float)(shake.NextDouble() - 0.5), p.y + jitter * (float)(shake.NextDouble() - 0.5), 0), 0);
+        IStraw straw = new IStraw();
+        straw.Find_Corners(stroke);
+        Assert.Equal(path.Length / 2, straw.corners.Count);
+        for (int i = 0; i < straw.corners.Count; i++)
+            Assert.InRange((straw.corners[i].pos - new Vector3(100 + path[2 * i], 100 + path[2 * i + 1], 0)).magnitude, 0, 8);
     }
 }

@@ -32,23 +32,24 @@ public class IStraw
             InkStroke stroke1 = Resample_Points(0, stroke, d); // Stage 1: we spaced out the ppints through resampling //
             corners1 = Get_Corners(stroke1);
             InkStroke stroke2 = Resample_Points(1, stroke, d); // Stage 2: this is the offset resampling //
-            corners2 = Get_Corners(stroke2);
+            // stroke2 lacks stroke1's leading point, so its index k is stroke1's index k + 1.
+            corners2 = Get_Corners(stroke2).ConvertAll(c => c + 1);
             int j = 0;
             for (int i = 0; i < corners1.Count; i++)
             {
                 if (corners2.Count > j)
                 {
                     // Merge the two passes' corner index lists, both in ascending order. Entries
-                    // of corners2 that lie more than one index before corners1[i] overwrite it, so
-                    // the last such entry wins. An entry within one index of corners1[i] counts as
-                    // a match and is skipped.
+                    // of corners2 that lie more than one index before corners1[i] are inserted
+                    // ahead of it. An entry within one index of corners1[i] counts as a match and
+                    // is skipped.
                     while (j < corners2.Count && corners2[j] < (corners1[i] - 1))
                     {
-                        // corners1.Count > i always holds inside this loop, so Insert is never
-                        // reached.
+                        // corners1.Count > i always holds inside this loop, so the else branch is
+                        // never reached.
                         if (corners1.Count > i)
                         {
-                            corners1[i] = corners2[j];
+                            corners1.Insert(i++, corners2[j]);
                         }
                         else
                         {
@@ -64,8 +65,8 @@ public class IStraw
             }
             foreach (int r in corners1) // now we map the corners to our actual corner list //
             {
-                // Indexes from both passes are looked up in stroke1, so a corner index from the
-                // offset pass is read as an index into the first resampling.
+                // Indexes from both passes are looked up in stroke1; the offset pass's were
+                // shifted into its index space above.
                 corners.Add(stroke1.points[r]);
             }
         }
@@ -164,8 +165,8 @@ public class IStraw
             else
             {
                 traversed += dis;
-                // The final raw point is kept only if the leftover distance exceeds an interval.
-                if (traversed > interval && i == stroke.points.Count - 1)
+                // The final raw point is kept when the last raw segment ends short of an interval.
+                if (i == stroke.points.Count - 1)
                 {
                     float time = stroke.points[i].time - stroke.points[lastndx].time;
                     newI.Add(new InkPoint(stroke.points[i].pos, time));
@@ -202,11 +203,11 @@ public class IStraw
         {
             corners.Add(0);
             straws[0] = 0;
+            totalStraw = 0;
             for (int i = W; i < stroke.points.Count - W; i++) // steps 2-3 //
             {
                 straws[i] = Distance(stroke.points[i - W].pos, stroke.points[i + W].pos);
-                // totalStraw is not reset between the two Get_Corners calls. The second pass's
-                // average therefore also includes the first pass's straw sums.
+                // totalStraw is reset above, so each pass averages its own straws.
                 totalStraw += straws[i];
             }
             // Starting Straw Values for the front and valley //
@@ -335,9 +336,7 @@ public class IStraw
     }
     private List<int> Curve_Process_Pass2(List<InkPoint> points, List<int> corners)
     {
-        // The loop stops before the second-to-last corner, so the final interior corner is never
-        // tested in this pass.
-        for (int i = 1; i < corners.Count - 2; i++)
+        for (int i = 1; i < corners.Count - 1; i++)
         {
             // flag to determine whether this point is marked for removal //
             bool passed1 = false, passed2 = false;
@@ -352,10 +351,9 @@ public class IStraw
             int a2 = It + (int)Math.Ceiling((double)(w2 - It) / 3);
 
             double theta4;
-            // It + 1 > Count cannot hold for a valid index, so the else branch always runs. It
-            // measures the angle at It - 1, and It is bumped from 1 to 2 to keep It - 2 in range.
-            // This change also shifts It for everything after it.
-            if ((It + 1) > points.Count)
+            // The local angle is measured at It. Only when It is the last point is it measured at
+            // It - 1, with It bumped from 1 to 2 to keep It - 2 in range.
+            if ((It + 1) < points.Count)
             {
                 theta4 = Get_Angle(points[It].pos, points[It - 1].pos, points[It + 1].pos);
             }
@@ -418,12 +416,12 @@ public class IStraw
 
             if (passed1) // points are removed here //
             {
-                // Removal copies later entries left by one without shrinking the list, so the last
-                // element is duplicated.
+                // Removal copies later entries left by one, then drops the last, now repeated, entry.
                 for (int j = i; j < corners.Count - 1; j++)
                 {
                     corners[j] = corners[j + 1];
                 }
+                corners.RemoveAt(corners.Count - 1);
                 i = i - 1;
             }
         } // end of checking for all corners in corners arr //
@@ -610,10 +608,9 @@ public class IStraw
             // sharp noise is a corner of 2 close points next to another corner. This mostly happens at the boundaries //
             int a = corners[i - 1];
             int b = corners[i];
-            // The part after || can never hold, because i == 0 is impossible inside a loop that
-            // starts at 1. In practice only candidates 0 or 1 points apart are merged, and the one
-            // with the higher straw is dropped.
-            if ((b - a) <= 1 || (b - a) <= 2 && (i == 0 && i == corners.Count - 2))
+            // Candidates 0 or 1 points apart are merged, and 2 apart where one is the stroke's first
+            // or last corner; the one with the higher straw is dropped.
+            if ((b - a) <= 1 || (b - a) <= 2 && (i == 1 || i == corners.Count - 1))
             {
                 if (straws[a] < straws[b])
                 {
@@ -697,9 +694,8 @@ public class IStraw
         v.y = end.y - center.y;
         v.Normalize();
 
-        // No clamping is applied. A rounding error that pushes the dot product past ±1 makes Acos
-        // return NaN, and NaN fails every comparison.
-        double c = Mathf.Acos(u.x * v.x + u.y * v.y);
+        // The dot product is clamped to ±1, so a rounding error past it cannot make Acos NaN.
+        double c = Mathf.Acos(Mathf.Clamp(u.x * v.x + u.y * v.y, -1f, 1f));
         return (c * 57.2957763671875); // radians to degrees //
     }
 
@@ -791,11 +787,12 @@ public class IStraw
         Vector2 v2 = new Vector2(O.x - B.x, O.y - B.y);
         Vector2 v3 = new Vector2(C.x - O.x, C.y - O.y);
         Vector2 v4 = new Vector2(O.x - D.x, O.y - D.y);
-        double angle1 = Vector2.Angle(v1, v2);
-        double angle2 = Vector2.Angle(v3, v4);
+        // The angles are signed by the turn from the first vector to the second.
+        double angle1 = Vector2.Angle(v1, v2) * Math.Sign(v1.x * v2.y - v1.y * v2.x);
+        double angle2 = Vector2.Angle(v3, v4) * Math.Sign(v3.x * v4.y - v3.y * v4.x);
         double product = angle1 * angle2;
-        // True unless either pair of vectors has a zero angle between them, meaning that pair runs
-        // in exactly the same direction.
+        // True when both pairs turn the same way; false when they turn opposite ways or either
+        // pair runs in exactly the same direction.
         if (product > 0) { return true; }
         return false;
     }

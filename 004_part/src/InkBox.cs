@@ -90,9 +90,11 @@ public class InkBox : MonoBehaviour
 		{
 			try
 			{
-				if(s.ProcessName == "RemoteRecognizer.exe")
+				if(s.ProcessName == "RemoteRecognizer")
 				{
+					// Waits, so that the port is free for the new instance.
 					s.Kill();
+					s.WaitForExit();
 					break;
 				}
 			}
@@ -121,7 +123,7 @@ public class InkBox : MonoBehaviour
 		{
 			try
 			{
-				if(r.ProcessName == "StylusMouseEmulation.exe")
+				if(r.ProcessName == "StylusMouseEmulation")
 				{
 					emulating = true;
 					break;
@@ -148,18 +150,21 @@ public class InkBox : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Errors are swallowed here because client may be null if InkStart never ran, and the emulator
-	/// may already have exited.
+	/// client is null if InkStart never ran. The emulator is waited for, so that the next scene's
+	/// Awake does not find it still running; then this box's recognizer is ended.
 	/// </summary>
 	void OnDestroy()
 	{
 		try{
-			client.Disconnect();
+			client?.Disconnect();
 			if(ExeLocations.stylusEmulator!=null)
 			{
 				ExeLocations.stylusEmulator.Kill();
+				ExeLocations.stylusEmulator.WaitForExit();
 				ExeLocations.stylusEmulator = null;
 			}
+			server.Kill();
+			server.Dispose();
 		}
 		catch(Exception e)
 		{

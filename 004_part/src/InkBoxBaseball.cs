@@ -114,8 +114,8 @@ public class InkBoxBaseball : InkBox
 			{
 				line = line.Replace(" ", string.Empty);
 				// Drops the first two chars after spaces are removed, for example "m=" in "m=3"
-				// leaves "3". A line shorter than two chars throws.
-				line = line.Remove(0, 2);
+				// leaves "3". A shorter line is emptied and so does not parse.
+				line = line.Remove(0, Mathf.Min(2, line.Length));
 				double d;
 				bool f = double.TryParse(line, out d);
 				if(f)

@@ -125,7 +125,7 @@ public class InkBoxBikerLevel1 : InkBox
 			if(v != VarType.UNKNOWN)
 			{
 				line = line.Replace(" ", string.Empty);
-				line = line.Remove(0, 2);
+				line = line.Remove(0, Mathf.Min(2, line.Length));
 				double d;
 				bool f = double.TryParse(line, out d);
 				if(f)

@@ -110,7 +110,7 @@ public class InkBoxOutfield : InkBoxBaseball
 			{
 				line = line.Replace(" ", string.Empty);
 				// Same two-char prefix strip as the base, for example "v=12" gives "12".
-				line = line.Remove(0, 2);
+				line = line.Remove(0, Mathf.Min(2, line.Length));
 				double d;
 				bool f = double.TryParse(line, out d);
 				if(f)

@@ -106,8 +106,8 @@ public class InkBoxWrench : InkBox {
             if(type != VarType.UNKNOWN) {
                 string editResult = line.Replace(" ", string.Empty);
                 // Expects a two-character prefix such as "f=" ahead of the number. A line shorter
-                // than two characters after space removal makes Remove throw.
-                editResult = editResult.Remove(0,2);
+                // than two characters after space removal is emptied and so does not parse.
+                editResult = editResult.Remove(0, Mathf.Min(2, editResult.Length));
                 double parameter;
                 bool parseBool = double.TryParse(editResult, out parameter);
                 if (parseBool) {
@@ -131,10 +131,10 @@ public class InkBoxWrench : InkBox {
                             // gives Infinity or NaN rather than throwing.
                             float s = Mathf.Sin (Mathf.Deg2Rad * theta);
                             float F = s * forcePerp;
-                            // If the radius would exceed maxRadius, it is clamped and force is
-                            // raised instead. Example: theta 90, force 4, torque 80 gives 80/4 =
-                            // 20 > 10, so radius becomes 10 and forcePerp becomes 8.
-                            if (torque / F > maxRadius) {
+                            // If the radius would exceed maxRadius either way, it is clamped and
+                            // force is raised instead. Example: theta 90, force 4, torque 80 gives
+                            // 80/4 = 20 > 10, so radius becomes 10 and forcePerp becomes 8.
+                            if (Mathf.Abs(torque / F) > maxRadius) {
                                 radius = maxRadius;
                                 F = torque / maxRadius;
                                 forcePerp = F / s;

@@ -194,9 +194,8 @@ public class InkStroke {
 			InkPoint prevCoords = this.points [0];
 			List<InkPoint> badPtsToRemove = new List<InkPoint> ();
 			for (int i = 1; i < this.points.Count; i++) {
-				// Reference comparison: only the same InkPoint object repeated back to back is
-				// dropped, not separate points with equal positions.
-				if (prevCoords == this.points[i]) {
+				// Points repeating the previous point's position back to back are dropped.
+				if (prevCoords.pos == this.points[i].pos) {
 					badPtsToRemove.Add (this.points [i]);
 				} else {
 					prevCoords = this.points [i];
