@@ -33,7 +33,7 @@ public class ClientTests
     }
 
     [Fact]
-    public void RepliesSplitAcrossReadsAreJoinedAndDisconnectCloses()
+    public async Task RepliesSplitAcrossReadsAreJoinedAndDisconnectCloses()
     {
         TcpListener listener = new TcpListener(IPAddress.Loopback, 8881);
         listener.Start();
@@ -64,7 +64,7 @@ public class ClientTests
             client.Send("ClearStroke,,0");
             Assert.Equal("Result,1,7", client.Receive());
             client.Disconnect();
-            Assert.Equal(0, server.Result);
+            Assert.Equal(0, await server);
         }
         finally { listener.Stop(); }
     }
