@@ -23,9 +23,7 @@ namespace ClientDll
             try
             {
                 ClientSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.IP);
-                IPAddress IP;
-                IP = IPAddress.Parse("127.0.0.1");
-                IPEndPoint EndPoint = new IPEndPoint(IP, 8881);
+                IPEndPoint EndPoint = new IPEndPoint(IPAddress.Parse("127.0.0.1"), 8881);
                 ClientSocket.Connect(EndPoint);
 
                 Send("Hello");
@@ -65,8 +63,8 @@ namespace ClientDll
             {
                 // Reads until a '$' has arrived; the message is cut there and what follows it is
                 // kept for the next call.
-                int nameInd;
-                while ((nameInd = Received.IndexOf('$')) < 0)
+                int endIndex;
+                while ((endIndex = Received.IndexOf('$')) < 0)
                 {
                     int count = ClientSocket.Receive(ReceiveBuffer);
                     // A closed connection before any '$' gives -1, Remove throws, and the empty
@@ -75,8 +73,8 @@ namespace ClientDll
                         break;
                     Received += Encoding.Default.GetString(ReceiveBuffer, 0, count);
                 }
-                res = Received.Remove(nameInd);
-                Received = Received.Substring(nameInd + 1);
+                res = Received.Remove(endIndex);
+                Received = Received.Substring(endIndex + 1);
             }
             catch (Exception ex)
             {
