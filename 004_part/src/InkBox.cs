@@ -372,7 +372,7 @@ public class InkBox : MonoBehaviour
 		UnityEngine.Debug.Log("Gesture Recognized = " + gr.recognized.shape);
 		
 		//This if(){} checks if the shape is an (X).
-		if (gr.recognized.shape == 6)
+		if (gr.recognized.shape == (int)GestureType.SCRATCHOUT)
 		{
 			InkStroke s = stroke;
 			

@@ -17,10 +17,10 @@ public class SingleStrokeGestureRecognition {
 
 		List<ConfidenceNode> confidenceCheck = new List<ConfidenceNode>();
 		
-		confidenceCheck.Add( new ConfidenceNode( Is_ScratchOut(features), 6));	//number corresponds to which gesture it is supposed to be
+		confidenceCheck.Add( new ConfidenceNode( Is_ScratchOut(features), (int)GestureType.SCRATCHOUT));	//number corresponds to which gesture it is supposed to be
 		Debug.Log ("IsScratchOut = " + confidenceCheck[confidenceCheck.Count-1].confidence);	
 
-		confidenceCheck.Add( new ConfidenceNode( Is_Straight_Line(features), 8) );
+		confidenceCheck.Add( new ConfidenceNode( Is_Straight_Line(features), (int)GestureType.STRAIGHTLINE) );
 		Debug.Log ("IsStraightLine= " + confidenceCheck[confidenceCheck.Count-1].confidence);
 
 		Debug.Log (string.Empty);	
