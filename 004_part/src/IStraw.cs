@@ -23,7 +23,7 @@ public class IStraw
         pathDistance = new List<double>();
         List<int> corners1 = new List<int>();
         List<int> corners2 = new List<int>();
-        if (stroke.points.Count > (6))
+        if (stroke.points.Count > 6)
         {
             double d = Determine_Resample_Spacing(stroke);
             // Pass 0 adds the first raw point as a corner anchor. Pass 1 starts at the first
@@ -119,14 +119,14 @@ public class IStraw
             n++;
             // First Stange: We will spaced out the points along the ink stroke //
             double dis = Distance(stroke.points[i - 1].pos, stroke.points[i].pos);
-            if ((traversed + dis) >= interval || (pass == (2) && a == 0 && (traversed + dis) >= (interval / 2)))
+            if ((traversed + dis) >= interval || (pass == 2 && a == 0 && (traversed + dis) >= (interval / 2)))
             {
                 Vector3 np = new Vector3();
                       
                 Vector3 p1 = stroke.points[i - 1].pos;
                 Vector3 p2 = stroke.points[i].pos;
 
-                if (pass == (2) && a == 0)
+                if (pass == 2 && a == 0)
                 {
                     np.x = (float)(p1.x + (((interval / 2) - traversed) / dis) * (p2.x - p1.x));
                     np.y = (float)(p1.y + (((interval / 2) - traversed) / dis) * (p2.y - p1.y));
@@ -148,7 +148,7 @@ public class IStraw
                 if (resampleTimes[a] < 0) { resampleTimes[a] = 0; }
                 meanTime += resampleTimes[a];
                 lastndx = i;
-                n = (0);
+                n = 0;
                 a++;
                 while (traversed > interval)
                 {
@@ -230,7 +230,7 @@ public class IStraw
         W = 3;
 
         // computer average straw length of the stroke //
-        double averageStrawLength = (totalStraw) / (points.Count - (W * 2));
+        double averageStrawLength = totalStraw / (points.Count - (W * 2));
         averageStrawLength *= 0.95d; // the bias of the algorithm to undersegment //
 
         // find visual dominant corners for endpoints //
@@ -369,12 +369,12 @@ public class IStraw
             // difference of direction check //
             if (!Same_Direction(points[It].pos, points[w1].pos, points[w2].pos, points[a1].pos, points[a2].pos))
             {
-                w1 = It - (4);
-                w2 = It + (4);
+                w1 = It - 4;
+                w2 = It + 4;
                 if (w1 < corners[i - 1]) { w1 = corners[i - 1]; }
                 if (w2 > corners[i + 1]) { w2 = corners[i + 1]; }
-                a1 = It - (1);
-                a2 = It + (1);
+                a1 = It - 1;
+                a2 = It + 1;
                 if (a2 >= points.Count)
                 {
                     a2 = points.Count - 1;
@@ -387,7 +387,7 @@ public class IStraw
             }
             else if (!Is_Line(corners[i - 1], It, 0.975d, points) && !Is_Line(It, corners[i + 1], 0.975d, points))
             {
-                if (!Same_Direction(points[It].pos, points[w1].pos, points[a1].pos, points[a2].pos, points[w2].pos) && theta4 > (135d))
+                if (!Same_Direction(points[It].pos, points[w1].pos, points[a1].pos, points[a2].pos, points[w2].pos) && theta4 > 135d)
                 {
                     passed1 = true;
                 }
@@ -398,18 +398,18 @@ public class IStraw
             theta2 = Get_Angle(points[It].pos, points[a1].pos, points[a2].pos);
 
             // angle check //
-            double maximum_theta1_gap = (96.3d);
+            double maximum_theta1_gap = 96.3d;
             if (Is_Line(corners[i - 1], It, 0.975d, points) || Is_Line(It, corners[i + 1], 0.975d, points))
             {
-                maximum_theta1_gap = (128);
+                maximum_theta1_gap = 128;
             } // stricter when at prosecting straight lines //
             // A corner is dropped when the near angle opens much wider than the far one together
             // with a wide local angle, or when the local angle is nearly straight (over 161°).
-            if ((theta2 > (26.1) + 0.93d * theta1) && ((theta4 > (31d) + theta1) && theta4 > maximum_theta1_gap || (theta4 > (161d))))
+            if ((theta2 > 26.1 + 0.93d * theta1) && ((theta4 > 31d + theta1) && theta4 > maximum_theta1_gap || (theta4 > 161d)))
             {
                 passed1 = true;
             }
-            if ((passed2) && (theta2 - theta1) > (15d) && theta4 > (20d))
+            if ((passed2) && (theta2 - theta1) > 15d && theta4 > 20d)
             {
                 passed1 = true;
             }
@@ -451,7 +451,7 @@ public class IStraw
             // than that stay unchanged.
             if (a > 2 && a < points.Count - 3)
             {
-                for (int j = 0; j < (7); j++)
+                for (int j = 0; j < 7; j++)
                 {
                     if (pts.Count > j)
                     {
@@ -462,7 +462,7 @@ public class IStraw
                         pts.Insert(j, points[a - 3 + j].pos);
                     }
                 }
-                for (int j = 0; j < (5); j++)
+                for (int j = 0; j < 5; j++)
                 {
                     if (angles.Count > j)
                     {
@@ -504,7 +504,7 @@ public class IStraw
     // Determine the middle corner based on the midpoint of the two corners //
     private int Halfway_Corner(double[] straws, int a, int b)
     {
-        int distWindow = (b - a) / (4); // make sure within the half point //
+        int distWindow = (b - a) / 4; // make sure within the half point //
         if (distWindow == 0)
         {
             distWindow = 1;
@@ -551,19 +551,19 @@ public class IStraw
 
             int b = corners[i - 1];
             int c = corners[i + 1];
-            double thresholdMuTheta = (0.9747);
+            double thresholdMuTheta = 0.9747;
             // The threshold is raised for neighbours more than 10 points apart, and again where
             // resampling looks uneven.
-            if (c - b > (10))
+            if (c - b > 10)
             {
-                thresholdMuTheta += (0.0053);
+                thresholdMuTheta += 0.0053;
             }
 
             // adjustmental correction terms //
             // if at least one of the three points has been resampled twice longer than the average, add slight adjustments //
             if (resampleTimes[a] > (2 * resamplingAverage) || resampleTimes[a - 1] > (2 * resamplingAverage) || resampleTimes[a + 1] > (2 * resamplingAverage))
             {
-                thresholdMuTheta += (0.0066);
+                thresholdMuTheta += 0.0066;
             }
 
             if (Is_Line(points, b, c, thresholdMuTheta))
@@ -653,7 +653,7 @@ public class IStraw
         // angle reaches one point further. If both sides have room, the next line overrides this
         // one and only the forward side is widened.
         if ((It - corners[i - 1] > 6)) { angles[3] = Get_Angle(centralPt, points[It - 2].pos, points[It + 1].pos); }
-        if ((corners[i + 1] - It > (6))) { angles[3] = Get_Angle(centralPt, points[It - 1].pos, points[It + 2].pos); }
+        if ((corners[i + 1] - It > 6)) { angles[3] = Get_Angle(centralPt, points[It - 1].pos, points[It + 2].pos); }
         return angles;
     }
 
@@ -661,11 +661,11 @@ public class IStraw
     {
         // A local angle over 161° is nearly straight, so the point is treated as lying on a curve
         // or line rather than at a corner.
-        if (angles[3] > (161d))
+        if (angles[3] > 161d)
         {
             return true;
         }
-        if ((angles[2] > (36d) + 0.85d * angles[1] && angles[1] > 20d) && ((angles[3] > (80d) + 0.55d * angles[1])))
+        if ((angles[2] > 36d + 0.85d * angles[1] && angles[1] > 20d) && ((angles[3] > 80d + 0.55d * angles[1])))
         // angle conditions in the original paper, pretty tight on their checks, might need to adjust to make more loose //
         // need 20 or over to make a dot a legit corner. 
         {
@@ -696,7 +696,7 @@ public class IStraw
 
         // The dot product is clamped to ±1, so a rounding error past it cannot make Acos NaN.
         double c = Mathf.Acos(Mathf.Clamp(u.x * v.x + u.y * v.y, -1f, 1f));
-        return (c * 57.2957763671875); // radians to degrees //
+        return c * Mathf.Rad2Deg; // radians to degrees //
     }
 
     private double[] Comp_Angles2(List<InkPoint> points, List<int> corners, int i)
@@ -730,7 +730,7 @@ public class IStraw
         }
         else if (!Is_Line(points, It, corners[i - 1], 0.975d) && !Is_Line(points, It, corners[i + 1], 0.975d) && Diff_Dir(points, It, w1, a1, a2, w2))
         {
-            if (angles[3] > (135d)) { angles[0] = 1; }
+            if (angles[3] > 135d) { angles[0] = 1; }
         }
         angles[1] = Get_Angle(centralPt, points[w1].pos, points[w2].pos);
         angles[2] = Get_Angle(centralPt, points[a1].pos, points[a2].pos);
@@ -771,7 +771,7 @@ public class IStraw
         tm = (nxt.time - pre.time);
         np = new InkPoint(new Vector3((float)(pre.pos.x + ratio * (nxt.pos.x - pre.pos.x)),
              (float)(pre.pos.y + ratio * (nxt.pos.y - pre.pos.y)), 0f), tm);
-        if (tm < (0f))
+        if (tm < 0f)
         {
             tm = 0f;
         }
