@@ -80,14 +80,13 @@ public class IStraw
         pt1.y = (float)stroke.minY;
         pt2.x = (float)stroke.maxX;
         pt2.y = (float)stroke.maxY;
-        double b = Distance(pt2, pt1);
-        return b / 40;
+        return Distance(pt2, pt1) / 40;
     }
 
-    private double Distance(Vector3 px, Vector3 py)
+    private double Distance(Vector3 p1, Vector3 p2)
     {
-        double dx = py.x - px.x;
-        double dy = py.y - px.y;
+        double dx = p2.x - p1.x;
+        double dy = p2.y - p1.y;
         return Mathf.Sqrt((float)(dx * dx + dy * dy));
     }
 
@@ -240,7 +239,7 @@ public class IStraw
             if (straws[i] < averageStrawLength)
             {
                 double minStrawLength = 10000d;
-                int temp = i;
+                int minIndex = i;
                 // Each run of consecutive points below the threshold contributes exactly one
                 // candidate, the run's minimum. The outer loop's i++ then skips the point that
                 // ended the run.
@@ -249,11 +248,11 @@ public class IStraw
                     if (straws[i] < minStrawLength) // minima selection heuristic //
                     {
                         minStrawLength = straws[i];
-                        temp = i;
+                        minIndex = i;
                     }
                     i++;
                 }
-                corners.Add(temp);
+                corners.Add(minIndex);
             }
         }
 
@@ -339,7 +338,7 @@ public class IStraw
         for (int i = 1; i < corners.Count - 1; i++)
         {
             // flag to determine whether this point is marked for removal //
-            bool passed1 = false, passed2 = false;
+            bool remove = false, narrowWindow = false;
             int It = corners[i];
             int w1 = It - 12;
             int w2 = It + 12;
@@ -383,13 +382,13 @@ public class IStraw
                 {
                     continue;
                 }
-                passed2 = true;
+                narrowWindow = true;
             }
             else if (!Is_Line(corners[i - 1], It, 0.975d, points) && !Is_Line(It, corners[i + 1], 0.975d, points))
             {
                 if (!Same_Direction(points[It].pos, points[w1].pos, points[a1].pos, points[a2].pos, points[w2].pos) && theta4 > 135d)
                 {
-                    passed1 = true;
+                    remove = true;
                 }
             }
 
@@ -407,14 +406,14 @@ public class IStraw
             // with a wide local angle, or when the local angle is nearly straight (over 161°).
             if ((theta2 > 26.1 + 0.93d * theta1) && ((theta4 > 31d + theta1) && theta4 > maximum_theta1_gap || (theta4 > 161d)))
             {
-                passed1 = true;
+                remove = true;
             }
-            if ((passed2) && (theta2 - theta1) > 15d && theta4 > 20d)
+            if (narrowWindow && (theta2 - theta1) > 15d && theta4 > 20d)
             {
-                passed1 = true;
+                remove = true;
             }
 
-            if (passed1) // points are removed here //
+            if (remove) // points are removed here //
             {
                 // Removal copies later entries left by one, then drops the last, now repeated, entry.
                 for (int j = i; j < corners.Count - 1; j++)
@@ -529,12 +528,12 @@ public class IStraw
         {
             //First, get the indexes of the immediate corners preceding and proceeding the corner //
             //We will iterate through all the corners to check this //
-            int m = corners[i - 1];
-            int a = corners[i + 1];
+            int prev = corners[i - 1];
+            int next = corners[i + 1];
 
             // A candidate is removed when its two neighbours are joined almost in a straight line,
             // meaning the chord is over 98.8% of the path length.
-            if (Is_Line(points, m, a, 0.988d))
+            if (Is_Line(points, prev, next, 0.988d))
             {
                 corners.RemoveAt(i);
                 i = i - 1;
@@ -798,19 +797,18 @@ public class IStraw
     }
 
     // Checks to see if all the points condensed lie within a line //
-    private bool Is_Line(int x, int y, double threshold, List<InkPoint> points)
+    private bool Is_Line(int a, int b, double threshold, List<InkPoint> points)
     {
-        double len1 = Distance(points[x].pos, points[y].pos);
+        double len1 = Distance(points[a].pos, points[b].pos);
 
         double distance = 0.0;
-        for (int i = x; i < y; i++)
+        for (int i = a; i < b; i++)
         {
             distance += Distance(points[i].pos, points[i + 1].pos);
         }
-        double len2 = distance;
         // A zero path length gives 0/0 or x/0, producing NaN or infinity. The comparison is false
         // for NaN and true for infinity.
-        if ((len1 / len2) > threshold)
+        if ((len1 / distance) > threshold)
         {
             return true;
         } // line check based on the threshold of what is considered a line //
