@@ -50,8 +50,8 @@ public class InkStroke {
 		get {
 			double min = 9.99999999E+06;
 			foreach (InkPoint pt in points) {
-				if ((double) pt.pos.x < min) {
-					min = (double) pt.pos.x;
+				if (pt.pos.x < min) {
+					min = pt.pos.x;
 				}
 			}
 			return min;
@@ -62,8 +62,8 @@ public class InkStroke {
 		get {
 			double min = 9.99999999E+06;
 			foreach (InkPoint pt in points) {
-				if ((double) pt.pos.y < min) {
-					min = (double) pt.pos.y;
+				if (pt.pos.y < min) {
+					min = pt.pos.y;
 				}
 			}
 			return min;
@@ -72,10 +72,10 @@ public class InkStroke {
 
 	public double maxX {
 		get {
-			double max = (double) 0;
+			double max = 0;
 			foreach (InkPoint pt in points) {
-				if ((double) pt.pos.x > max) {
-					max = (double) pt.pos.x;
+				if (pt.pos.x > max) {
+					max = pt.pos.x;
 				}
 			}
 			return max;
@@ -84,10 +84,10 @@ public class InkStroke {
 
 	public double maxY {
 		get {
-			double max = (double) 0;
+			double max = 0;
 			foreach (InkPoint pt in points) {
-				if ((double) pt.pos.y > max) {
-					max = (double) pt.pos.y;
+				if (pt.pos.y > max) {
+					max = pt.pos.y;
 				}
 			}
 			return max;
@@ -114,7 +114,6 @@ public class InkStroke {
 		List<InkPoint> window = new List<InkPoint> ();
 		window.AddRange (ink.points.GetRange (leftIdx, 1+rightIdx - leftIdx) );
 		int w = -hWindowSize;		
-		w = -hWindowSize;
 		Vector3 sum = new Vector3(0,0,0);
 		for (; w <= hWindowSize;++w) {
 			float weight = Mathf.Exp (-1 * Mathf.Pow ((float)w, 2) / expDenom) / norm;
