@@ -85,16 +85,16 @@ public class InkBox : MonoBehaviour
 	{
 		// Ends any recognizer instance left running before a new one is started, so only one
 		// server is running when the client connects.
-		Process[] p = Process.GetProcesses();
-		foreach(Process s in p)
+		Process[] processes = Process.GetProcesses();
+		foreach(Process process in processes)
 		{
 			try
 			{
-				if(s.ProcessName == "RemoteRecognizer")
+				if(process.ProcessName == "RemoteRecognizer")
 				{
 					// Waits, so that the port is free for the new instance.
-					s.Kill();
-					s.WaitForExit();
+					process.Kill();
+					process.WaitForExit();
 					break;
 				}
 			}
@@ -118,12 +118,12 @@ public class InkBox : MonoBehaviour
 		bool emulating = false;
 
 		//Start Stylus Emulator.exe
-		Process[] q = Process.GetProcesses();
-		foreach(Process r in q)
+		Process[] processesNow = Process.GetProcesses();
+		foreach(Process process in processesNow)
 		{
 			try
 			{
-				if(r.ProcessName == "StylusMouseEmulation")
+				if(process.ProcessName == "StylusMouseEmulation")
 				{
 					emulating = true;
 					break;
@@ -374,9 +374,7 @@ public class InkBox : MonoBehaviour
 		//This if(){} checks if the shape is an (X).
 		if (gr.recognized.shape == (int)GestureType.SCRATCHOUT)
 		{
-			InkStroke s = stroke;
-			
-			strokes.Remove (s);
+			strokes.Remove (stroke);
 			
 			List<int> indices_to_remove = new List<int>();
 			List<InkStroke> strokesToRemove = new List<InkStroke>();
@@ -384,9 +382,9 @@ public class InkBox : MonoBehaviour
 			{
 				InkStroke gStroke = strokes[i];
 
-				for(int j = 0; j < s.points.Count; j++)
+				for(int j = 0; j < stroke.points.Count; j++)
 				{
-					if (gStroke.boundingRect.Contains(s.points[j].pos))
+					if (gStroke.boundingRect.Contains(stroke.points[j].pos))
 					{
 						indices_to_remove.Add (i);
 						strokesToRemove.Add(gStroke);
@@ -406,7 +404,7 @@ public class InkBox : MonoBehaviour
 				// Gives "ClearStroke," plus ",i" per index. With indices 0 and 2 that is
 				// "ClearStroke,,0,,2". Indices are positions counted after the gesture was taken
 				// out.
-				clearStrokeString += "," + "" + indices_to_remove[i];
+				clearStrokeString += "," + indices_to_remove[i];
 			}
 			print("clearStrokeString = " + clearStrokeString);
 			
