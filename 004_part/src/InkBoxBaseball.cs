@@ -30,13 +30,13 @@ public class InkBoxBaseball : InkBox
 		canvasRectHideOffset = new RectOffset (100, 100, 100, 0);
 
 		int xCoord = 400;
-		LabelRects [0] = new Rect (xCoord, Screen.height - 50, 140, 60);
+		LabelRects [(int)EFields.MASS] = new Rect (xCoord, Screen.height - 50, 140, 60);
 		xCoord += 200;
-		LabelRects [1] = new Rect (xCoord, Screen.height - 50, 140, 60);
+		LabelRects [(int)EFields.FORCE] = new Rect (xCoord, Screen.height - 50, 140, 60);
 		xCoord += 200;
-		LabelRects [2] = new Rect (xCoord, Screen.height - 50, 130, 60);
+		LabelRects [(int)EFields.ANGLE_A] = new Rect (xCoord, Screen.height - 50, 130, 60);
 		xCoord += 130 + 50;
-		LabelRects [3] = new Rect (xCoord, Screen.height - 50, 130, 60);
+		LabelRects [(int)EFields.ANGLE_B] = new Rect (xCoord, Screen.height - 50, 130, 60);
 		xCoord += 130 + 50;
 
 		//Values to be initialized

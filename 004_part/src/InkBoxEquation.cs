@@ -41,7 +41,7 @@ public class InkBoxEquation : InkBox
         canvasRectHideOffset = new RectOffset (100, 100, 100, 0);
 
         int xCoord = 650;
-        LabelRects [0] = new Rect (xCoord, Screen.height - 50, 240, 60);
+        LabelRects [(int)EFields.EQUATION] = new Rect (xCoord, Screen.height - 50, 240, 60);
         xCoord += 290;
         // Default surface so generatorFunc is set before any ink arrives.
         equation = "sin[2*x]";

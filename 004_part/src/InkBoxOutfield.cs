@@ -33,9 +33,9 @@ public class InkBoxOutfield : InkBoxBaseball
 		canvasRectHideOffset = new RectOffset (100, 100, 100, 0);
 
 		int xCoord = 500;
-		LabelRects [0] = new Rect (xCoord, Screen.height - 50, 130, 60);
+		LabelRects [(int)EFields.VELOCITY] = new Rect (xCoord, Screen.height - 50, 130, 60);
 		xCoord += 130 + 50;
-		LabelRects [1] = new Rect (xCoord, Screen.height - 50, 130, 60);
+		LabelRects [(int)EFields.TIME] = new Rect (xCoord, Screen.height - 50, 130, 60);
 		xCoord += 130 + 50;
 
 		//Values to be initialized
