@@ -70,8 +70,8 @@ public class InkBoxBaseball : InkBox
 	{
 		string editted = results.Replace (" ", string.Empty);
 		double d;
-		bool f = double.TryParse(editted, out d);
-		if(f)
+		bool parsed = double.TryParse(editted, out d);
+		if(parsed)
 		{
 			switch(i)
 			{
@@ -117,8 +117,8 @@ public class InkBoxBaseball : InkBox
 				// leaves "3". A shorter line is emptied and so does not parse.
 				line = line.Remove(0, Mathf.Min(2, line.Length));
 				double d;
-				bool f = double.TryParse(line, out d);
-				if(f)
+				bool parsed = double.TryParse(line, out d);
+				if(parsed)
 				{
 					switch(v)
 					{

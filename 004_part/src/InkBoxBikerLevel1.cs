@@ -96,8 +96,8 @@ public class InkBoxBikerLevel1 : InkBox
 	{
 		string editted = results.Replace (" ", string.Empty);
 		double d;
-		bool f = double.TryParse(editted, out d);
-		if(f)
+		bool parsed = double.TryParse(editted, out d);
+		if(parsed)
 		{
 			switch(i)
 			{
@@ -127,8 +127,8 @@ public class InkBoxBikerLevel1 : InkBox
 				line = line.Replace(" ", string.Empty);
 				line = line.Remove(0, Mathf.Min(2, line.Length));
 				double d;
-				bool f = double.TryParse(line, out d);
-				if(f)
+				bool parsed = double.TryParse(line, out d);
+				if(parsed)
 				{
 					switch(v)
 					{

@@ -66,8 +66,8 @@ public class InkBoxOutfield : InkBoxBaseball
 	{
 		string editted = results.Replace (" ", string.Empty);
 		double d;
-		bool f = double.TryParse(editted, out d);
-		if(f)
+		bool parsed = double.TryParse(editted, out d);
+		if(parsed)
 		{
 			switch(i)
 			{
@@ -112,8 +112,8 @@ public class InkBoxOutfield : InkBoxBaseball
 				// Same two-char prefix strip as the base, for example "v=12" gives "12".
 				line = line.Remove(0, Mathf.Min(2, line.Length));
 				double d;
-				bool f = double.TryParse(line, out d);
-				if(f)
+				bool parsed = double.TryParse(line, out d);
+				if(parsed)
 				{
 					switch(v)
 					{
