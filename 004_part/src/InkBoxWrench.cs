@@ -42,7 +42,7 @@ public class InkBoxWrench : InkBox {
         forceVector = Vector3.zero;
         theta = 270;
         // Worked start value: sin(270°) = -1, so torque = -1 * 2 * 4 = -8.
-        torque = (float)Mathf.Sin(Mathf.Deg2Rad * theta) * radius * forcePerp;
+        torque = Mathf.Sin(Mathf.Deg2Rad * theta) * radius * forcePerp;
         editable = new bool[] {true, true, true, false};
     }
 
@@ -63,16 +63,16 @@ public class InkBoxWrench : InkBox {
             switch (i) {
                 case (int) EFields.FORCE:
                     forcePerp = (float) parameter;
-                    torque = (float)Mathf.Sin(Mathf.Deg2Rad * theta) * radius * forcePerp;
+                    torque = Mathf.Sin(Mathf.Deg2Rad * theta) * radius * forcePerp;
                     break;
                 case (int) EFields.RADIUS:
                     radius = (float) parameter;
-                    torque = (float)Mathf.Sin(Mathf.Deg2Rad * theta) * radius * forcePerp;
+                    torque = Mathf.Sin(Mathf.Deg2Rad * theta) * radius * forcePerp;
                     break;
                 case (int)EFields.THETA:
                     // In C#, % keeps the sign, so 450 becomes 90 and -90 stays -90.
                     theta = (float) parameter % 360;
-                    torque = (float)Mathf.Sin(Mathf.Deg2Rad * theta) * radius * forcePerp;
+                    torque = Mathf.Sin(Mathf.Deg2Rad * theta) * radius * forcePerp;
                     break;
                 default:
                     break;
@@ -114,15 +114,15 @@ public class InkBoxWrench : InkBox {
                     switch (type) {
                         case VarType.FORCE:
                             forcePerp = (float) parameter;
-                            torque = (float)Mathf.Sin(Mathf.Deg2Rad * theta) * radius * forcePerp;
+                            torque = Mathf.Sin(Mathf.Deg2Rad * theta) * radius * forcePerp;
                             break;
                         case VarType.DISTANCE:
                             radius = (float) parameter;
-                            torque = (float)Mathf.Sin(Mathf.Deg2Rad * theta) * radius * forcePerp;
+                            torque = Mathf.Sin(Mathf.Deg2Rad * theta) * radius * forcePerp;
                             break;
                         case VarType.ANGLE_HORIZ:
                             theta = (float) parameter % 360;
-                            torque = (float)Mathf.Sin(Mathf.Deg2Rad * theta) * radius * forcePerp;
+                            torque = Mathf.Sin(Mathf.Deg2Rad * theta) * radius * forcePerp;
                             break;
                         case VarType.TORQUE:
                             torque = (float) parameter;
