@@ -93,9 +93,8 @@ public class InkBoxEquation : InkBox
             Evaluator.Init (new string[]{ });
             "using System;".Run ();
             "using UnityEngine;".Run ();
-            var generator = (Func<float, float, float>)
+            generatorFunc = (Func<float, float, float>)
                 mathEq.Compile ();
-            generatorFunc = generator;
             // The label only changes after a successful compile, so a bad equation keeps the old
             // surface and text.
             equation = textEq;
@@ -119,9 +118,8 @@ public class InkBoxEquation : InkBox
             "using System;".Run ();
             "using UnityEngine;".Run ();
 
-            var generator = (Func<float, float, float>)
+            generatorFunc = (Func<float, float, float>)
                 mathEq.Compile ();
-            generatorFunc = generator;
             equation = textEq;
         } catch (Exception e) {
             Debug.Log("Expression didn't parse: " + mathEq);

@@ -89,13 +89,12 @@ public class MenuGraph : MonoBehaviour {
 		// Example: world scale 2 and resolution 10 give a spacing of 2/9 ≈ 0.222, so x and z run
 		// from -1 to 1.
 		float increment = fWorldScale / (resolution - 1);
-		float grid_pos = fWorldScale / (resolution - 1);
 
 		int i = 0;
 		for(int x = 0; x < resolution; x++) {
 			for(int z = 0; z < resolution; z++) {
 				 
-				Vector3 p = new Vector3(x * increment-halfWorldScale, 0f, z * grid_pos - halfWorldScale);
+				Vector3 p = new Vector3(x * increment-halfWorldScale, 0f, z * increment - halfWorldScale);
 				points[i].position = p;
 				// Red and blue encode x and z. Green is rewritten with the height on every Update.
 				points[i].color = new Color (p.x,0f, p.z);
@@ -158,8 +157,7 @@ public class MenuGraph : MonoBehaviour {
                 Evaluator.Init(new string[0]);
                 Extensions.Run("using System;");
                 Extensions.Run("using UnityEngine;");
-                System.Func<float,float,float> result = (System.Func<float,float,float>)Evaluator.Evaluate(funcToEval);
-                this.generatorFunc = result;
+                this.generatorFunc = (System.Func<float,float,float>)Evaluator.Evaluate(funcToEval);
             }
             catch(System.Exception) {
                 // On failure the error is only logged, and any earlier generatorFunc stays in
