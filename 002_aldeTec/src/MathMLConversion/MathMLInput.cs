@@ -66,14 +66,14 @@ namespace MathMLConversion
             switch (e.LocalName)
             {
                 case "math": return MathMLNode.Math(children());
-                case "mi": return MathMLNode.MakeIdentifier(e.InnerText.Trim());
-                case "mo": return MathMLNode.MakeOperator(e.InnerText.Trim());
-                case "mn": return MathMLNode.MakeNumber(e.InnerText.Trim());
+                case "mi": return MathMLNode.Mi(e.InnerText.Trim());
+                case "mo": return MathMLNode.Mo(e.InnerText.Trim());
+                case "mn": return MathMLNode.Mn(e.InnerText.Trim());
                 case "mrow": return MathMLNode.Mrow(children());
                 case "mfenced":
                     return MathMLNode.Mfenced(e.HasAttribute("open") ? e.GetAttribute("open") : "(", e.HasAttribute("close") ? e.GetAttribute("close") : ")", children());
                 case "mfrac": return MathMLNode.Mfrac(children());
-                case "msqrt": return MathMLNode.MakeSqrt(children());
+                case "msqrt": return MathMLNode.Msqrt(children());
                 case "mroot": return MathMLNode.Mroot(children());
                 case "msub": return MathMLNode.Msub(children());
                 case "msup": return MathMLNode.Msup(children());
@@ -82,8 +82,8 @@ namespace MathMLConversion
                 case "mover": return MathMLNode.Mover(children());
                 case "munderover": return MathMLNode.Munderover(children());
                 case "mtable": return MathMLNode.Mtable(children());
-                case "mtr": return MathMLNode.MakeTableRow(children());
-                case "mtd": return MathMLNode.MakeTableCell(children());
+                case "mtr": return MathMLNode.Mtr(children());
+                case "mtd": return MathMLNode.Mtd(children());
                 case "merror": return MathMLNode.Merror(e.InnerText);
                 default: throw new ArgumentException("Unknown MathML element <" + e.Name + ">");
             }
@@ -97,36 +97,36 @@ namespace MathMLConversion
                 case MathMLNode.tag_Mo: return fromexpr(OpOf(n.MoText).oper);
                 case MathMLNode.tag_Mn:
                     return n.MnText.All(char.IsDigit) ? ExprFS.IntegerNumberFS(BigInt.Parse(n.MnText)) : ExprFS.DoubleNumberFS(double.Parse(n.MnText, CultureInfo.InvariantCulture));
-                case MathMLNode.tag_Mrow: return Row(n.Mrow1);
+                case MathMLNode.tag_Mrow: return Row(n.MrowChildren);
                 case MathMLNode.tag_Mfenced:
                 {
-                    ExprFS[] items = ArrayModule.of_list(n.Mfenced3).Select(new MathMLConverters.MmlToExprFs().Invoke).ToArray();
-                    return Fence(n.Mfenced1, items.Length == 1 ? items[0] : new MathMLConverters.CommaSeparatedExprBuilder(List(items)).Invoke(null));
+                    ExprFS[] items = ArrayModule.of_list(n.MfencedChildren).Select(new MathMLConverters.MmlToExprFs().Invoke).ToArray();
+                    return Fence(n.MfencedOpen, items.Length == 1 ? items[0] : new MathMLConverters.CommaSeparatedExprBuilder(List(items)).Invoke(null));
                 }
                 case MathMLNode.tag_Mfrac:
                 {
-                    ExprFS[] a = Args(n.Mfrac1);
+                    ExprFS[] a = Args(n.MfracChildren);
                     Expr main = MainOpOf(WellKnownSym.divide);
                     MathMLConverters.MainOperatorFilter filter = new MathMLConverters.MainOperatorFilter(main);
                     return ExprFS.CompositeExprFS(fromexpr(main), List(new[] { filter.Invoke(new OperandPair(main, a[0])), filter.Invoke(new OperandPair(WellKnownSym.divide, a[1])) }));
                 }
-                case MathMLNode.tag_Msqrt: return Composite(WellKnownSym.root, ExprFS.IntegerNumberFS(BigInt.Parse("2")), Row(n.SqrtChildren));
+                case MathMLNode.tag_Msqrt: return Composite(WellKnownSym.root, ExprFS.IntegerNumberFS(BigInt.Parse("2")), Row(n.MsqrtChildren));
                 case MathMLNode.tag_Mroot:
                 {
-                    ExprFS[] a = Args(n.Mroot1);
+                    ExprFS[] a = Args(n.MrootChildren);
                     return Composite(WellKnownSym.root, a[1], a[0]);
                 }
-                case MathMLNode.tag_Msub: return Scripts(Args(n.Msub1), true, false);
-                case MathMLNode.tag_Msup: return Scripts(Args(n.Msup1), false, true);
-                case MathMLNode.tag_Msubsup: return Scripts(Args(n.Msubsup1), true, true);
-                case MathMLNode.tag_Munder: return Scripts(Args(n.Munder1), true, false);
-                case MathMLNode.tag_Mover: return Scripts(Args(n.Mover1), false, true);
-                case MathMLNode.tag_Munderover: return Scripts(Args(n.Munderover1), true, true);
-                case MathMLNode.tag_Mtable: return ExprFS.ArrayExprFS(ArrayModule.of_list(n.Mtable1).Select(TableRow).ToArray());
+                case MathMLNode.tag_Msub: return Scripts(Args(n.MsubChildren), true, false);
+                case MathMLNode.tag_Msup: return Scripts(Args(n.MsupChildren), false, true);
+                case MathMLNode.tag_Msubsup: return Scripts(Args(n.MsubsupChildren), true, true);
+                case MathMLNode.tag_Munder: return Scripts(Args(n.MunderChildren), true, false);
+                case MathMLNode.tag_Mover: return Scripts(Args(n.MoverChildren), false, true);
+                case MathMLNode.tag_Munderover: return Scripts(Args(n.MunderoverChildren), true, true);
+                case MathMLNode.tag_Mtable: return ExprFS.ArrayExprFS(ArrayModule.of_list(n.MtableRows).Select(TableRow).ToArray());
                 case MathMLNode.tag_Mtr: return ExprFS.ArrayExprFS(new[] { TableRow(n) });
-                case MathMLNode.tag_Mtd: return Row(n.TableCellChildren);
-                case MathMLNode.tag_Merror: return ExprFS.ErrorMsgExprFS(n.Merror1);
-                default: return Row(n.Math1);
+                case MathMLNode.tag_Mtd: return Row(n.MtdChildren);
+                case MathMLNode.tag_Merror: return ExprFS.ErrorMsgExprFS(n.MerrorText);
+                default: return Row(n.MathChildren);
             }
         }
 
@@ -226,7 +226,7 @@ namespace MathMLConversion
 
         private static ExprFS[] TableRow(MathMLNode tr)
         {
-            return ArrayModule.of_list(tr.TableRowCells).Select(new MathMLConverters.MmlToExprFsConverter().Invoke).ToArray();
+            return ArrayModule.of_list(tr.MtrCells).Select(new MathMLConverters.MmlToExprFsConverter().Invoke).ToArray();
         }
 
         private static ExprFS Subscripted(ExprFS sym, Sym s)
@@ -262,13 +262,13 @@ namespace MathMLConversion
             List<Tok> toks = new List<Tok>();
             for (int i = 0; i < ns.Length; i++)
             {
-                int close = ns[i].IsOperator() ? MatchingFence(ns, i) : -1;
+                int close = ns[i].IsMo() ? MatchingFence(ns, i) : -1;
                 if (close > i)
                 {
                     toks.Add(new Tok { E = Fence(ns[i].MoText, Row(List(ns.Skip(i + 1).Take(close - i - 1)))) });
                     i = close;
                 }
-                else if (ns[i].IsOperator())
+                else if (ns[i].IsMo())
                 {
                     (Expr oper, int prec) = OpOf(ns[i].MoText);
                     toks.Add(new Tok { Oper = oper, Prec = prec, Text = ns[i].MoText });
@@ -303,12 +303,12 @@ namespace MathMLConversion
         {
             string o = ns[open].MoText;
             if (o == "|")
-                return Array.FindIndex(ns, open + 1, n => n.IsOperator() && n.MoText == "|");
+                return Array.FindIndex(ns, open + 1, n => n.IsMo() && n.MoText == "|");
             if (!"([{".Contains(o) || o.Length != 1)
                 return -1;
             int depth = 0;
             for (int i = open; i < ns.Length; i++)
-                if (ns[i].IsOperator() && ns[i].MoText.Length == 1 && (depth += "([{".Contains(ns[i].MoText) ? 1 : ")]}".Contains(ns[i].MoText) ? -1 : 0) == 0)
+                if (ns[i].IsMo() && ns[i].MoText.Length == 1 && (depth += "([{".Contains(ns[i].MoText) ? 1 : ")]}".Contains(ns[i].MoText) ? -1 : 0) == 0)
                     return i;
             return -1;
         }

@@ -85,68 +85,68 @@ namespace aldeTec.MathExpr
       return (this.tag == MathMLNode.tag_Math); 
     }  
     [CompilationMapping(SourceConstructFlags.Field, 0, 0), System.Diagnostics.DebuggerNonUserCode()]
-    internal FSharpList<MathMLNode> Math1 {
+    internal FSharpList<MathMLNode> MathChildren {
       [System.Diagnostics.DebuggerNonUserCode()]
         get { 
         // Valid only on a Math node. On any other kind the cast throws InvalidCastException, so
         // check IsMath first. The same rule applies to every field accessor below.
-        return ((MathMLNode._Math)this).math1;
+        return ((MathMLNode._Math)this).ChildNodes;
       }
     }
     [CompilationMapping(SourceConstructFlags.UnionCase, 0)]
-    internal static MathMLNode Math(FSharpList<MathMLNode> Math1) {
-      return new MathMLNode._Math(Math1);
+    internal static MathMLNode Math(FSharpList<MathMLNode> children) {
+      return new MathMLNode._Math(children);
     }
 
     [System.Diagnostics.DebuggerNonUserCode()]
-    internal bool IsIdentifier() {
+    internal bool IsMi() {
       return (this.tag == MathMLNode.tag_Mi); 
     }  
     [CompilationMapping(SourceConstructFlags.Field, 1, 0), System.Diagnostics.DebuggerNonUserCode()]
     internal string MiText {
       [System.Diagnostics.DebuggerNonUserCode()]
         get { 
-        // Throws InvalidCastException unless IsIdentifier() is true.
-        return ((MathMLNode.IdentifierNode)this).Text;
+        // Throws InvalidCastException unless IsMi() is true.
+        return ((MathMLNode._Mi)this).Text;
       }
     }
     [CompilationMapping(SourceConstructFlags.UnionCase, 1)]
-    internal static MathMLNode MakeIdentifier(string Mi1) {
-      return new MathMLNode.IdentifierNode(Mi1);
+    internal static MathMLNode Mi(string text) {
+      return new MathMLNode._Mi(text);
     }
 
     [System.Diagnostics.DebuggerNonUserCode()]
-    internal bool IsOperator() {
+    internal bool IsMo() {
       return (this.tag == MathMLNode.tag_Mo); 
     }  
     [CompilationMapping(SourceConstructFlags.Field, 2, 0), System.Diagnostics.DebuggerNonUserCode()]
     internal string MoText {
       [System.Diagnostics.DebuggerNonUserCode()]
         get { 
-        // Throws InvalidCastException unless IsOperator() is true.
-        return ((MathMLNode.OperatorNode)this).Text;
+        // Throws InvalidCastException unless IsMo() is true.
+        return ((MathMLNode._Mo)this).Text;
       }
     }
     [CompilationMapping(SourceConstructFlags.UnionCase, 2)]
-    internal static MathMLNode MakeOperator(string Mo1) {
-      return new MathMLNode.OperatorNode(Mo1);
+    internal static MathMLNode Mo(string text) {
+      return new MathMLNode._Mo(text);
     }
 
     [System.Diagnostics.DebuggerNonUserCode()]
-    internal bool IsNumber() {
+    internal bool IsMn() {
       return (this.tag == MathMLNode.tag_Mn); 
     }  
     [CompilationMapping(SourceConstructFlags.Field, 3, 0), System.Diagnostics.DebuggerNonUserCode()]
     internal string MnText {
       [System.Diagnostics.DebuggerNonUserCode()]
         get { 
-        // Throws InvalidCastException unless IsNumber() is true.
-        return ((MathMLNode.NumberNode)this).Text;
+        // Throws InvalidCastException unless IsMn() is true.
+        return ((MathMLNode._Mn)this).Text;
       }
     }
     [CompilationMapping(SourceConstructFlags.UnionCase, 3)]
-    internal static MathMLNode MakeNumber(string Mn1) {
-      return new MathMLNode.NumberNode(Mn1);
+    internal static MathMLNode Mn(string text) {
+      return new MathMLNode._Mn(text);
     }
 
     [System.Diagnostics.DebuggerNonUserCode()]
@@ -154,16 +154,16 @@ namespace aldeTec.MathExpr
       return (this.tag == MathMLNode.tag_Mrow); 
     }  
     [CompilationMapping(SourceConstructFlags.Field, 4, 0), System.Diagnostics.DebuggerNonUserCode()]
-    internal FSharpList<MathMLNode> Mrow1 {
+    internal FSharpList<MathMLNode> MrowChildren {
       [System.Diagnostics.DebuggerNonUserCode()]
         get { 
         // Throws InvalidCastException unless IsMrow() is true.
-        return ((MathMLNode._Mrow)this).mrow1;
+        return ((MathMLNode._Mrow)this).ChildNodes;
       }
     }
     [CompilationMapping(SourceConstructFlags.UnionCase, 4)]
-    internal static MathMLNode Mrow(FSharpList<MathMLNode> Mrow1) {
-      return new MathMLNode._Mrow(Mrow1);
+    internal static MathMLNode Mrow(FSharpList<MathMLNode> children) {
+      return new MathMLNode._Mrow(children);
     }
 
     [System.Diagnostics.DebuggerNonUserCode()]
@@ -171,41 +171,41 @@ namespace aldeTec.MathExpr
       return (this.tag == MathMLNode.tag_Mfenced); 
     }  
     /// <summary>
-    /// First string field of a fenced node. It is compared before mfenced2 and before the children
+    /// Opening fence of a fenced node. It is compared before MfencedClose and before the children
     /// when nodes are ordered.
     /// </summary>
     [CompilationMapping(SourceConstructFlags.Field, 5, 0), System.Diagnostics.DebuggerNonUserCode()]
-    internal string Mfenced1 {
+    internal string MfencedOpen {
       [System.Diagnostics.DebuggerNonUserCode()]
         get { 
-        // Throws InvalidCastException unless IsMfenced() is true; the same applies to Mfenced2 and
-        // Mfenced3.
-        return ((MathMLNode._Mfenced)this).mfenced1;
+        // Throws InvalidCastException unless IsMfenced() is true; the same applies to
+        // MfencedClose and MfencedChildren.
+        return ((MathMLNode._Mfenced)this).Open;
       }
     }
     /// <summary>
-    /// Second string field of a fenced node, compared after Mfenced1 and before the children.
+    /// Closing fence of a fenced node, compared after MfencedOpen and before the children.
     /// </summary>
     [CompilationMapping(SourceConstructFlags.Field, 5, 1), System.Diagnostics.DebuggerNonUserCode()]
-    internal string Mfenced2 {
+    internal string MfencedClose {
       [System.Diagnostics.DebuggerNonUserCode()]
         get { 
-        return ((MathMLNode._Mfenced)this).mfenced2;
+        return ((MathMLNode._Mfenced)this).Close;
       }
     }
     /// <summary>
     /// Children of a fenced node; they are compared only when both strings are equal.
     /// </summary>
     [CompilationMapping(SourceConstructFlags.Field, 5, 2), System.Diagnostics.DebuggerNonUserCode()]
-    internal FSharpList<MathMLNode> Mfenced3 {
+    internal FSharpList<MathMLNode> MfencedChildren {
       [System.Diagnostics.DebuggerNonUserCode()]
         get { 
-        return ((MathMLNode._Mfenced)this).mfenced3;
+        return ((MathMLNode._Mfenced)this).ChildNodes;
       }
     }
     [CompilationMapping(SourceConstructFlags.UnionCase, 5)]
-    internal static MathMLNode Mfenced(string Mfenced1, string Mfenced2, FSharpList<MathMLNode> Mfenced3) {
-      return new MathMLNode._Mfenced(Mfenced1, Mfenced2, Mfenced3);
+    internal static MathMLNode Mfenced(string open, string close, FSharpList<MathMLNode> children) {
+      return new MathMLNode._Mfenced(open, close, children);
     }
 
     [System.Diagnostics.DebuggerNonUserCode()]
@@ -213,32 +213,32 @@ namespace aldeTec.MathExpr
       return (this.tag == MathMLNode.tag_Mfrac); 
     }  
     [CompilationMapping(SourceConstructFlags.Field, 6, 0), System.Diagnostics.DebuggerNonUserCode()]
-    internal FSharpList<MathMLNode> Mfrac1 {
+    internal FSharpList<MathMLNode> MfracChildren {
       [System.Diagnostics.DebuggerNonUserCode()]
         get { 
-        return ((MathMLNode._Mfrac)this).mfrac1;
+        return ((MathMLNode._Mfrac)this).ChildNodes;
       }
     }
     [CompilationMapping(SourceConstructFlags.UnionCase, 6)]
-    internal static MathMLNode Mfrac(FSharpList<MathMLNode> Mfrac1) {
-      return new MathMLNode._Mfrac(Mfrac1);
+    internal static MathMLNode Mfrac(FSharpList<MathMLNode> children) {
+      return new MathMLNode._Mfrac(children);
     }
 
     [System.Diagnostics.DebuggerNonUserCode()]
-    internal bool IsSqrt() {
+    internal bool IsMsqrt() {
       return (this.tag == MathMLNode.tag_Msqrt); 
     }  
     [CompilationMapping(SourceConstructFlags.Field, 7, 0), System.Diagnostics.DebuggerNonUserCode()]
-    internal FSharpList<MathMLNode> SqrtChildren {
+    internal FSharpList<MathMLNode> MsqrtChildren {
       [System.Diagnostics.DebuggerNonUserCode()]
         get { 
-        // Throws InvalidCastException unless IsSqrt() is true.
-        return ((MathMLNode.SqrtNode)this).ChildNodes;
+        // Throws InvalidCastException unless IsMsqrt() is true.
+        return ((MathMLNode._Msqrt)this).ChildNodes;
       }
     }
     [CompilationMapping(SourceConstructFlags.UnionCase, 7)]
-    internal static MathMLNode MakeSqrt(FSharpList<MathMLNode> Msqrt1) {
-      return new MathMLNode.SqrtNode(Msqrt1);
+    internal static MathMLNode Msqrt(FSharpList<MathMLNode> children) {
+      return new MathMLNode._Msqrt(children);
     }
 
     [System.Diagnostics.DebuggerNonUserCode()]
@@ -246,15 +246,15 @@ namespace aldeTec.MathExpr
       return (this.tag == MathMLNode.tag_Mroot); 
     }  
     [CompilationMapping(SourceConstructFlags.Field, 8, 0), System.Diagnostics.DebuggerNonUserCode()]
-    internal FSharpList<MathMLNode> Mroot1 {
+    internal FSharpList<MathMLNode> MrootChildren {
       [System.Diagnostics.DebuggerNonUserCode()]
         get { 
-        return ((MathMLNode._Mroot)this).mroot1;
+        return ((MathMLNode._Mroot)this).ChildNodes;
       }
     }
     [CompilationMapping(SourceConstructFlags.UnionCase, 8)]
-    internal static MathMLNode Mroot(FSharpList<MathMLNode> Mroot1) {
-      return new MathMLNode._Mroot(Mroot1);
+    internal static MathMLNode Mroot(FSharpList<MathMLNode> children) {
+      return new MathMLNode._Mroot(children);
     }
 
     [System.Diagnostics.DebuggerNonUserCode()]
@@ -262,15 +262,15 @@ namespace aldeTec.MathExpr
       return (this.tag == MathMLNode.tag_Msub); 
     }  
     [CompilationMapping(SourceConstructFlags.Field, 9, 0), System.Diagnostics.DebuggerNonUserCode()]
-    internal FSharpList<MathMLNode> Msub1 {
+    internal FSharpList<MathMLNode> MsubChildren {
       [System.Diagnostics.DebuggerNonUserCode()]
         get { 
-        return ((MathMLNode._Msub)this).msub1;
+        return ((MathMLNode._Msub)this).ChildNodes;
       }
     }
     [CompilationMapping(SourceConstructFlags.UnionCase, 9)]
-    internal static MathMLNode Msub(FSharpList<MathMLNode> Msub1) {
-      return new MathMLNode._Msub(Msub1);
+    internal static MathMLNode Msub(FSharpList<MathMLNode> children) {
+      return new MathMLNode._Msub(children);
     }
 
     [System.Diagnostics.DebuggerNonUserCode()]
@@ -278,15 +278,15 @@ namespace aldeTec.MathExpr
       return (this.tag == MathMLNode.tag_Msup); 
     }  
     [CompilationMapping(SourceConstructFlags.Field, 10, 0), System.Diagnostics.DebuggerNonUserCode()]
-    internal FSharpList<MathMLNode> Msup1 {
+    internal FSharpList<MathMLNode> MsupChildren {
       [System.Diagnostics.DebuggerNonUserCode()]
         get { 
-        return ((MathMLNode._Msup)this).msup1;
+        return ((MathMLNode._Msup)this).ChildNodes;
       }
     }
     [CompilationMapping(SourceConstructFlags.UnionCase, 10)]
-    internal static MathMLNode Msup(FSharpList<MathMLNode> Msup1) {
-      return new MathMLNode._Msup(Msup1);
+    internal static MathMLNode Msup(FSharpList<MathMLNode> children) {
+      return new MathMLNode._Msup(children);
     }
 
     [System.Diagnostics.DebuggerNonUserCode()]
@@ -294,15 +294,15 @@ namespace aldeTec.MathExpr
       return (this.tag == MathMLNode.tag_Msubsup); 
     }  
     [CompilationMapping(SourceConstructFlags.Field, 11, 0), System.Diagnostics.DebuggerNonUserCode()]
-    internal FSharpList<MathMLNode> Msubsup1 {
+    internal FSharpList<MathMLNode> MsubsupChildren {
       [System.Diagnostics.DebuggerNonUserCode()]
         get { 
-        return ((MathMLNode._Msubsup)this).msubsup1;
+        return ((MathMLNode._Msubsup)this).ChildNodes;
       }
     }
     [CompilationMapping(SourceConstructFlags.UnionCase, 11)]
-    internal static MathMLNode Msubsup(FSharpList<MathMLNode> Msubsup1) {
-      return new MathMLNode._Msubsup(Msubsup1);
+    internal static MathMLNode Msubsup(FSharpList<MathMLNode> children) {
+      return new MathMLNode._Msubsup(children);
     }
 
     [System.Diagnostics.DebuggerNonUserCode()]
@@ -310,15 +310,15 @@ namespace aldeTec.MathExpr
       return (this.tag == MathMLNode.tag_Munder); 
     }  
     [CompilationMapping(SourceConstructFlags.Field, 12, 0), System.Diagnostics.DebuggerNonUserCode()]
-    internal FSharpList<MathMLNode> Munder1 {
+    internal FSharpList<MathMLNode> MunderChildren {
       [System.Diagnostics.DebuggerNonUserCode()]
         get { 
-        return ((MathMLNode._Munder)this).munder1;
+        return ((MathMLNode._Munder)this).ChildNodes;
       }
     }
     [CompilationMapping(SourceConstructFlags.UnionCase, 12)]
-    internal static MathMLNode Munder(FSharpList<MathMLNode> Munder1) {
-      return new MathMLNode._Munder(Munder1);
+    internal static MathMLNode Munder(FSharpList<MathMLNode> children) {
+      return new MathMLNode._Munder(children);
     }
 
     [System.Diagnostics.DebuggerNonUserCode()]
@@ -326,15 +326,15 @@ namespace aldeTec.MathExpr
       return (this.tag == MathMLNode.tag_Mover); 
     }  
     [CompilationMapping(SourceConstructFlags.Field, 13, 0), System.Diagnostics.DebuggerNonUserCode()]
-    internal FSharpList<MathMLNode> Mover1 {
+    internal FSharpList<MathMLNode> MoverChildren {
       [System.Diagnostics.DebuggerNonUserCode()]
         get { 
-        return ((MathMLNode._Mover)this).mover1;
+        return ((MathMLNode._Mover)this).ChildNodes;
       }
     }
     [CompilationMapping(SourceConstructFlags.UnionCase, 13)]
-    internal static MathMLNode Mover(FSharpList<MathMLNode> Mover1) {
-      return new MathMLNode._Mover(Mover1);
+    internal static MathMLNode Mover(FSharpList<MathMLNode> children) {
+      return new MathMLNode._Mover(children);
     }
 
     [System.Diagnostics.DebuggerNonUserCode()]
@@ -342,15 +342,15 @@ namespace aldeTec.MathExpr
       return (this.tag == MathMLNode.tag_Munderover); 
     }  
     [CompilationMapping(SourceConstructFlags.Field, 14, 0), System.Diagnostics.DebuggerNonUserCode()]
-    internal FSharpList<MathMLNode> Munderover1 {
+    internal FSharpList<MathMLNode> MunderoverChildren {
       [System.Diagnostics.DebuggerNonUserCode()]
         get { 
-        return ((MathMLNode._Munderover)this).munderover1;
+        return ((MathMLNode._Munderover)this).ChildNodes;
       }
     }
     [CompilationMapping(SourceConstructFlags.UnionCase, 14)]
-    internal static MathMLNode Munderover(FSharpList<MathMLNode> Munderover1) {
-      return new MathMLNode._Munderover(Munderover1);
+    internal static MathMLNode Munderover(FSharpList<MathMLNode> children) {
+      return new MathMLNode._Munderover(children);
     }
 
     [System.Diagnostics.DebuggerNonUserCode()]
@@ -358,49 +358,49 @@ namespace aldeTec.MathExpr
       return (this.tag == MathMLNode.tag_Mtable); 
     }  
     [CompilationMapping(SourceConstructFlags.Field, 15, 0), System.Diagnostics.DebuggerNonUserCode()]
-    internal FSharpList<MathMLNode> Mtable1 {
+    internal FSharpList<MathMLNode> MtableRows {
       [System.Diagnostics.DebuggerNonUserCode()]
         get { 
-        return ((MathMLNode._Mtable)this).mtable1;
+        return ((MathMLNode._Mtable)this).ChildNodes;
       }
     }
     [CompilationMapping(SourceConstructFlags.UnionCase, 15)]
-    internal static MathMLNode Mtable(FSharpList<MathMLNode> Mtable1) {
-      return new MathMLNode._Mtable(Mtable1);
+    internal static MathMLNode Mtable(FSharpList<MathMLNode> children) {
+      return new MathMLNode._Mtable(children);
     }
 
     [System.Diagnostics.DebuggerNonUserCode()]
-    internal bool IsTableRow() {
+    internal bool IsMtr() {
       return (this.tag == MathMLNode.tag_Mtr); 
     }  
     [CompilationMapping(SourceConstructFlags.Field, 16, 0), System.Diagnostics.DebuggerNonUserCode()]
-    internal FSharpList<MathMLNode> TableRowCells {
+    internal FSharpList<MathMLNode> MtrCells {
       [System.Diagnostics.DebuggerNonUserCode()]
         get { 
-        // Throws InvalidCastException unless IsTableRow() is true.
-        return ((MathMLNode.TableRowNode)this).ChildNodes;
+        // Throws InvalidCastException unless IsMtr() is true.
+        return ((MathMLNode._Mtr)this).ChildNodes;
       }
     }
     [CompilationMapping(SourceConstructFlags.UnionCase, 16)]
-    internal static MathMLNode MakeTableRow(FSharpList<MathMLNode> Mtr1) {
-      return new MathMLNode.TableRowNode(Mtr1);
+    internal static MathMLNode Mtr(FSharpList<MathMLNode> children) {
+      return new MathMLNode._Mtr(children);
     }
 
     [System.Diagnostics.DebuggerNonUserCode()]
-    internal bool IsTableCell() {
+    internal bool IsMtd() {
       return (this.tag == MathMLNode.tag_Mtd); 
     }  
     [CompilationMapping(SourceConstructFlags.Field, 17, 0), System.Diagnostics.DebuggerNonUserCode()]
-    internal FSharpList<MathMLNode> TableCellChildren {
+    internal FSharpList<MathMLNode> MtdChildren {
       [System.Diagnostics.DebuggerNonUserCode()]
         get { 
-        // Throws InvalidCastException unless IsTableCell() is true.
-        return ((MathMLNode.TableCellNode)this).ChildNodes;
+        // Throws InvalidCastException unless IsMtd() is true.
+        return ((MathMLNode._Mtd)this).ChildNodes;
       }
     }
     [CompilationMapping(SourceConstructFlags.UnionCase, 17)]
-    internal static MathMLNode MakeTableCell(FSharpList<MathMLNode> Mtd1) {
-      return new MathMLNode.TableCellNode(Mtd1);
+    internal static MathMLNode Mtd(FSharpList<MathMLNode> children) {
+      return new MathMLNode._Mtd(children);
     }
 
     [System.Diagnostics.DebuggerNonUserCode()]
@@ -408,16 +408,16 @@ namespace aldeTec.MathExpr
       return (this.tag == MathMLNode.tag_Merror); 
     }  
     [CompilationMapping(SourceConstructFlags.Field, 18, 0), System.Diagnostics.DebuggerNonUserCode()]
-    internal string Merror1 {
+    internal string MerrorText {
       [System.Diagnostics.DebuggerNonUserCode()]
         get { 
         // Throws InvalidCastException unless IsMerror() is true.
-        return ((MathMLNode._Merror)this).merror1;
+        return ((MathMLNode._Merror)this).Text;
       }
     }
     [CompilationMapping(SourceConstructFlags.UnionCase, 18)]
-    internal static MathMLNode Merror(string Merror1) {
-      return new MathMLNode._Merror(Merror1);
+    internal static MathMLNode Merror(string text) {
+      return new MathMLNode._Merror(text);
     }
 
     [System.Runtime.CompilerServices.SpecialName]
@@ -451,12 +451,12 @@ namespace aldeTec.MathExpr
                     // back into these nodes' IStructuralComparable implementation, so comparison
                     // recurses through the whole subtree. A shorter list that is a prefix of a
                     // longer one sorts first.
-                    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<MathMLNode>>(LanguagePrimitives.FSharpComparer(), tupledArg.math1, tupledArg_.math1);
+                    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<MathMLNode>>(LanguagePrimitives.FSharpComparer(), tupledArg.ChildNodes, tupledArg_.ChildNodes);
                   }
               case MathMLNode.tag_Mi : 
                   {
-                    MathMLNode.IdentifierNode tupledArg = (MathMLNode.IdentifierNode)this;
-                    MathMLNode.IdentifierNode tupledArg_ = (MathMLNode.IdentifierNode)obj;
+                    MathMLNode._Mi tupledArg = (MathMLNode._Mi)this;
+                    MathMLNode._Mi tupledArg_ = (MathMLNode._Mi)obj;
                     // Text leaves compare with ordinal (code-point) order, not culture order, so
                     // results do not depend on the current culture. For example "Z" sorts before
                     // "a". Equals uses String.Equals, which is also ordinal, so the comparison
@@ -465,32 +465,32 @@ namespace aldeTec.MathExpr
                   }
               case MathMLNode.tag_Mo : 
                   {
-                    MathMLNode.OperatorNode tupledArg = (MathMLNode.OperatorNode)this;
-                    MathMLNode.OperatorNode tupledArg_ = (MathMLNode.OperatorNode)obj;
+                    MathMLNode._Mo tupledArg = (MathMLNode._Mo)this;
+                    MathMLNode._Mo tupledArg_ = (MathMLNode._Mo)obj;
                     return String.CompareOrdinal(tupledArg.Text, tupledArg_.Text);
                   }
               case MathMLNode.tag_Mn : 
                   {
-                    MathMLNode.NumberNode tupledArg = (MathMLNode.NumberNode)this;
-                    MathMLNode.NumberNode tupledArg_ = (MathMLNode.NumberNode)obj;
+                    MathMLNode._Mn tupledArg = (MathMLNode._Mn)this;
+                    MathMLNode._Mn tupledArg_ = (MathMLNode._Mn)obj;
                     return String.CompareOrdinal(tupledArg.Text, tupledArg_.Text);
                   }
               case MathMLNode.tag_Mrow : 
                   {
                     MathMLNode._Mrow tupledArg = (MathMLNode._Mrow)this;
                     MathMLNode._Mrow tupledArg_ = (MathMLNode._Mrow)obj;
-                    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<MathMLNode>>(LanguagePrimitives.FSharpComparer(), tupledArg.mrow1, tupledArg_.mrow1);
+                    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<MathMLNode>>(LanguagePrimitives.FSharpComparer(), tupledArg.ChildNodes, tupledArg_.ChildNodes);
                   }
               case MathMLNode.tag_Mfenced : 
                   {
                     MathMLNode._Mfenced tupledArg = (MathMLNode._Mfenced)this;
                     MathMLNode._Mfenced tupledArg_ = (MathMLNode._Mfenced)obj;
                     int i;
-                    // Fenced nodes compare lexicographically: mfenced1 first, then mfenced2, and
+                    // Fenced nodes compare lexicographically: Open first, then Close, and
                     // the child lists only when both strings are equal. The first non-zero result
                     // wins, and its magnitude is whatever CompareOrdinal returned, so callers
                     // should test only the sign.
-                    i = String.CompareOrdinal(tupledArg.mfenced1, tupledArg_.mfenced1);
+                    i = String.CompareOrdinal(tupledArg.Open, tupledArg_.Open);
                     if (i < 0) {
                       return i;
                     }
@@ -499,7 +499,7 @@ namespace aldeTec.MathExpr
                     }
                     else {
                       int i_;
-                      i_ = String.CompareOrdinal(tupledArg.mfenced2, tupledArg_.mfenced2);
+                      i_ = String.CompareOrdinal(tupledArg.Close, tupledArg_.Close);
                       if (i_ < 0) {
                         return i_;
                       }
@@ -507,7 +507,7 @@ namespace aldeTec.MathExpr
                         return i_;
                       }
                       else {
-                        return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<MathMLNode>>(LanguagePrimitives.FSharpComparer(), tupledArg.mfenced3, tupledArg_.mfenced3);
+                        return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<MathMLNode>>(LanguagePrimitives.FSharpComparer(), tupledArg.ChildNodes, tupledArg_.ChildNodes);
                       }
                     }
                   }
@@ -515,79 +515,79 @@ namespace aldeTec.MathExpr
                   {
                     MathMLNode._Mfrac tupledArg = (MathMLNode._Mfrac)this;
                     MathMLNode._Mfrac tupledArg_ = (MathMLNode._Mfrac)obj;
-                    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<MathMLNode>>(LanguagePrimitives.FSharpComparer(), tupledArg.mfrac1, tupledArg_.mfrac1);
+                    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<MathMLNode>>(LanguagePrimitives.FSharpComparer(), tupledArg.ChildNodes, tupledArg_.ChildNodes);
                   }
               case MathMLNode.tag_Msqrt : 
                   {
-                    MathMLNode.SqrtNode tupledArg = (MathMLNode.SqrtNode)this;
-                    MathMLNode.SqrtNode tupledArg_ = (MathMLNode.SqrtNode)obj;
+                    MathMLNode._Msqrt tupledArg = (MathMLNode._Msqrt)this;
+                    MathMLNode._Msqrt tupledArg_ = (MathMLNode._Msqrt)obj;
                     return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<MathMLNode>>(LanguagePrimitives.FSharpComparer(), tupledArg.ChildNodes, tupledArg_.ChildNodes);
                   }
               case MathMLNode.tag_Mroot : 
                   {
                     MathMLNode._Mroot tupledArg = (MathMLNode._Mroot)this;
                     MathMLNode._Mroot tupledArg_ = (MathMLNode._Mroot)obj;
-                    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<MathMLNode>>(LanguagePrimitives.FSharpComparer(), tupledArg.mroot1, tupledArg_.mroot1);
+                    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<MathMLNode>>(LanguagePrimitives.FSharpComparer(), tupledArg.ChildNodes, tupledArg_.ChildNodes);
                   }
               case MathMLNode.tag_Msub : 
                   {
                     MathMLNode._Msub tupledArg = (MathMLNode._Msub)this;
                     MathMLNode._Msub tupledArg_ = (MathMLNode._Msub)obj;
-                    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<MathMLNode>>(LanguagePrimitives.FSharpComparer(), tupledArg.msub1, tupledArg_.msub1);
+                    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<MathMLNode>>(LanguagePrimitives.FSharpComparer(), tupledArg.ChildNodes, tupledArg_.ChildNodes);
                   }
               case MathMLNode.tag_Msup : 
                   {
                     MathMLNode._Msup tupledArg = (MathMLNode._Msup)this;
                     MathMLNode._Msup tupledArg_ = (MathMLNode._Msup)obj;
-                    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<MathMLNode>>(LanguagePrimitives.FSharpComparer(), tupledArg.msup1, tupledArg_.msup1);
+                    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<MathMLNode>>(LanguagePrimitives.FSharpComparer(), tupledArg.ChildNodes, tupledArg_.ChildNodes);
                   }
               case MathMLNode.tag_Msubsup : 
                   {
                     MathMLNode._Msubsup tupledArg = (MathMLNode._Msubsup)this;
                     MathMLNode._Msubsup tupledArg_ = (MathMLNode._Msubsup)obj;
-                    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<MathMLNode>>(LanguagePrimitives.FSharpComparer(), tupledArg.msubsup1, tupledArg_.msubsup1);
+                    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<MathMLNode>>(LanguagePrimitives.FSharpComparer(), tupledArg.ChildNodes, tupledArg_.ChildNodes);
                   }
               case MathMLNode.tag_Munder : 
                   {
                     MathMLNode._Munder tupledArg = (MathMLNode._Munder)this;
                     MathMLNode._Munder tupledArg_ = (MathMLNode._Munder)obj;
-                    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<MathMLNode>>(LanguagePrimitives.FSharpComparer(), tupledArg.munder1, tupledArg_.munder1);
+                    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<MathMLNode>>(LanguagePrimitives.FSharpComparer(), tupledArg.ChildNodes, tupledArg_.ChildNodes);
                   }
               case MathMLNode.tag_Mover : 
                   {
                     MathMLNode._Mover tupledArg = (MathMLNode._Mover)this;
                     MathMLNode._Mover tupledArg_ = (MathMLNode._Mover)obj;
-                    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<MathMLNode>>(LanguagePrimitives.FSharpComparer(), tupledArg.mover1, tupledArg_.mover1);
+                    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<MathMLNode>>(LanguagePrimitives.FSharpComparer(), tupledArg.ChildNodes, tupledArg_.ChildNodes);
                   }
               case MathMLNode.tag_Munderover : 
                   {
                     MathMLNode._Munderover tupledArg = (MathMLNode._Munderover)this;
                     MathMLNode._Munderover tupledArg_ = (MathMLNode._Munderover)obj;
-                    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<MathMLNode>>(LanguagePrimitives.FSharpComparer(), tupledArg.munderover1, tupledArg_.munderover1);
+                    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<MathMLNode>>(LanguagePrimitives.FSharpComparer(), tupledArg.ChildNodes, tupledArg_.ChildNodes);
                   }
               case MathMLNode.tag_Mtable : 
                   {
                     MathMLNode._Mtable tupledArg = (MathMLNode._Mtable)this;
                     MathMLNode._Mtable tupledArg_ = (MathMLNode._Mtable)obj;
-                    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<MathMLNode>>(LanguagePrimitives.FSharpComparer(), tupledArg.mtable1, tupledArg_.mtable1);
+                    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<MathMLNode>>(LanguagePrimitives.FSharpComparer(), tupledArg.ChildNodes, tupledArg_.ChildNodes);
                   }
               case MathMLNode.tag_Mtr : 
                   {
-                    MathMLNode.TableRowNode tupledArg = (MathMLNode.TableRowNode)this;
-                    MathMLNode.TableRowNode tupledArg_ = (MathMLNode.TableRowNode)obj;
+                    MathMLNode._Mtr tupledArg = (MathMLNode._Mtr)this;
+                    MathMLNode._Mtr tupledArg_ = (MathMLNode._Mtr)obj;
                     return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<MathMLNode>>(LanguagePrimitives.FSharpComparer(), tupledArg.ChildNodes, tupledArg_.ChildNodes);
                   }
               case MathMLNode.tag_Mtd : 
                   {
-                    MathMLNode.TableCellNode tupledArg = (MathMLNode.TableCellNode)this;
-                    MathMLNode.TableCellNode tupledArg_ = (MathMLNode.TableCellNode)obj;
+                    MathMLNode._Mtd tupledArg = (MathMLNode._Mtd)this;
+                    MathMLNode._Mtd tupledArg_ = (MathMLNode._Mtd)obj;
                     return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<MathMLNode>>(LanguagePrimitives.FSharpComparer(), tupledArg.ChildNodes, tupledArg_.ChildNodes);
                   }
               case MathMLNode.tag_Merror : 
                   {
                     MathMLNode._Merror tupledArg = (MathMLNode._Merror)this;
                     MathMLNode._Merror tupledArg_ = (MathMLNode._Merror)obj;
-                    return String.CompareOrdinal(tupledArg.merror1, tupledArg_.merror1);
+                    return String.CompareOrdinal(tupledArg.Text, tupledArg_.Text);
                   }
           }
         }
@@ -638,38 +638,38 @@ namespace aldeTec.MathExpr
                   {
                     MathMLNode._Math tupledArg = (MathMLNode._Math)this;
                     MathMLNode._Math tupledArg__ = (MathMLNode._Math)tupledArg_;
-                    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg.math1, tupledArg__.math1);
+                    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg.ChildNodes, tupledArg__.ChildNodes);
                   }
               case MathMLNode.tag_Mi : 
                   {
-                    MathMLNode.IdentifierNode tupledArg = (MathMLNode.IdentifierNode)this;
-                    MathMLNode.IdentifierNode tupledArg__ = (MathMLNode.IdentifierNode)tupledArg_;
+                    MathMLNode._Mi tupledArg = (MathMLNode._Mi)this;
+                    MathMLNode._Mi tupledArg__ = (MathMLNode._Mi)tupledArg_;
                     return String.CompareOrdinal(tupledArg.Text, tupledArg__.Text);
                   }
               case MathMLNode.tag_Mo : 
                   {
-                    MathMLNode.OperatorNode tupledArg = (MathMLNode.OperatorNode)this;
-                    MathMLNode.OperatorNode tupledArg__ = (MathMLNode.OperatorNode)tupledArg_;
+                    MathMLNode._Mo tupledArg = (MathMLNode._Mo)this;
+                    MathMLNode._Mo tupledArg__ = (MathMLNode._Mo)tupledArg_;
                     return String.CompareOrdinal(tupledArg.Text, tupledArg__.Text);
                   }
               case MathMLNode.tag_Mn : 
                   {
-                    MathMLNode.NumberNode tupledArg = (MathMLNode.NumberNode)this;
-                    MathMLNode.NumberNode tupledArg__ = (MathMLNode.NumberNode)tupledArg_;
+                    MathMLNode._Mn tupledArg = (MathMLNode._Mn)this;
+                    MathMLNode._Mn tupledArg__ = (MathMLNode._Mn)tupledArg_;
                     return String.CompareOrdinal(tupledArg.Text, tupledArg__.Text);
                   }
               case MathMLNode.tag_Mrow : 
                   {
                     MathMLNode._Mrow tupledArg = (MathMLNode._Mrow)this;
                     MathMLNode._Mrow tupledArg__ = (MathMLNode._Mrow)tupledArg_;
-                    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg.mrow1, tupledArg__.mrow1);
+                    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg.ChildNodes, tupledArg__.ChildNodes);
                   }
               case MathMLNode.tag_Mfenced : 
                   {
                     MathMLNode._Mfenced tupledArg = (MathMLNode._Mfenced)this;
                     MathMLNode._Mfenced tupledArg__ = (MathMLNode._Mfenced)tupledArg_;
                     int i;
-                    i = String.CompareOrdinal(tupledArg.mfenced1, tupledArg__.mfenced1);
+                    i = String.CompareOrdinal(tupledArg.Open, tupledArg__.Open);
                     if (i < 0) {
                       return i;
                     }
@@ -678,7 +678,7 @@ namespace aldeTec.MathExpr
                     }
                     else {
                       int i_;
-                      i_ = String.CompareOrdinal(tupledArg.mfenced2, tupledArg__.mfenced2);
+                      i_ = String.CompareOrdinal(tupledArg.Close, tupledArg__.Close);
                       if (i_ < 0) {
                         return i_;
                       }
@@ -688,7 +688,7 @@ namespace aldeTec.MathExpr
                       else {
                         // As in the typed overload, children are compared only after both fence
                         // strings are equal.
-                        return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg.mfenced3, tupledArg__.mfenced3);
+                        return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg.ChildNodes, tupledArg__.ChildNodes);
                       }
                     }
                   }
@@ -696,79 +696,79 @@ namespace aldeTec.MathExpr
                   {
                     MathMLNode._Mfrac tupledArg = (MathMLNode._Mfrac)this;
                     MathMLNode._Mfrac tupledArg__ = (MathMLNode._Mfrac)tupledArg_;
-                    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg.mfrac1, tupledArg__.mfrac1);
+                    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg.ChildNodes, tupledArg__.ChildNodes);
                   }
               case MathMLNode.tag_Msqrt : 
                   {
-                    MathMLNode.SqrtNode tupledArg = (MathMLNode.SqrtNode)this;
-                    MathMLNode.SqrtNode tupledArg__ = (MathMLNode.SqrtNode)tupledArg_;
+                    MathMLNode._Msqrt tupledArg = (MathMLNode._Msqrt)this;
+                    MathMLNode._Msqrt tupledArg__ = (MathMLNode._Msqrt)tupledArg_;
                     return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg.ChildNodes, tupledArg__.ChildNodes);
                   }
               case MathMLNode.tag_Mroot : 
                   {
                     MathMLNode._Mroot tupledArg = (MathMLNode._Mroot)this;
                     MathMLNode._Mroot tupledArg__ = (MathMLNode._Mroot)tupledArg_;
-                    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg.mroot1, tupledArg__.mroot1);
+                    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg.ChildNodes, tupledArg__.ChildNodes);
                   }
               case MathMLNode.tag_Msub : 
                   {
                     MathMLNode._Msub tupledArg = (MathMLNode._Msub)this;
                     MathMLNode._Msub tupledArg__ = (MathMLNode._Msub)tupledArg_;
-                    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg.msub1, tupledArg__.msub1);
+                    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg.ChildNodes, tupledArg__.ChildNodes);
                   }
               case MathMLNode.tag_Msup : 
                   {
                     MathMLNode._Msup tupledArg = (MathMLNode._Msup)this;
                     MathMLNode._Msup tupledArg__ = (MathMLNode._Msup)tupledArg_;
-                    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg.msup1, tupledArg__.msup1);
+                    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg.ChildNodes, tupledArg__.ChildNodes);
                   }
               case MathMLNode.tag_Msubsup : 
                   {
                     MathMLNode._Msubsup tupledArg = (MathMLNode._Msubsup)this;
                     MathMLNode._Msubsup tupledArg__ = (MathMLNode._Msubsup)tupledArg_;
-                    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg.msubsup1, tupledArg__.msubsup1);
+                    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg.ChildNodes, tupledArg__.ChildNodes);
                   }
               case MathMLNode.tag_Munder : 
                   {
                     MathMLNode._Munder tupledArg = (MathMLNode._Munder)this;
                     MathMLNode._Munder tupledArg__ = (MathMLNode._Munder)tupledArg_;
-                    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg.munder1, tupledArg__.munder1);
+                    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg.ChildNodes, tupledArg__.ChildNodes);
                   }
               case MathMLNode.tag_Mover : 
                   {
                     MathMLNode._Mover tupledArg = (MathMLNode._Mover)this;
                     MathMLNode._Mover tupledArg__ = (MathMLNode._Mover)tupledArg_;
-                    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg.mover1, tupledArg__.mover1);
+                    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg.ChildNodes, tupledArg__.ChildNodes);
                   }
               case MathMLNode.tag_Munderover : 
                   {
                     MathMLNode._Munderover tupledArg = (MathMLNode._Munderover)this;
                     MathMLNode._Munderover tupledArg__ = (MathMLNode._Munderover)tupledArg_;
-                    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg.munderover1, tupledArg__.munderover1);
+                    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg.ChildNodes, tupledArg__.ChildNodes);
                   }
               case MathMLNode.tag_Mtable : 
                   {
                     MathMLNode._Mtable tupledArg = (MathMLNode._Mtable)this;
                     MathMLNode._Mtable tupledArg__ = (MathMLNode._Mtable)tupledArg_;
-                    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg.mtable1, tupledArg__.mtable1);
+                    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg.ChildNodes, tupledArg__.ChildNodes);
                   }
               case MathMLNode.tag_Mtr : 
                   {
-                    MathMLNode.TableRowNode tupledArg = (MathMLNode.TableRowNode)this;
-                    MathMLNode.TableRowNode tupledArg__ = (MathMLNode.TableRowNode)tupledArg_;
+                    MathMLNode._Mtr tupledArg = (MathMLNode._Mtr)this;
+                    MathMLNode._Mtr tupledArg__ = (MathMLNode._Mtr)tupledArg_;
                     return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg.ChildNodes, tupledArg__.ChildNodes);
                   }
               case MathMLNode.tag_Mtd : 
                   {
-                    MathMLNode.TableCellNode tupledArg = (MathMLNode.TableCellNode)this;
-                    MathMLNode.TableCellNode tupledArg__ = (MathMLNode.TableCellNode)tupledArg_;
+                    MathMLNode._Mtd tupledArg = (MathMLNode._Mtd)this;
+                    MathMLNode._Mtd tupledArg__ = (MathMLNode._Mtd)tupledArg_;
                     return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg.ChildNodes, tupledArg__.ChildNodes);
                   }
               case MathMLNode.tag_Merror : 
                   {
                     MathMLNode._Merror tupledArg = (MathMLNode._Merror)this;
                     MathMLNode._Merror tupledArg__ = (MathMLNode._Merror)tupledArg_;
-                    return String.CompareOrdinal(tupledArg.merror1, tupledArg__.merror1);
+                    return String.CompareOrdinal(tupledArg.Text, tupledArg__.Text);
                   }
           }
         }
@@ -802,12 +802,12 @@ switch (this.tag) {
                     // C + fieldHash + (h << 6) + (h >> 2), with C the constant shown, in unchecked
                     // arithmetic so wraparound is expected and never throws. For Math the seed is
                     // 0, so both shift terms are 0 and the result is C plus the list hash.
-                    combinedHash = unchecked(-1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, ((MathMLNode._Math)this).math1) + ((combinedHash << 6) + (combinedHash >> 2))));
+                    combinedHash = unchecked(-1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, ((MathMLNode._Math)this).ChildNodes) + ((combinedHash << 6) + (combinedHash >> 2))));
                     return combinedHash;
                   }
           case MathMLNode.tag_Mi : 
               {
-                    string text = ((MathMLNode.IdentifierNode)this).Text;
+                    string text = ((MathMLNode._Mi)this).Text;
                     combinedHash = 1;
                     // Worked example of the mixing step for the identifier case: the seed is 1, (1
                     // << 6) + (1 >> 2) = 64 + 0 = 64, so the hash is C + 64 + text.GetHashCode().
@@ -817,14 +817,14 @@ switch (this.tag) {
                   }
           case MathMLNode.tag_Mo : 
               {
-                    string text = ((MathMLNode.OperatorNode)this).Text;
+                    string text = ((MathMLNode._Mo)this).Text;
                     combinedHash = 2;
                     combinedHash = unchecked(-1640531527 + ((text != null ? text.GetHashCode() : 0) + ((combinedHash << 6) + (combinedHash >> 2))));
                     return combinedHash;
                   }
           case MathMLNode.tag_Mn : 
               {
-                    string text = ((MathMLNode.NumberNode)this).Text;
+                    string text = ((MathMLNode._Mn)this).Text;
                     combinedHash = 3;
                     combinedHash = unchecked(-1640531527 + ((text != null ? text.GetHashCode() : 0) + ((combinedHash << 6) + (combinedHash >> 2))));
                     return combinedHash;
@@ -832,45 +832,45 @@ switch (this.tag) {
           case MathMLNode.tag_Mrow : 
               {
                     combinedHash = 4;
-                    combinedHash = unchecked(-1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, ((MathMLNode._Mrow)this).mrow1) + ((combinedHash << 6) + (combinedHash >> 2))));
+                    combinedHash = unchecked(-1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, ((MathMLNode._Mrow)this).ChildNodes) + ((combinedHash << 6) + (combinedHash >> 2))));
                     return combinedHash;
                   }
           case MathMLNode.tag_Mfenced : 
               {
                     MathMLNode._Mfenced tupledArg = (MathMLNode._Mfenced)this;
                     combinedHash = 5;
-                    // Fenced nodes fold in three fields: children first, then mfenced2, then
-                    // mfenced1. This is the reverse of the order Equals and CompareTo use, which
+                    // Fenced nodes fold in three fields: children first, then Close, then
+                    // Open. This is the reverse of the order Equals and CompareTo use, which
                     // is harmless because a hash only has to agree for equal nodes. Changing the
                     // folding order changes every fenced hash value, though, so it must not vary
                     // between runs that share stored hashes.
-                    combinedHash = unchecked(-1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg.mfenced3) + ((combinedHash << 6) + (combinedHash >> 2))));
-                    combinedHash = unchecked(-1640531527 + ((tupledArg.mfenced2 != null ? tupledArg.mfenced2.GetHashCode() : 0) + ((combinedHash << 6) + (combinedHash >> 2))));
-                    combinedHash = unchecked(-1640531527 + ((tupledArg.mfenced1 != null ? tupledArg.mfenced1.GetHashCode() : 0) + ((combinedHash << 6) + (combinedHash >> 2))));
+                    combinedHash = unchecked(-1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg.ChildNodes) + ((combinedHash << 6) + (combinedHash >> 2))));
+                    combinedHash = unchecked(-1640531527 + ((tupledArg.Close != null ? tupledArg.Close.GetHashCode() : 0) + ((combinedHash << 6) + (combinedHash >> 2))));
+                    combinedHash = unchecked(-1640531527 + ((tupledArg.Open != null ? tupledArg.Open.GetHashCode() : 0) + ((combinedHash << 6) + (combinedHash >> 2))));
                     return combinedHash;
                   }
           case MathMLNode.tag_Mfrac : 
               {
                     combinedHash = 6;
-                    combinedHash = unchecked(-1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, ((MathMLNode._Mfrac)this).mfrac1) + ((combinedHash << 6) + (combinedHash >> 2))));
+                    combinedHash = unchecked(-1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, ((MathMLNode._Mfrac)this).ChildNodes) + ((combinedHash << 6) + (combinedHash >> 2))));
                     return combinedHash;
                   }
           case MathMLNode.tag_Msqrt : 
               {
                     combinedHash = 7;
-                    combinedHash = unchecked(-1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, ((MathMLNode.SqrtNode)this).ChildNodes) + ((combinedHash << 6) + (combinedHash >> 2))));
+                    combinedHash = unchecked(-1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, ((MathMLNode._Msqrt)this).ChildNodes) + ((combinedHash << 6) + (combinedHash >> 2))));
                     return combinedHash;
                   }
           case MathMLNode.tag_Mroot : 
               {
                     combinedHash = 8;
-                    combinedHash = unchecked(-1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, ((MathMLNode._Mroot)this).mroot1) + ((combinedHash << 6) + (combinedHash >> 2))));
+                    combinedHash = unchecked(-1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, ((MathMLNode._Mroot)this).ChildNodes) + ((combinedHash << 6) + (combinedHash >> 2))));
                     return combinedHash;
                   }
           case MathMLNode.tag_Msub : 
               {
                     combinedHash = 9;
-                    combinedHash = unchecked(-1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, ((MathMLNode._Msub)this).msub1) + ((combinedHash << 6) + (combinedHash >> 2))));
+                    combinedHash = unchecked(-1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, ((MathMLNode._Msub)this).ChildNodes) + ((combinedHash << 6) + (combinedHash >> 2))));
                     return combinedHash;
                   }
           case MathMLNode.tag_Msup : 
@@ -879,54 +879,54 @@ switch (this.tag) {
                     // The value is the same either way (10 for Msup), so the seed always equals
                     // the node's tag.
                     combinedHash = MathMLNode.tag_Msup;
-                    combinedHash = unchecked(-1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, ((MathMLNode._Msup)this).msup1) + ((combinedHash << 6) + (combinedHash >> 2))));
+                    combinedHash = unchecked(-1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, ((MathMLNode._Msup)this).ChildNodes) + ((combinedHash << 6) + (combinedHash >> 2))));
                     return combinedHash;
                   }
           case MathMLNode.tag_Msubsup : 
               {
                     combinedHash = MathMLNode.tag_Msubsup;
-                    combinedHash = unchecked(-1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, ((MathMLNode._Msubsup)this).msubsup1) + ((combinedHash << 6) + (combinedHash >> 2))));
+                    combinedHash = unchecked(-1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, ((MathMLNode._Msubsup)this).ChildNodes) + ((combinedHash << 6) + (combinedHash >> 2))));
                     return combinedHash;
                   }
           case MathMLNode.tag_Munder : 
               {
                     combinedHash = MathMLNode.tag_Munder;
-                    combinedHash = unchecked(-1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, ((MathMLNode._Munder)this).munder1) + ((combinedHash << 6) + (combinedHash >> 2))));
+                    combinedHash = unchecked(-1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, ((MathMLNode._Munder)this).ChildNodes) + ((combinedHash << 6) + (combinedHash >> 2))));
                     return combinedHash;
                   }
           case MathMLNode.tag_Mover : 
               {
                     combinedHash = MathMLNode.tag_Mover;
-                    combinedHash = unchecked(-1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, ((MathMLNode._Mover)this).mover1) + ((combinedHash << 6) + (combinedHash >> 2))));
+                    combinedHash = unchecked(-1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, ((MathMLNode._Mover)this).ChildNodes) + ((combinedHash << 6) + (combinedHash >> 2))));
                     return combinedHash;
                   }
           case MathMLNode.tag_Munderover : 
               {
                     combinedHash = MathMLNode.tag_Munderover;
-                    combinedHash = unchecked(-1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, ((MathMLNode._Munderover)this).munderover1) + ((combinedHash << 6) + (combinedHash >> 2))));
+                    combinedHash = unchecked(-1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, ((MathMLNode._Munderover)this).ChildNodes) + ((combinedHash << 6) + (combinedHash >> 2))));
                     return combinedHash;
                   }
           case MathMLNode.tag_Mtable : 
               {
                     combinedHash = MathMLNode.tag_Mtable;
-                    combinedHash = unchecked(-1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, ((MathMLNode._Mtable)this).mtable1) + ((combinedHash << 6) + (combinedHash >> 2))));
+                    combinedHash = unchecked(-1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, ((MathMLNode._Mtable)this).ChildNodes) + ((combinedHash << 6) + (combinedHash >> 2))));
                     return combinedHash;
                   }
           case MathMLNode.tag_Mtr : 
               {
                     combinedHash = MathMLNode.tag_Mtr;
-                    combinedHash = unchecked(-1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, ((MathMLNode.TableRowNode)this).ChildNodes) + ((combinedHash << 6) + (combinedHash >> 2))));
+                    combinedHash = unchecked(-1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, ((MathMLNode._Mtr)this).ChildNodes) + ((combinedHash << 6) + (combinedHash >> 2))));
                     return combinedHash;
                   }
           case MathMLNode.tag_Mtd : 
               {
                     combinedHash = MathMLNode.tag_Mtd;
-                    combinedHash = unchecked(-1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, ((MathMLNode.TableCellNode)this).ChildNodes) + ((combinedHash << 6) + (combinedHash >> 2))));
+                    combinedHash = unchecked(-1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, ((MathMLNode._Mtd)this).ChildNodes) + ((combinedHash << 6) + (combinedHash >> 2))));
                     return combinedHash;
                   }
           case MathMLNode.tag_Merror : 
               {
-                    string text = ((MathMLNode._Merror)this).merror1;
+                    string text = ((MathMLNode._Merror)this).Text;
                     combinedHash = MathMLNode.tag_Merror;
                     combinedHash = unchecked(-1640531527 + ((text != null ? text.GetHashCode() : 0) + ((combinedHash << 6) + (combinedHash >> 2))));
                     return combinedHash;
@@ -950,31 +950,31 @@ switch (this.tag) {
                   {
                     MathMLNode._Math tupledArg_ = (MathMLNode._Math)this;
                     MathMLNode._Math tupledArg__ = (MathMLNode._Math)tupledArg;
-                    return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg_.math1, tupledArg__.math1);
+                    return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg_.ChildNodes, tupledArg__.ChildNodes);
                   }
               case MathMLNode.tag_Mi : 
                   {
-                    MathMLNode.IdentifierNode tupledArg_ = (MathMLNode.IdentifierNode)this;
-                    MathMLNode.IdentifierNode tupledArg__ = (MathMLNode.IdentifierNode)tupledArg;
+                    MathMLNode._Mi tupledArg_ = (MathMLNode._Mi)this;
+                    MathMLNode._Mi tupledArg__ = (MathMLNode._Mi)tupledArg;
                     return String.Equals(tupledArg_.Text, tupledArg__.Text);
                   }
               case MathMLNode.tag_Mo : 
                   {
-                    MathMLNode.OperatorNode tupledArg_ = (MathMLNode.OperatorNode)this;
-                    MathMLNode.OperatorNode tupledArg__ = (MathMLNode.OperatorNode)tupledArg;
+                    MathMLNode._Mo tupledArg_ = (MathMLNode._Mo)this;
+                    MathMLNode._Mo tupledArg__ = (MathMLNode._Mo)tupledArg;
                     return String.Equals(tupledArg_.Text, tupledArg__.Text);
                   }
               case MathMLNode.tag_Mn : 
                   {
-                    MathMLNode.NumberNode tupledArg_ = (MathMLNode.NumberNode)this;
-                    MathMLNode.NumberNode tupledArg__ = (MathMLNode.NumberNode)tupledArg;
+                    MathMLNode._Mn tupledArg_ = (MathMLNode._Mn)this;
+                    MathMLNode._Mn tupledArg__ = (MathMLNode._Mn)tupledArg;
                     return String.Equals(tupledArg_.Text, tupledArg__.Text);
                   }
               case MathMLNode.tag_Mrow : 
                   {
                     MathMLNode._Mrow tupledArg_ = (MathMLNode._Mrow)this;
                     MathMLNode._Mrow tupledArg__ = (MathMLNode._Mrow)tupledArg;
-                    return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg_.mrow1, tupledArg__.mrow1);
+                    return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg_.ChildNodes, tupledArg__.ChildNodes);
                   }
               case MathMLNode.tag_Mfenced : 
                   {
@@ -983,9 +983,9 @@ switch (this.tag) {
                     // Fenced nodes are equal only when both fence strings and the child lists all
                     // match. The cheap string checks run first, so a deep list walk happens only
                     // when they pass.
-                    if (String.Equals(tupledArg_.mfenced1, tupledArg__.mfenced1)) {
-                      if (String.Equals(tupledArg_.mfenced2, tupledArg__.mfenced2)) {
-                        return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg_.mfenced3, tupledArg__.mfenced3);
+                    if (String.Equals(tupledArg_.Open, tupledArg__.Open)) {
+                      if (String.Equals(tupledArg_.Close, tupledArg__.Close)) {
+                        return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg_.ChildNodes, tupledArg__.ChildNodes);
                       }
                       else {
                         return false;
@@ -999,79 +999,79 @@ switch (this.tag) {
                   {
                     MathMLNode._Mfrac tupledArg_ = (MathMLNode._Mfrac)this;
                     MathMLNode._Mfrac tupledArg__ = (MathMLNode._Mfrac)tupledArg;
-                    return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg_.mfrac1, tupledArg__.mfrac1);
+                    return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg_.ChildNodes, tupledArg__.ChildNodes);
                   }
               case MathMLNode.tag_Msqrt : 
                   {
-                    MathMLNode.SqrtNode tupledArg_ = (MathMLNode.SqrtNode)this;
-                    MathMLNode.SqrtNode tupledArg__ = (MathMLNode.SqrtNode)tupledArg;
+                    MathMLNode._Msqrt tupledArg_ = (MathMLNode._Msqrt)this;
+                    MathMLNode._Msqrt tupledArg__ = (MathMLNode._Msqrt)tupledArg;
                     return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg_.ChildNodes, tupledArg__.ChildNodes);
                   }
               case MathMLNode.tag_Mroot : 
                   {
                     MathMLNode._Mroot tupledArg_ = (MathMLNode._Mroot)this;
                     MathMLNode._Mroot tupledArg__ = (MathMLNode._Mroot)tupledArg;
-                    return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg_.mroot1, tupledArg__.mroot1);
+                    return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg_.ChildNodes, tupledArg__.ChildNodes);
                   }
               case MathMLNode.tag_Msub : 
                   {
                     MathMLNode._Msub tupledArg_ = (MathMLNode._Msub)this;
                     MathMLNode._Msub tupledArg__ = (MathMLNode._Msub)tupledArg;
-                    return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg_.msub1, tupledArg__.msub1);
+                    return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg_.ChildNodes, tupledArg__.ChildNodes);
                   }
               case MathMLNode.tag_Msup : 
                   {
                     MathMLNode._Msup tupledArg_ = (MathMLNode._Msup)this;
                     MathMLNode._Msup tupledArg__ = (MathMLNode._Msup)tupledArg;
-                    return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg_.msup1, tupledArg__.msup1);
+                    return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg_.ChildNodes, tupledArg__.ChildNodes);
                   }
               case MathMLNode.tag_Msubsup : 
                   {
                     MathMLNode._Msubsup tupledArg_ = (MathMLNode._Msubsup)this;
                     MathMLNode._Msubsup tupledArg__ = (MathMLNode._Msubsup)tupledArg;
-                    return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg_.msubsup1, tupledArg__.msubsup1);
+                    return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg_.ChildNodes, tupledArg__.ChildNodes);
                   }
               case MathMLNode.tag_Munder : 
                   {
                     MathMLNode._Munder tupledArg_ = (MathMLNode._Munder)this;
                     MathMLNode._Munder tupledArg__ = (MathMLNode._Munder)tupledArg;
-                    return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg_.munder1, tupledArg__.munder1);
+                    return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg_.ChildNodes, tupledArg__.ChildNodes);
                   }
               case MathMLNode.tag_Mover : 
                   {
                     MathMLNode._Mover tupledArg_ = (MathMLNode._Mover)this;
                     MathMLNode._Mover tupledArg__ = (MathMLNode._Mover)tupledArg;
-                    return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg_.mover1, tupledArg__.mover1);
+                    return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg_.ChildNodes, tupledArg__.ChildNodes);
                   }
               case MathMLNode.tag_Munderover : 
                   {
                     MathMLNode._Munderover tupledArg_ = (MathMLNode._Munderover)this;
                     MathMLNode._Munderover tupledArg__ = (MathMLNode._Munderover)tupledArg;
-                    return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg_.munderover1, tupledArg__.munderover1);
+                    return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg_.ChildNodes, tupledArg__.ChildNodes);
                   }
               case MathMLNode.tag_Mtable : 
                   {
                     MathMLNode._Mtable tupledArg_ = (MathMLNode._Mtable)this;
                     MathMLNode._Mtable tupledArg__ = (MathMLNode._Mtable)tupledArg;
-                    return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg_.mtable1, tupledArg__.mtable1);
+                    return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg_.ChildNodes, tupledArg__.ChildNodes);
                   }
               case MathMLNode.tag_Mtr : 
                   {
-                    MathMLNode.TableRowNode tupledArg_ = (MathMLNode.TableRowNode)this;
-                    MathMLNode.TableRowNode tupledArg__ = (MathMLNode.TableRowNode)tupledArg;
+                    MathMLNode._Mtr tupledArg_ = (MathMLNode._Mtr)this;
+                    MathMLNode._Mtr tupledArg__ = (MathMLNode._Mtr)tupledArg;
                     return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg_.ChildNodes, tupledArg__.ChildNodes);
                   }
               case MathMLNode.tag_Mtd : 
                   {
-                    MathMLNode.TableCellNode tupledArg_ = (MathMLNode.TableCellNode)this;
-                    MathMLNode.TableCellNode tupledArg__ = (MathMLNode.TableCellNode)tupledArg;
+                    MathMLNode._Mtd tupledArg_ = (MathMLNode._Mtd)this;
+                    MathMLNode._Mtd tupledArg__ = (MathMLNode._Mtd)tupledArg;
                     return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, tupledArg_.ChildNodes, tupledArg__.ChildNodes);
                   }
               case MathMLNode.tag_Merror : 
                   {
                     MathMLNode._Merror tupledArg_ = (MathMLNode._Merror)this;
                     MathMLNode._Merror tupledArg__ = (MathMLNode._Merror)tupledArg;
-                    return String.Equals(tupledArg_.merror1, tupledArg__.merror1);
+                    return String.Equals(tupledArg_.Text, tupledArg__.Text);
                   }
           }
         }
@@ -1101,39 +1101,39 @@ switch (this.tag) {
                   {
                     MathMLNode._Math tupledArg = (MathMLNode._Math)this;
                     MathMLNode._Math tupledArg_ = (MathMLNode._Math)obj;
-                    return LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<FSharpList<MathMLNode>>(tupledArg.math1, tupledArg_.math1);
+                    return LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<FSharpList<MathMLNode>>(tupledArg.ChildNodes, tupledArg_.ChildNodes);
                   }
               case MathMLNode.tag_Mi : 
                   {
-                    MathMLNode.IdentifierNode tupledArg = (MathMLNode.IdentifierNode)this;
-                    MathMLNode.IdentifierNode tupledArg_ = (MathMLNode.IdentifierNode)obj;
+                    MathMLNode._Mi tupledArg = (MathMLNode._Mi)this;
+                    MathMLNode._Mi tupledArg_ = (MathMLNode._Mi)obj;
                     return String.Equals(tupledArg.Text, tupledArg_.Text);
                   }
               case MathMLNode.tag_Mo : 
                   {
-                    MathMLNode.OperatorNode tupledArg = (MathMLNode.OperatorNode)this;
-                    MathMLNode.OperatorNode tupledArg_ = (MathMLNode.OperatorNode)obj;
+                    MathMLNode._Mo tupledArg = (MathMLNode._Mo)this;
+                    MathMLNode._Mo tupledArg_ = (MathMLNode._Mo)obj;
                     return String.Equals(tupledArg.Text, tupledArg_.Text);
                   }
               case MathMLNode.tag_Mn : 
                   {
-                    MathMLNode.NumberNode tupledArg = (MathMLNode.NumberNode)this;
-                    MathMLNode.NumberNode tupledArg_ = (MathMLNode.NumberNode)obj;
+                    MathMLNode._Mn tupledArg = (MathMLNode._Mn)this;
+                    MathMLNode._Mn tupledArg_ = (MathMLNode._Mn)obj;
                     return String.Equals(tupledArg.Text, tupledArg_.Text);
                   }
               case MathMLNode.tag_Mrow : 
                   {
                     MathMLNode._Mrow tupledArg = (MathMLNode._Mrow)this;
                     MathMLNode._Mrow tupledArg_ = (MathMLNode._Mrow)obj;
-                    return LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<FSharpList<MathMLNode>>(tupledArg.mrow1, tupledArg_.mrow1);
+                    return LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<FSharpList<MathMLNode>>(tupledArg.ChildNodes, tupledArg_.ChildNodes);
                   }
               case MathMLNode.tag_Mfenced : 
                   {
                     MathMLNode._Mfenced tupledArg = (MathMLNode._Mfenced)this;
                     MathMLNode._Mfenced tupledArg_ = (MathMLNode._Mfenced)obj;
-                    if (String.Equals(tupledArg.mfenced1, tupledArg_.mfenced1)) {
-                      if (String.Equals(tupledArg.mfenced2, tupledArg_.mfenced2)) {
-                        return LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<FSharpList<MathMLNode>>(tupledArg.mfenced3, tupledArg_.mfenced3);
+                    if (String.Equals(tupledArg.Open, tupledArg_.Open)) {
+                      if (String.Equals(tupledArg.Close, tupledArg_.Close)) {
+                        return LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<FSharpList<MathMLNode>>(tupledArg.ChildNodes, tupledArg_.ChildNodes);
                       }
                       else {
                         return false;
@@ -1147,79 +1147,79 @@ switch (this.tag) {
                   {
                     MathMLNode._Mfrac tupledArg = (MathMLNode._Mfrac)this;
                     MathMLNode._Mfrac tupledArg_ = (MathMLNode._Mfrac)obj;
-                    return LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<FSharpList<MathMLNode>>(tupledArg.mfrac1, tupledArg_.mfrac1);
+                    return LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<FSharpList<MathMLNode>>(tupledArg.ChildNodes, tupledArg_.ChildNodes);
                   }
               case MathMLNode.tag_Msqrt : 
                   {
-                    MathMLNode.SqrtNode tupledArg = (MathMLNode.SqrtNode)this;
-                    MathMLNode.SqrtNode tupledArg_ = (MathMLNode.SqrtNode)obj;
+                    MathMLNode._Msqrt tupledArg = (MathMLNode._Msqrt)this;
+                    MathMLNode._Msqrt tupledArg_ = (MathMLNode._Msqrt)obj;
                     return LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<FSharpList<MathMLNode>>(tupledArg.ChildNodes, tupledArg_.ChildNodes);
                   }
               case MathMLNode.tag_Mroot : 
                   {
                     MathMLNode._Mroot tupledArg = (MathMLNode._Mroot)this;
                     MathMLNode._Mroot tupledArg_ = (MathMLNode._Mroot)obj;
-                    return LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<FSharpList<MathMLNode>>(tupledArg.mroot1, tupledArg_.mroot1);
+                    return LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<FSharpList<MathMLNode>>(tupledArg.ChildNodes, tupledArg_.ChildNodes);
                   }
               case MathMLNode.tag_Msub : 
                   {
                     MathMLNode._Msub tupledArg = (MathMLNode._Msub)this;
                     MathMLNode._Msub tupledArg_ = (MathMLNode._Msub)obj;
-                    return LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<FSharpList<MathMLNode>>(tupledArg.msub1, tupledArg_.msub1);
+                    return LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<FSharpList<MathMLNode>>(tupledArg.ChildNodes, tupledArg_.ChildNodes);
                   }
               case MathMLNode.tag_Msup : 
                   {
                     MathMLNode._Msup tupledArg = (MathMLNode._Msup)this;
                     MathMLNode._Msup tupledArg_ = (MathMLNode._Msup)obj;
-                    return LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<FSharpList<MathMLNode>>(tupledArg.msup1, tupledArg_.msup1);
+                    return LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<FSharpList<MathMLNode>>(tupledArg.ChildNodes, tupledArg_.ChildNodes);
                   }
               case MathMLNode.tag_Msubsup : 
                   {
                     MathMLNode._Msubsup tupledArg = (MathMLNode._Msubsup)this;
                     MathMLNode._Msubsup tupledArg_ = (MathMLNode._Msubsup)obj;
-                    return LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<FSharpList<MathMLNode>>(tupledArg.msubsup1, tupledArg_.msubsup1);
+                    return LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<FSharpList<MathMLNode>>(tupledArg.ChildNodes, tupledArg_.ChildNodes);
                   }
               case MathMLNode.tag_Munder : 
                   {
                     MathMLNode._Munder tupledArg = (MathMLNode._Munder)this;
                     MathMLNode._Munder tupledArg_ = (MathMLNode._Munder)obj;
-                    return LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<FSharpList<MathMLNode>>(tupledArg.munder1, tupledArg_.munder1);
+                    return LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<FSharpList<MathMLNode>>(tupledArg.ChildNodes, tupledArg_.ChildNodes);
                   }
               case MathMLNode.tag_Mover : 
                   {
                     MathMLNode._Mover tupledArg = (MathMLNode._Mover)this;
                     MathMLNode._Mover tupledArg_ = (MathMLNode._Mover)obj;
-                    return LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<FSharpList<MathMLNode>>(tupledArg.mover1, tupledArg_.mover1);
+                    return LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<FSharpList<MathMLNode>>(tupledArg.ChildNodes, tupledArg_.ChildNodes);
                   }
               case MathMLNode.tag_Munderover : 
                   {
                     MathMLNode._Munderover tupledArg = (MathMLNode._Munderover)this;
                     MathMLNode._Munderover tupledArg_ = (MathMLNode._Munderover)obj;
-                    return LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<FSharpList<MathMLNode>>(tupledArg.munderover1, tupledArg_.munderover1);
+                    return LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<FSharpList<MathMLNode>>(tupledArg.ChildNodes, tupledArg_.ChildNodes);
                   }
               case MathMLNode.tag_Mtable : 
                   {
                     MathMLNode._Mtable tupledArg = (MathMLNode._Mtable)this;
                     MathMLNode._Mtable tupledArg_ = (MathMLNode._Mtable)obj;
-                    return LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<FSharpList<MathMLNode>>(tupledArg.mtable1, tupledArg_.mtable1);
+                    return LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<FSharpList<MathMLNode>>(tupledArg.ChildNodes, tupledArg_.ChildNodes);
                   }
               case MathMLNode.tag_Mtr : 
                   {
-                    MathMLNode.TableRowNode tupledArg = (MathMLNode.TableRowNode)this;
-                    MathMLNode.TableRowNode tupledArg_ = (MathMLNode.TableRowNode)obj;
+                    MathMLNode._Mtr tupledArg = (MathMLNode._Mtr)this;
+                    MathMLNode._Mtr tupledArg_ = (MathMLNode._Mtr)obj;
                     return LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<FSharpList<MathMLNode>>(tupledArg.ChildNodes, tupledArg_.ChildNodes);
                   }
               case MathMLNode.tag_Mtd : 
                   {
-                    MathMLNode.TableCellNode tupledArg = (MathMLNode.TableCellNode)this;
-                    MathMLNode.TableCellNode tupledArg_ = (MathMLNode.TableCellNode)obj;
+                    MathMLNode._Mtd tupledArg = (MathMLNode._Mtd)this;
+                    MathMLNode._Mtd tupledArg_ = (MathMLNode._Mtd)obj;
                     return LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<FSharpList<MathMLNode>>(tupledArg.ChildNodes, tupledArg_.ChildNodes);
                   }
               case MathMLNode.tag_Merror : 
                   {
                     MathMLNode._Merror tupledArg = (MathMLNode._Merror)this;
                     MathMLNode._Merror tupledArg_ = (MathMLNode._Merror)obj;
-                    return String.Equals(tupledArg.merror1, tupledArg_.merror1);
+                    return String.Equals(tupledArg.Text, tupledArg_.Text);
                   }
           }
         }
@@ -1254,10 +1254,10 @@ switch (this.tag) {
     [System.Serializable, System.Runtime.CompilerServices.SpecialName, DebuggerTypeProxy(typeof(MathMLNode.MathDebugView)), DebuggerDisplayAttribute("{__DebugDisplay()}")]
     internal class _Math : MathMLNode  {
       [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-      internal readonly FSharpList<MathMLNode> math1;
+      internal readonly FSharpList<MathMLNode> ChildNodes;
       [System.Diagnostics.DebuggerNonUserCode()]
-      internal _Math(FSharpList<MathMLNode> math1) : base(MathMLNode.tag_Math) {
-        this.math1 = math1;
+      internal _Math(FSharpList<MathMLNode> childNodes) : base(MathMLNode.tag_Math) {
+        this.ChildNodes = childNodes;
       }
     }
 
@@ -1265,42 +1265,42 @@ switch (this.tag) {
     /// Case class for tag_Mi. The text is readonly and is compared ordinally.
     /// </summary>
     [System.Serializable, System.Runtime.CompilerServices.SpecialName, DebuggerTypeProxy(typeof(MathMLNode.IdentifierDebugView)), DebuggerDisplayAttribute("{__DebugDisplay()}")]
-    internal class IdentifierNode : MathMLNode  {
+    internal class _Mi : MathMLNode  {
       [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
       internal readonly string Text;
       [System.Diagnostics.DebuggerNonUserCode()]
-      internal IdentifierNode(string mi1) : base(MathMLNode.tag_Mi) {
-        this.Text = mi1;
+      internal _Mi(string text) : base(MathMLNode.tag_Mi) {
+        this.Text = text;
       }
     }
 
     [System.Serializable, System.Runtime.CompilerServices.SpecialName, DebuggerTypeProxy(typeof(MathMLNode.OperatorDebugView)), DebuggerDisplayAttribute("{__DebugDisplay()}")]
-    internal class OperatorNode : MathMLNode  {
+    internal class _Mo : MathMLNode  {
       [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
       internal readonly string Text;
       [System.Diagnostics.DebuggerNonUserCode()]
-      internal OperatorNode(string mo1) : base(MathMLNode.tag_Mo) {
-        this.Text = mo1;
+      internal _Mo(string text) : base(MathMLNode.tag_Mo) {
+        this.Text = text;
       }
     }
 
     [System.Serializable, System.Runtime.CompilerServices.SpecialName, DebuggerTypeProxy(typeof(MathMLNode.NumberDebugView)), DebuggerDisplayAttribute("{__DebugDisplay()}")]
-    internal class NumberNode : MathMLNode  {
+    internal class _Mn : MathMLNode  {
       [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
       internal readonly string Text;
       [System.Diagnostics.DebuggerNonUserCode()]
-      internal NumberNode(string mn1) : base(MathMLNode.tag_Mn) {
-        this.Text = mn1;
+      internal _Mn(string text) : base(MathMLNode.tag_Mn) {
+        this.Text = text;
       }
     }
 
     [System.Serializable, System.Runtime.CompilerServices.SpecialName, DebuggerTypeProxy(typeof(MathMLNode.RowDebugView)), DebuggerDisplayAttribute("{__DebugDisplay()}")]
     internal class _Mrow : MathMLNode  {
       [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-      internal readonly FSharpList<MathMLNode> mrow1;
+      internal readonly FSharpList<MathMLNode> ChildNodes;
       [System.Diagnostics.DebuggerNonUserCode()]
-      internal _Mrow(FSharpList<MathMLNode> mrow1) : base(MathMLNode.tag_Mrow) {
-        this.mrow1 = mrow1;
+      internal _Mrow(FSharpList<MathMLNode> childNodes) : base(MathMLNode.tag_Mrow) {
+        this.ChildNodes = childNodes;
       }
     }
 
@@ -1310,146 +1310,145 @@ switch (this.tag) {
     [System.Serializable, System.Runtime.CompilerServices.SpecialName, DebuggerTypeProxy(typeof(MathMLNode.FencedDebugView)), DebuggerDisplayAttribute("{__DebugDisplay()}")]
     internal class _Mfenced : MathMLNode  {
       [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-      internal readonly string mfenced1;
+      internal readonly string Open;
       [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-      internal readonly string mfenced2;
+      internal readonly string Close;
       [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-      internal readonly FSharpList<MathMLNode> mfenced3;
+      internal readonly FSharpList<MathMLNode> ChildNodes;
       [System.Diagnostics.DebuggerNonUserCode()]
-      internal _Mfenced(string mfenced1, string mfenced2, FSharpList<MathMLNode> mfenced3) : base(MathMLNode.tag_Mfenced) {
-        this.mfenced1 = mfenced1;
-        this.mfenced2 = mfenced2;
-        this.mfenced3 = mfenced3;
+      internal _Mfenced(string open, string close, FSharpList<MathMLNode> childNodes) : base(MathMLNode.tag_Mfenced) {
+        this.Open = open;
+        this.Close = close;
+        this.ChildNodes = childNodes;
       }
     }
 
     [System.Serializable, System.Runtime.CompilerServices.SpecialName, DebuggerTypeProxy(typeof(MathMLNode.FractionDebugView)), DebuggerDisplayAttribute("{__DebugDisplay()}")]
     internal class _Mfrac : MathMLNode  {
       [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-      internal readonly FSharpList<MathMLNode> mfrac1;
+      internal readonly FSharpList<MathMLNode> ChildNodes;
       [System.Diagnostics.DebuggerNonUserCode()]
-      internal _Mfrac(FSharpList<MathMLNode> mfrac1) : base(MathMLNode.tag_Mfrac) {
-        this.mfrac1 = mfrac1;
+      internal _Mfrac(FSharpList<MathMLNode> childNodes) : base(MathMLNode.tag_Mfrac) {
+        this.ChildNodes = childNodes;
       }
     }
 
     /// <summary>
-    /// Case class for tag_Msqrt. Its children are held in ChildNodes rather than a field named
-    /// after the tag, and the SqrtChildren accessor reads this field.
+    /// Case class for tag_Msqrt. Its children are held in ChildNodes, read by MsqrtChildren.
     /// </summary>
     [System.Serializable, System.Runtime.CompilerServices.SpecialName, DebuggerTypeProxy(typeof(MathMLNode.SqrtDebugView)), DebuggerDisplayAttribute("{__DebugDisplay()}")]
-    internal class SqrtNode : MathMLNode  {
+    internal class _Msqrt : MathMLNode  {
       [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
       internal readonly FSharpList<MathMLNode> ChildNodes;
       [System.Diagnostics.DebuggerNonUserCode()]
-      internal SqrtNode(FSharpList<MathMLNode> msqrt1) : base(MathMLNode.tag_Msqrt) {
-        this.ChildNodes = msqrt1;
+      internal _Msqrt(FSharpList<MathMLNode> childNodes) : base(MathMLNode.tag_Msqrt) {
+        this.ChildNodes = childNodes;
       }
     }
 
     [System.Serializable, System.Runtime.CompilerServices.SpecialName, DebuggerTypeProxy(typeof(MathMLNode.RootDebugView)), DebuggerDisplayAttribute("{__DebugDisplay()}")]
     internal class _Mroot : MathMLNode  {
       [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-      internal readonly FSharpList<MathMLNode> mroot1;
+      internal readonly FSharpList<MathMLNode> ChildNodes;
       [System.Diagnostics.DebuggerNonUserCode()]
-      internal _Mroot(FSharpList<MathMLNode> mroot1) : base(MathMLNode.tag_Mroot) {
-        this.mroot1 = mroot1;
+      internal _Mroot(FSharpList<MathMLNode> childNodes) : base(MathMLNode.tag_Mroot) {
+        this.ChildNodes = childNodes;
       }
     }
 
     [System.Serializable, System.Runtime.CompilerServices.SpecialName, DebuggerTypeProxy(typeof(MathMLNode.SubscriptDebugView)), DebuggerDisplayAttribute("{__DebugDisplay()}")]
     internal class _Msub : MathMLNode  {
       [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-      internal readonly FSharpList<MathMLNode> msub1;
+      internal readonly FSharpList<MathMLNode> ChildNodes;
       [System.Diagnostics.DebuggerNonUserCode()]
-      internal _Msub(FSharpList<MathMLNode> msub1) : base(MathMLNode.tag_Msub) {
-        this.msub1 = msub1;
+      internal _Msub(FSharpList<MathMLNode> childNodes) : base(MathMLNode.tag_Msub) {
+        this.ChildNodes = childNodes;
       }
     }
 
     [System.Serializable, System.Runtime.CompilerServices.SpecialName, DebuggerTypeProxy(typeof(MathMLNode.SuperscriptDebugView)), DebuggerDisplayAttribute("{__DebugDisplay()}")]
     internal class _Msup : MathMLNode  {
       [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-      internal readonly FSharpList<MathMLNode> msup1;
+      internal readonly FSharpList<MathMLNode> ChildNodes;
       [System.Diagnostics.DebuggerNonUserCode()]
-      internal _Msup(FSharpList<MathMLNode> msup1) : base(MathMLNode.tag_Msup) {
-        this.msup1 = msup1;
+      internal _Msup(FSharpList<MathMLNode> childNodes) : base(MathMLNode.tag_Msup) {
+        this.ChildNodes = childNodes;
       }
     }
 
     [System.Serializable, System.Runtime.CompilerServices.SpecialName, DebuggerTypeProxy(typeof(MathMLNode.SubSuperscriptDebugView)), DebuggerDisplayAttribute("{__DebugDisplay()}")]
     internal class _Msubsup : MathMLNode  {
       [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-      internal readonly FSharpList<MathMLNode> msubsup1;
+      internal readonly FSharpList<MathMLNode> ChildNodes;
       [System.Diagnostics.DebuggerNonUserCode()]
-      internal _Msubsup(FSharpList<MathMLNode> msubsup1) : base(MathMLNode.tag_Msubsup) {
-        this.msubsup1 = msubsup1;
+      internal _Msubsup(FSharpList<MathMLNode> childNodes) : base(MathMLNode.tag_Msubsup) {
+        this.ChildNodes = childNodes;
       }
     }
 
     [System.Serializable, System.Runtime.CompilerServices.SpecialName, DebuggerTypeProxy(typeof(MathMLNode.UnderscriptDebugView)), DebuggerDisplayAttribute("{__DebugDisplay()}")]
     internal class _Munder : MathMLNode  {
       [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-      internal readonly FSharpList<MathMLNode> munder1;
+      internal readonly FSharpList<MathMLNode> ChildNodes;
       [System.Diagnostics.DebuggerNonUserCode()]
-      internal _Munder(FSharpList<MathMLNode> munder1) : base(MathMLNode.tag_Munder) {
-        this.munder1 = munder1;
+      internal _Munder(FSharpList<MathMLNode> childNodes) : base(MathMLNode.tag_Munder) {
+        this.ChildNodes = childNodes;
       }
     }
 
     [System.Serializable, System.Runtime.CompilerServices.SpecialName, DebuggerTypeProxy(typeof(MathMLNode.OverscriptDebugView)), DebuggerDisplayAttribute("{__DebugDisplay()}")]
     internal class _Mover : MathMLNode  {
       [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-      internal readonly FSharpList<MathMLNode> mover1;
+      internal readonly FSharpList<MathMLNode> ChildNodes;
       [System.Diagnostics.DebuggerNonUserCode()]
-      internal _Mover(FSharpList<MathMLNode> mover1) : base(MathMLNode.tag_Mover) {
-        this.mover1 = mover1;
+      internal _Mover(FSharpList<MathMLNode> childNodes) : base(MathMLNode.tag_Mover) {
+        this.ChildNodes = childNodes;
       }
     }
 
     [System.Serializable, System.Runtime.CompilerServices.SpecialName, DebuggerTypeProxy(typeof(MathMLNode.UnderOverscriptDebugView)), DebuggerDisplayAttribute("{__DebugDisplay()}")]
     internal class _Munderover : MathMLNode  {
       [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-      internal readonly FSharpList<MathMLNode> munderover1;
+      internal readonly FSharpList<MathMLNode> ChildNodes;
       [System.Diagnostics.DebuggerNonUserCode()]
-      internal _Munderover(FSharpList<MathMLNode> munderover1) : base(MathMLNode.tag_Munderover) {
-        this.munderover1 = munderover1;
+      internal _Munderover(FSharpList<MathMLNode> childNodes) : base(MathMLNode.tag_Munderover) {
+        this.ChildNodes = childNodes;
       }
     }
 
     [System.Serializable, System.Runtime.CompilerServices.SpecialName, DebuggerTypeProxy(typeof(MathMLNode.TableDebugView)), DebuggerDisplayAttribute("{__DebugDisplay()}")]
     internal class _Mtable : MathMLNode  {
       [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-      internal readonly FSharpList<MathMLNode> mtable1;
+      internal readonly FSharpList<MathMLNode> ChildNodes;
       [System.Diagnostics.DebuggerNonUserCode()]
-      internal _Mtable(FSharpList<MathMLNode> mtable1) : base(MathMLNode.tag_Mtable) {
-        this.mtable1 = mtable1;
+      internal _Mtable(FSharpList<MathMLNode> childNodes) : base(MathMLNode.tag_Mtable) {
+        this.ChildNodes = childNodes;
       }
     }
 
     /// <summary>
-    /// Case class for tag_Mtr. Its cells are held in ChildNodes, read by TableRowCells.
+    /// Case class for tag_Mtr. Its cells are held in ChildNodes, read by MtrCells.
     /// </summary>
     [System.Serializable, System.Runtime.CompilerServices.SpecialName, DebuggerTypeProxy(typeof(MathMLNode.TableRowDebugView)), DebuggerDisplayAttribute("{__DebugDisplay()}")]
-    internal class TableRowNode : MathMLNode  {
+    internal class _Mtr : MathMLNode  {
       [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
       internal readonly FSharpList<MathMLNode> ChildNodes;
       [System.Diagnostics.DebuggerNonUserCode()]
-      internal TableRowNode(FSharpList<MathMLNode> mtr1) : base(MathMLNode.tag_Mtr) {
-        this.ChildNodes = mtr1;
+      internal _Mtr(FSharpList<MathMLNode> childNodes) : base(MathMLNode.tag_Mtr) {
+        this.ChildNodes = childNodes;
       }
     }
 
     /// <summary>
-    /// Case class for tag_Mtd. Its content is held in ChildNodes, read by TableCellChildren.
+    /// Case class for tag_Mtd. Its content is held in ChildNodes, read by MtdChildren.
     /// </summary>
     [System.Serializable, System.Runtime.CompilerServices.SpecialName, DebuggerTypeProxy(typeof(MathMLNode.TableCellDebugView)), DebuggerDisplayAttribute("{__DebugDisplay()}")]
-    internal class TableCellNode : MathMLNode  {
+    internal class _Mtd : MathMLNode  {
       [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
       internal readonly FSharpList<MathMLNode> ChildNodes;
       [System.Diagnostics.DebuggerNonUserCode()]
-      internal TableCellNode(FSharpList<MathMLNode> mtd1) : base(MathMLNode.tag_Mtd) {
-        this.ChildNodes = mtd1;
+      internal _Mtd(FSharpList<MathMLNode> childNodes) : base(MathMLNode.tag_Mtd) {
+        this.ChildNodes = childNodes;
       }
     }
 
@@ -1460,10 +1459,10 @@ switch (this.tag) {
     [System.Serializable, System.Runtime.CompilerServices.SpecialName, DebuggerTypeProxy(typeof(MathMLNode.ErrorDebugView)), DebuggerDisplayAttribute("{__DebugDisplay()}")]
     internal class _Merror : MathMLNode  {
       [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-      internal readonly string merror1;
+      internal readonly string Text;
       [System.Diagnostics.DebuggerNonUserCode()]
-      internal _Merror(string merror1) : base(MathMLNode.tag_Merror) {
-        this.merror1 = merror1;
+      internal _Merror(string text) : base(MathMLNode.tag_Merror) {
+        this.Text = text;
       }
     }
 
@@ -1480,10 +1479,10 @@ switch (this.tag) {
         this._obj = obj;
       }
       [CompilationMapping(SourceConstructFlags.Field, 0, 0), System.Diagnostics.DebuggerNonUserCode()]
-      public FSharpList<MathMLNode> Math1 {
+      public FSharpList<MathMLNode> MathChildren {
         [System.Diagnostics.DebuggerNonUserCode()]
         get { 
-          return this._obj.math1;
+          return this._obj.ChildNodes;
         }
       }
     }
@@ -1491,9 +1490,9 @@ switch (this.tag) {
     [System.Runtime.CompilerServices.SpecialName]
     private class IdentifierDebugView {
       [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-      private MathMLNode.IdentifierNode _obj;
+      private MathMLNode._Mi _obj;
       [DebuggerNonUserCode()]
-      public IdentifierDebugView(MathMLNode.IdentifierNode obj) {
+      public IdentifierDebugView(MathMLNode._Mi obj) {
         this._obj = obj;
       }
       [CompilationMapping(SourceConstructFlags.Field, 1, 0), System.Diagnostics.DebuggerNonUserCode()]
@@ -1508,9 +1507,9 @@ switch (this.tag) {
     [System.Runtime.CompilerServices.SpecialName]
     private class OperatorDebugView {
       [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-      private MathMLNode.OperatorNode _obj;
+      private MathMLNode._Mo _obj;
       [DebuggerNonUserCode()]
-      public OperatorDebugView(MathMLNode.OperatorNode obj) {
+      public OperatorDebugView(MathMLNode._Mo obj) {
         this._obj = obj;
       }
       [CompilationMapping(SourceConstructFlags.Field, 2, 0), System.Diagnostics.DebuggerNonUserCode()]
@@ -1525,9 +1524,9 @@ switch (this.tag) {
     [System.Runtime.CompilerServices.SpecialName]
     private class NumberDebugView {
       [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-      private MathMLNode.NumberNode _obj;
+      private MathMLNode._Mn _obj;
       [DebuggerNonUserCode()]
-      public NumberDebugView(MathMLNode.NumberNode obj) {
+      public NumberDebugView(MathMLNode._Mn obj) {
         this._obj = obj;
       }
       [CompilationMapping(SourceConstructFlags.Field, 3, 0), System.Diagnostics.DebuggerNonUserCode()]
@@ -1548,10 +1547,10 @@ switch (this.tag) {
         this._obj = obj;
       }
       [CompilationMapping(SourceConstructFlags.Field, 4, 0), System.Diagnostics.DebuggerNonUserCode()]
-      public FSharpList<MathMLNode> Mrow1 {
+      public FSharpList<MathMLNode> MrowChildren {
         [System.Diagnostics.DebuggerNonUserCode()]
         get { 
-          return this._obj.mrow1;
+          return this._obj.ChildNodes;
         }
       }
     }
@@ -1568,24 +1567,24 @@ switch (this.tag) {
         this._obj = obj;
       }
       [CompilationMapping(SourceConstructFlags.Field, 5, 0), System.Diagnostics.DebuggerNonUserCode()]
-      public string Mfenced1 {
+      public string MfencedOpen {
         [System.Diagnostics.DebuggerNonUserCode()]
         get { 
-          return this._obj.mfenced1;
+          return this._obj.Open;
         }
       }
         [CompilationMapping(SourceConstructFlags.Field, 5, 1), System.Diagnostics.DebuggerNonUserCode()]
-      public string Mfenced2 {
+      public string MfencedClose {
         [System.Diagnostics.DebuggerNonUserCode()]
         get { 
-          return this._obj.mfenced2;
+          return this._obj.Close;
         }
       }
         [CompilationMapping(SourceConstructFlags.Field, 5, 2), System.Diagnostics.DebuggerNonUserCode()]
-      public FSharpList<MathMLNode> Mfenced3 {
+      public FSharpList<MathMLNode> MfencedChildren {
         [System.Diagnostics.DebuggerNonUserCode()]
         get { 
-          return this._obj.mfenced3;
+          return this._obj.ChildNodes;
         }
       }
     }
@@ -1599,10 +1598,10 @@ switch (this.tag) {
         this._obj = obj;
       }
       [CompilationMapping(SourceConstructFlags.Field, 6, 0), System.Diagnostics.DebuggerNonUserCode()]
-      public FSharpList<MathMLNode> Mfrac1 {
+      public FSharpList<MathMLNode> MfracChildren {
         [System.Diagnostics.DebuggerNonUserCode()]
         get { 
-          return this._obj.mfrac1;
+          return this._obj.ChildNodes;
         }
       }
     }
@@ -1610,13 +1609,13 @@ switch (this.tag) {
     [System.Runtime.CompilerServices.SpecialName]
     private class SqrtDebugView {
       [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-      private MathMLNode.SqrtNode _obj;
+      private MathMLNode._Msqrt _obj;
       [DebuggerNonUserCode()]
-      public SqrtDebugView(MathMLNode.SqrtNode obj) {
+      public SqrtDebugView(MathMLNode._Msqrt obj) {
         this._obj = obj;
       }
       [CompilationMapping(SourceConstructFlags.Field, 7, 0), System.Diagnostics.DebuggerNonUserCode()]
-      public FSharpList<MathMLNode> SqrtChildren {
+      public FSharpList<MathMLNode> MsqrtChildren {
         [System.Diagnostics.DebuggerNonUserCode()]
         get { 
           return this._obj.ChildNodes;
@@ -1633,10 +1632,10 @@ switch (this.tag) {
         this._obj = obj;
       }
       [CompilationMapping(SourceConstructFlags.Field, 8, 0), System.Diagnostics.DebuggerNonUserCode()]
-      public FSharpList<MathMLNode> Mroot1 {
+      public FSharpList<MathMLNode> MrootChildren {
         [System.Diagnostics.DebuggerNonUserCode()]
         get { 
-          return this._obj.mroot1;
+          return this._obj.ChildNodes;
         }
       }
     }
@@ -1650,10 +1649,10 @@ switch (this.tag) {
         this._obj = obj;
       }
       [CompilationMapping(SourceConstructFlags.Field, 9, 0), System.Diagnostics.DebuggerNonUserCode()]
-      public FSharpList<MathMLNode> Msub1 {
+      public FSharpList<MathMLNode> MsubChildren {
         [System.Diagnostics.DebuggerNonUserCode()]
         get { 
-          return this._obj.msub1;
+          return this._obj.ChildNodes;
         }
       }
     }
@@ -1667,10 +1666,10 @@ switch (this.tag) {
         this._obj = obj;
       }
       [CompilationMapping(SourceConstructFlags.Field, 10, 0), System.Diagnostics.DebuggerNonUserCode()]
-      public FSharpList<MathMLNode> Msup1 {
+      public FSharpList<MathMLNode> MsupChildren {
         [System.Diagnostics.DebuggerNonUserCode()]
         get { 
-          return this._obj.msup1;
+          return this._obj.ChildNodes;
         }
       }
     }
@@ -1684,10 +1683,10 @@ switch (this.tag) {
         this._obj = obj;
       }
       [CompilationMapping(SourceConstructFlags.Field, 11, 0), System.Diagnostics.DebuggerNonUserCode()]
-      public FSharpList<MathMLNode> Msubsup1 {
+      public FSharpList<MathMLNode> MsubsupChildren {
         [System.Diagnostics.DebuggerNonUserCode()]
         get { 
-          return this._obj.msubsup1;
+          return this._obj.ChildNodes;
         }
       }
     }
@@ -1701,10 +1700,10 @@ switch (this.tag) {
         this._obj = obj;
       }
       [CompilationMapping(SourceConstructFlags.Field, 12, 0), System.Diagnostics.DebuggerNonUserCode()]
-      public FSharpList<MathMLNode> Munder1 {
+      public FSharpList<MathMLNode> MunderChildren {
         [System.Diagnostics.DebuggerNonUserCode()]
         get { 
-          return this._obj.munder1;
+          return this._obj.ChildNodes;
         }
       }
     }
@@ -1718,10 +1717,10 @@ switch (this.tag) {
         this._obj = obj;
       }
       [CompilationMapping(SourceConstructFlags.Field, 13, 0), System.Diagnostics.DebuggerNonUserCode()]
-      public FSharpList<MathMLNode> Mover1 {
+      public FSharpList<MathMLNode> MoverChildren {
         [System.Diagnostics.DebuggerNonUserCode()]
         get { 
-          return this._obj.mover1;
+          return this._obj.ChildNodes;
         }
       }
     }
@@ -1735,10 +1734,10 @@ switch (this.tag) {
         this._obj = obj;
       }
       [CompilationMapping(SourceConstructFlags.Field, 14, 0), System.Diagnostics.DebuggerNonUserCode()]
-      public FSharpList<MathMLNode> Munderover1 {
+      public FSharpList<MathMLNode> MunderoverChildren {
         [System.Diagnostics.DebuggerNonUserCode()]
         get { 
-          return this._obj.munderover1;
+          return this._obj.ChildNodes;
         }
       }
     }
@@ -1752,10 +1751,10 @@ switch (this.tag) {
         this._obj = obj;
       }
       [CompilationMapping(SourceConstructFlags.Field, 15, 0), System.Diagnostics.DebuggerNonUserCode()]
-      public FSharpList<MathMLNode> Mtable1 {
+      public FSharpList<MathMLNode> MtableRows {
         [System.Diagnostics.DebuggerNonUserCode()]
         get { 
-          return this._obj.mtable1;
+          return this._obj.ChildNodes;
         }
       }
     }
@@ -1763,13 +1762,13 @@ switch (this.tag) {
     [System.Runtime.CompilerServices.SpecialName]
     private class TableRowDebugView {
       [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-      private MathMLNode.TableRowNode _obj;
+      private MathMLNode._Mtr _obj;
       [DebuggerNonUserCode()]
-      public TableRowDebugView(MathMLNode.TableRowNode obj) {
+      public TableRowDebugView(MathMLNode._Mtr obj) {
         this._obj = obj;
       }
       [CompilationMapping(SourceConstructFlags.Field, 16, 0), System.Diagnostics.DebuggerNonUserCode()]
-      public FSharpList<MathMLNode> TableRowCells {
+      public FSharpList<MathMLNode> MtrCells {
         [System.Diagnostics.DebuggerNonUserCode()]
         get { 
           return this._obj.ChildNodes;
@@ -1780,13 +1779,13 @@ switch (this.tag) {
     [System.Runtime.CompilerServices.SpecialName]
     private class TableCellDebugView {
       [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-      private MathMLNode.TableCellNode _obj;
+      private MathMLNode._Mtd _obj;
       [DebuggerNonUserCode()]
-      public TableCellDebugView(MathMLNode.TableCellNode obj) {
+      public TableCellDebugView(MathMLNode._Mtd obj) {
         this._obj = obj;
       }
       [CompilationMapping(SourceConstructFlags.Field, 17, 0), System.Diagnostics.DebuggerNonUserCode()]
-      public FSharpList<MathMLNode> TableCellChildren {
+      public FSharpList<MathMLNode> MtdChildren {
         [System.Diagnostics.DebuggerNonUserCode()]
         get { 
           return this._obj.ChildNodes;
@@ -1803,10 +1802,10 @@ switch (this.tag) {
         this._obj = obj;
       }
       [CompilationMapping(SourceConstructFlags.Field, 18, 0), System.Diagnostics.DebuggerNonUserCode()]
-      public string Merror1 {
+      public string MerrorText {
         [System.Diagnostics.DebuggerNonUserCode()]
         get { 
-          return this._obj.merror1;
+          return this._obj.Text;
         }
       }
     }
