@@ -796,7 +796,7 @@ switch (this.tag) {
           case MathMLNode.tag_Math : 
           default : 
               {
-                    combinedHash = 0;
+                    combinedHash = MathMLNode.tag_Math;
                     // Every case uses the same mixing step, seeded with the node's tag so that
                     // different kinds with equal contents still hash differently. The step is h =
                     // C + fieldHash + (h << 6) + (h >> 2), with C the constant shown, in unchecked
@@ -808,7 +808,7 @@ switch (this.tag) {
           case MathMLNode.tag_Mi : 
               {
                     string text = ((MathMLNode._Mi)this).Text;
-                    combinedHash = 1;
+                    combinedHash = MathMLNode.tag_Mi;
                     // Worked example of the mixing step for the identifier case: the seed is 1, (1
                     // << 6) + (1 >> 2) = 64 + 0 = 64, so the hash is C + 64 + text.GetHashCode().
                     // Null text contributes 0, so a null identifier hashes to C + 64.
@@ -818,27 +818,27 @@ switch (this.tag) {
           case MathMLNode.tag_Mo : 
               {
                     string text = ((MathMLNode._Mo)this).Text;
-                    combinedHash = 2;
+                    combinedHash = MathMLNode.tag_Mo;
                     combinedHash = unchecked(-1640531527 + ((text != null ? text.GetHashCode() : 0) + ((combinedHash << 6) + (combinedHash >> 2))));
                     return combinedHash;
                   }
           case MathMLNode.tag_Mn : 
               {
                     string text = ((MathMLNode._Mn)this).Text;
-                    combinedHash = 3;
+                    combinedHash = MathMLNode.tag_Mn;
                     combinedHash = unchecked(-1640531527 + ((text != null ? text.GetHashCode() : 0) + ((combinedHash << 6) + (combinedHash >> 2))));
                     return combinedHash;
                   }
           case MathMLNode.tag_Mrow : 
               {
-                    combinedHash = 4;
+                    combinedHash = MathMLNode.tag_Mrow;
                     combinedHash = unchecked(-1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, ((MathMLNode._Mrow)this).ChildNodes) + ((combinedHash << 6) + (combinedHash >> 2))));
                     return combinedHash;
                   }
           case MathMLNode.tag_Mfenced : 
               {
                     MathMLNode._Mfenced tupledArg = (MathMLNode._Mfenced)this;
-                    combinedHash = 5;
+                    combinedHash = MathMLNode.tag_Mfenced;
                     // Fenced nodes fold in three fields: children first, then Close, then
                     // Open. This is the reverse of the order Equals and CompareTo use, which
                     // is harmless because a hash only has to agree for equal nodes. Changing the
@@ -851,33 +851,30 @@ switch (this.tag) {
                   }
           case MathMLNode.tag_Mfrac : 
               {
-                    combinedHash = 6;
+                    combinedHash = MathMLNode.tag_Mfrac;
                     combinedHash = unchecked(-1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, ((MathMLNode._Mfrac)this).ChildNodes) + ((combinedHash << 6) + (combinedHash >> 2))));
                     return combinedHash;
                   }
           case MathMLNode.tag_Msqrt : 
               {
-                    combinedHash = 7;
+                    combinedHash = MathMLNode.tag_Msqrt;
                     combinedHash = unchecked(-1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, ((MathMLNode._Msqrt)this).ChildNodes) + ((combinedHash << 6) + (combinedHash >> 2))));
                     return combinedHash;
                   }
           case MathMLNode.tag_Mroot : 
               {
-                    combinedHash = 8;
+                    combinedHash = MathMLNode.tag_Mroot;
                     combinedHash = unchecked(-1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, ((MathMLNode._Mroot)this).ChildNodes) + ((combinedHash << 6) + (combinedHash >> 2))));
                     return combinedHash;
                   }
           case MathMLNode.tag_Msub : 
               {
-                    combinedHash = 9;
+                    combinedHash = MathMLNode.tag_Msub;
                     combinedHash = unchecked(-1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, ((MathMLNode._Msub)this).ChildNodes) + ((combinedHash << 6) + (combinedHash >> 2))));
                     return combinedHash;
                   }
           case MathMLNode.tag_Msup : 
               {
-                    // From here on the seed is written as the tag constant rather than a literal.
-                    // The value is the same either way (10 for Msup), so the seed always equals
-                    // the node's tag.
                     combinedHash = MathMLNode.tag_Msup;
                     combinedHash = unchecked(-1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpList<MathMLNode>>(comp, ((MathMLNode._Msup)this).ChildNodes) + ((combinedHash << 6) + (combinedHash >> 2))));
                     return combinedHash;
