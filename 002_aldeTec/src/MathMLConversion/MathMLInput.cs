@@ -135,7 +135,7 @@ namespace MathMLConversion
             switch (e.Tag)
             {
                 case ExprFS.tag_CompositeExprFS:
-                    return new CompositeExpr(toexpr(e.CompositeExprFS1), ArrayModule.of_list(e.CompositeExprFS2).Select(new MathMLConverters.ExprFsToExpr().Invoke).ToArray());
+                    return new CompositeExpr(toexpr(e.CompositeExprFSHead), ArrayModule.of_list(e.CompositeExprFSArgs).Select(new MathMLConverters.ExprFsToExpr().Invoke).ToArray());
                 case ExprFS.tag_DoubleNumberFS: return new DoubleNumber(e.DoubleNumberFS1);
                 case ExprFS.tag_IntegerNumberFS: return new IntegerNumber(e.IntegerNumberFS1);
                 case ExprFS.tag_RationalNumberFS: return new RationalNumber(e.RationalNumberFS1);
@@ -156,8 +156,8 @@ namespace MathMLConversion
                 case ExprFS.tag_ForceParensFS: return toexpr(e.ForceParensFS1);
                 case ExprFS.tag_SubscriptFS:
                 {
-                    Sym s = (Sym)toexpr(e.SubscriptFS1);
-                    s.Subscript = toexpr(e.SubscriptFS2);
+                    Sym s = (Sym)toexpr(e.SubscriptFSSym);
+                    s.Subscript = toexpr(e.SubscriptFSSubscript);
                     return s;
                 }
                 default: return new ErrorMsgExpr(e.ErrorMsgExprFS1);
@@ -316,7 +316,7 @@ namespace MathMLConversion
         private static ExprList FunctionArgs(ExprFS arg)
         {
             ExprFS inner = arg.IsForceParensFS() ? arg.ForceParensFS1 : arg;
-            return inner.IsCompositeExprFS() && inner.CompositeExprFS1.Equals(ExprFS.WordSymFS("comma")) ? inner.CompositeExprFS2 : List(new[] { inner });
+            return inner.IsCompositeExprFS() && inner.CompositeExprFSHead.Equals(ExprFS.WordSymFS("comma")) ? inner.CompositeExprFSArgs : List(new[] { inner });
         }
 
         /// <summary>Operands and binary operators: split at the lowest level present, and build by its syntax.</summary>

@@ -42,13 +42,13 @@ namespace aldeTec.MathExpr
                 case tag_ForceParensFS:
                     return ((_ForceParensFS)this).forceParensFS1.Equals(((_ForceParensFS)other).forceParensFS1, comp);
                 case tag_SubscriptFS:
-                    return ((_SubscriptFS)this).subscriptFS1.Equals(((_SubscriptFS)other).subscriptFS1, comp)
-                        && ((_SubscriptFS)this).subscriptFS2.Equals(((_SubscriptFS)other).subscriptFS2, comp);
+                    return ((_SubscriptFS)this).sym.Equals(((_SubscriptFS)other).sym, comp)
+                        && ((_SubscriptFS)this).subscript.Equals(((_SubscriptFS)other).subscript, comp);
                 case tag_ErrorMsgExprFS:
                     return string.Equals(((_ErrorMsgExprFS)this).errorMsgExprFS1, ((_ErrorMsgExprFS)other).errorMsgExprFS1);
                 default:
-                    return ((_CompositeExprFS)this).compositeExprFS1.Equals(((_CompositeExprFS)other).compositeExprFS1, comp)
-                        && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpList<ExprFS>>(comp, ((_CompositeExprFS)this).compositeExprFS2, ((_CompositeExprFS)other).compositeExprFS2);
+                    return ((_CompositeExprFS)this).head.Equals(((_CompositeExprFS)other).head, comp)
+                        && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpList<ExprFS>>(comp, ((_CompositeExprFS)this).args, ((_CompositeExprFS)other).args);
             }
         }
     }

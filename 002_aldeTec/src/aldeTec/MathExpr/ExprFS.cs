@@ -55,21 +55,21 @@ namespace aldeTec.MathExpr
             return tag == tag_CompositeExprFS;
         }
 
-        internal ExprFS CompositeExprFS1
+        internal ExprFS CompositeExprFSHead
         {
             // Throws InvalidCastException unless IsCompositeExprFS() is true; every case accessor
             // below has the same precondition for its own case.
-            get { return ((_CompositeExprFS)this).compositeExprFS1; }
+            get { return ((_CompositeExprFS)this).head; }
         }
 
-        internal FSharpList<ExprFS> CompositeExprFS2
+        internal FSharpList<ExprFS> CompositeExprFSArgs
         {
-            get { return ((_CompositeExprFS)this).compositeExprFS2; }
+            get { return ((_CompositeExprFS)this).args; }
         }
 
-        internal static ExprFS CompositeExprFS(ExprFS CompositeExprFS1, FSharpList<ExprFS> CompositeExprFS2)
+        internal static ExprFS CompositeExprFS(ExprFS head, FSharpList<ExprFS> args)
         {
-            return new _CompositeExprFS(CompositeExprFS1, CompositeExprFS2);
+            return new _CompositeExprFS(head, args);
         }
 
         internal bool IsDoubleNumberFS()
@@ -204,19 +204,19 @@ namespace aldeTec.MathExpr
             return tag == tag_SubscriptFS;
         }
 
-        internal ExprFS SubscriptFS1
+        internal ExprFS SubscriptFSSym
         {
-            get { return ((_SubscriptFS)this).subscriptFS1; }
+            get { return ((_SubscriptFS)this).sym; }
         }
 
-        internal ExprFS SubscriptFS2
+        internal ExprFS SubscriptFSSubscript
         {
-            get { return ((_SubscriptFS)this).subscriptFS2; }
+            get { return ((_SubscriptFS)this).subscript; }
         }
 
-        internal static ExprFS SubscriptFS(ExprFS SubscriptFS1, ExprFS SubscriptFS2)
+        internal static ExprFS SubscriptFS(ExprFS sym, ExprFS subscript)
         {
-            return new _SubscriptFS(SubscriptFS1, SubscriptFS2);
+            return new _SubscriptFS(sym, subscript);
         }
 
         internal bool IsErrorMsgExprFS()
@@ -305,10 +305,10 @@ namespace aldeTec.MathExpr
                     _SubscriptFS self = (_SubscriptFS)this;
                     _SubscriptFS other = (_SubscriptFS)obj;
                     // The base decides first; the subscript is compared only when the bases tie.
-                    int result = self.subscriptFS1.CompareTo(other.subscriptFS1, LanguagePrimitives.FSharpComparer());
+                    int result = self.sym.CompareTo(other.sym, LanguagePrimitives.FSharpComparer());
                     if (result != 0)
                         return result;
-                    return self.subscriptFS2.CompareTo(other.subscriptFS2, LanguagePrimitives.FSharpComparer());
+                    return self.subscript.CompareTo(other.subscript, LanguagePrimitives.FSharpComparer());
                 }
                 case tag_ErrorMsgExprFS:
                     // Ordinal, culture-independent order, as for word symbols.
@@ -320,12 +320,12 @@ namespace aldeTec.MathExpr
                     _CompositeExprFS other = (_CompositeExprFS)obj;
                     // The head decides first; the argument lists are compared only when the heads
                     // tie.
-                    int result = self.compositeExprFS1.CompareTo(other.compositeExprFS1, LanguagePrimitives.FSharpComparer());
+                    int result = self.head.CompareTo(other.head, LanguagePrimitives.FSharpComparer());
                     if (result != 0)
                         return result;
                     // The F# comparer orders the lists element by element, recursing into each
                     // child's CompareTo.
-                    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<ExprFS>>(LanguagePrimitives.FSharpComparer(), self.compositeExprFS2, other.compositeExprFS2);
+                    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpList<ExprFS>>(LanguagePrimitives.FSharpComparer(), self.args, other.args);
                 }
             }
         }
@@ -398,8 +398,8 @@ namespace aldeTec.MathExpr
                     hash = tag_SubscriptFS;
                     // The second child is mixed in before the first, the same reverse order used
                     // for composites; the order matters because CombineHash is not symmetric.
-                    hash = CombineHash(hash, self.subscriptFS2.GetHashCode(comp));
-                    hash = CombineHash(hash, self.subscriptFS1.GetHashCode(comp));
+                    hash = CombineHash(hash, self.subscript.GetHashCode(comp));
+                    hash = CombineHash(hash, self.sym.GetHashCode(comp));
                     return hash;
                 }
                 case tag_ErrorMsgExprFS:
@@ -419,8 +419,8 @@ namespace aldeTec.MathExpr
                     hash = 0;
                     // The argument list is mixed in before the head, so swapping these two lines
                     // changes every composite hash.
-                    hash = CombineHash(hash, LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpList<ExprFS>>(comp, self.compositeExprFS2));
-                    hash = CombineHash(hash, self.compositeExprFS1.GetHashCode(comp));
+                    hash = CombineHash(hash, LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpList<ExprFS>>(comp, self.args));
+                    hash = CombineHash(hash, self.head.GetHashCode(comp));
                     return hash;
                 }
             }
@@ -438,13 +438,13 @@ namespace aldeTec.MathExpr
         [Serializable]
         internal class _CompositeExprFS : ExprFS
         {
-            internal readonly ExprFS compositeExprFS1;
-            internal readonly FSharpList<ExprFS> compositeExprFS2;
+            internal readonly ExprFS head;
+            internal readonly FSharpList<ExprFS> args;
 
-            internal _CompositeExprFS(ExprFS compositeExprFS1, FSharpList<ExprFS> compositeExprFS2) : base(tag_CompositeExprFS)
+            internal _CompositeExprFS(ExprFS head, FSharpList<ExprFS> args) : base(tag_CompositeExprFS)
             {
-                this.compositeExprFS1 = compositeExprFS1;
-                this.compositeExprFS2 = compositeExprFS2;
+                this.head = head;
+                this.args = args;
             }
         }
 
@@ -539,13 +539,13 @@ namespace aldeTec.MathExpr
         [Serializable]
         internal class _SubscriptFS : ExprFS
         {
-            internal readonly ExprFS subscriptFS1;
-            internal readonly ExprFS subscriptFS2;
+            internal readonly ExprFS sym;
+            internal readonly ExprFS subscript;
 
-            internal _SubscriptFS(ExprFS subscriptFS1, ExprFS subscriptFS2) : base(tag_SubscriptFS)
+            internal _SubscriptFS(ExprFS sym, ExprFS subscript) : base(tag_SubscriptFS)
             {
-                this.subscriptFS1 = subscriptFS1;
-                this.subscriptFS2 = subscriptFS2;
+                this.sym = sym;
+                this.subscript = subscript;
             }
         }
 
