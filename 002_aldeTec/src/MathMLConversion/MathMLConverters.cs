@@ -308,7 +308,7 @@ namespace MathMLConversion
                 ExprFS operand = pair.Item2;
                 // Same rule as MainOperatorFilter, except the main operator is looked up from the
                 // precedence on every call rather than captured once.
-                if (LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<Expr>(oper, MathMLInput.MainOpOf2(prec)))
+                if (LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<Expr>(oper, MathMLInput.MainOpOfLevel(prec)))
                 {
                     return operand;
                 }

@@ -190,11 +190,11 @@ namespace MathMLConversion
         /// <summary>The n-ary operator of the level of oper, e.g. plus for minus.</summary>
         internal static Expr MainOpOf(Expr oper)
         {
-            return MainOpOf2(Ops.Values.First(o => o.oper.Equals(oper)).prec);
+            return MainOpOfLevel(Ops.Values.First(o => o.oper.Equals(oper)).prec);
         }
 
         /// <summary>The n-ary operator of precedence level prec.</summary>
-        internal static Expr MainOpOf2(int prec)
+        internal static Expr MainOpOfLevel(int prec)
         {
             return MainOps[prec];
         }
@@ -345,7 +345,7 @@ namespace MathMLConversion
                 return RelationChain(args[0], pairs);
             if (new MathMLConverters.OpSyntaxMatchSecond(List(new[] { K.Nary })).Invoke(prec))
             {
-                Expr main = MainOpOf2(prec);
+                Expr main = MainOpOfLevel(prec);
                 MathMLConverters.MainOpPrecedenceFilter filter = new MathMLConverters.MainOpPrecedenceFilter(prec);
                 return ExprFS.CompositeExprFS(fromexpr(main), List(new[] { new OperandPair(main, args[0]) }.Concat(pairs).Select(filter.Invoke)));
             }
