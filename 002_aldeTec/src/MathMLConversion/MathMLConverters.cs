@@ -68,15 +68,14 @@ namespace MathMLConversion
 
             public override ExprFS Invoke(Unit unitVar0)
             {
-                ExprList list = children;
-                ExprList._Cons cons = list as ExprList._Cons;
+                ExprList._Cons cons = children as ExprList._Cons;
                 // Exactly one child is returned bare so a single item is not wrapped in a comma
                 // node; an empty list or two or more children produce a comma composite.
                 if (cons != null && cons.__Tail is ExprList._Empty)
                 {
                     return cons.__Head;
                 }
-                return new ExprFS._CompositeExprFS(new ExprFS._WordSymFS("comma"), list);
+                return new ExprFS._CompositeExprFS(new ExprFS._WordSymFS("comma"), children);
             }
         }
 
