@@ -108,12 +108,12 @@ namespace MathMLConversion
         internal class OperatorAccumulator : FastFunc<ExprFS, ExprFS>
         {
             public Expr oper;
-            public ExprFS Operand;
+            public ExprFS operand;
 
             internal OperatorAccumulator(Expr oper, ExprFS operand)
             {
                 this.oper = oper;
-                this.Operand = operand;
+                this.operand = operand;
             }
 
             public override ExprFS Invoke(ExprFS accum)
@@ -121,7 +121,7 @@ namespace MathMLConversion
                 // Operand is placed before accum, so folding pairs right-to-left nests to the
                 // right: [(+,a),(+,b)] over c gives a + (b + c). Swapping the two list cells
                 // changes the associativity of the result.
-                return new ExprFS._CompositeExprFS(MathMLInput.fromexpr(oper), new ExprList._Cons(Operand, new ExprList._Cons(accum, ExprList.uniq_Empty)));
+                return new ExprFS._CompositeExprFS(MathMLInput.fromexpr(oper), new ExprList._Cons(operand, new ExprList._Cons(accum, ExprList.uniq_Empty)));
             }
         }
 
