@@ -431,8 +431,7 @@ namespace aldeTec.MathExpr
             // Anything that is not an ExprFS, including null, is unequal.
             if (!(obj is ExprFS))
                 return false;
-            ExprFS other = (ExprFS)obj;
-            return Equals(other);
+            return Equals((ExprFS)obj);
         }
 
         [Serializable]

@@ -1235,13 +1235,11 @@ switch (this.tag) {
     
     [DebuggerNonUserCode()]
     public sealed override  bool Equals(object obj) {
-      bool test = LanguagePrimitives.IntrinsicFunctions.TypeTestGeneric<MathMLNode>(obj);
-      if (test == false) {
+      if (!LanguagePrimitives.IntrinsicFunctions.TypeTestGeneric<MathMLNode>(obj)) {
           return false;
       }
       // Reached only after the type test succeeds, so this unboxing cannot fail.
-      MathMLNode tupledArg_ = LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<MathMLNode>(obj);
-      return this.Equals(tupledArg_);
+      return this.Equals(LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<MathMLNode>(obj));
     }
 
     /// <summary>
