@@ -16,13 +16,13 @@ namespace aldeTec.MathExpr.TextInternals
         /// along with the rest of the parser.
         /// </summary>
         [global::System.Serializable]
-        internal class dn : Microsoft.FSharp.Core.FastFunc<Microsoft.FSharp.Text.Parsing.IParseState,object>
+        internal class LessThanReduction : Microsoft.FSharp.Core.FastFunc<Microsoft.FSharp.Text.Parsing.IParseState,object>
         {
           /// <summary>
           /// Holds no state. One instance can be shared by every parse, so the action table only
           /// ever needs one.
           /// </summary>
-          internal dn() { }
+          internal LessThanReduction() { }
           public override object Invoke(Microsoft.FSharp.Text.Parsing.IParseState parseState)
           {
             // GetInput takes 1-based positions in the rule body. Position 2 is the relation token,
@@ -35,13 +35,13 @@ namespace aldeTec.MathExpr.TextInternals
         }
 
         /// <summary>
-        /// Reduction action for a rule of the form "left = right". It has the same shape as dn and
-        /// differs only in the head symbol.
+        /// Reduction action for a rule of the form "left = right". It has the same shape as
+        /// LessThanReduction and differs only in the head symbol.
         /// </summary>
         [global::System.Serializable]
-        internal class dp : Microsoft.FSharp.Core.FastFunc<Microsoft.FSharp.Text.Parsing.IParseState,object>
+        internal class EqualsReduction : Microsoft.FSharp.Core.FastFunc<Microsoft.FSharp.Text.Parsing.IParseState,object>
         {
-          internal dp() { }
+          internal EqualsReduction() { }
           public override object Invoke(Microsoft.FSharp.Text.Parsing.IParseState parseState)
           {
             // Positions 1 and 3 are the two operands and position 2 is the "=" token. The argument
@@ -56,9 +56,9 @@ namespace aldeTec.MathExpr.TextInternals
         /// sum expression.
         /// </summary>
         [global::System.Serializable]
-        internal class dq : Microsoft.FSharp.Core.FastFunc<Microsoft.FSharp.Text.Parsing.IParseState,object>
+        internal class SumReduction : Microsoft.FSharp.Core.FastFunc<Microsoft.FSharp.Text.Parsing.IParseState,object>
         {
-          internal dq() { }
+          internal SumReduction() { }
           public override object Invoke(Microsoft.FSharp.Text.Parsing.IParseState parseState)
           {
             // The value at position 1 is an F# list, not an Expr, so it is unboxed with
@@ -74,9 +74,9 @@ namespace aldeTec.MathExpr.TextInternals
         /// lets one precedence level stand in for the level above it without wrapping.
         /// </summary>
         [global::System.Serializable]
-        internal class dr : Microsoft.FSharp.Core.FastFunc<Microsoft.FSharp.Text.Parsing.IParseState,object>
+        internal class ExprReduction : Microsoft.FSharp.Core.FastFunc<Microsoft.FSharp.Text.Parsing.IParseState,object>
         {
-          internal dr() { }
+          internal ExprReduction() { }
           public override object Invoke(Microsoft.FSharp.Text.Parsing.IParseState parseState)
           {
             // The cast is only there to check the type. The same object is returned, so no new
@@ -90,9 +90,9 @@ namespace aldeTec.MathExpr.TextInternals
         /// expression.
         /// </summary>
         [global::System.Serializable]
-        internal class ds : Microsoft.FSharp.Core.FastFunc<Microsoft.FSharp.Text.Parsing.IParseState,object>
+        internal class StartExprReduction : Microsoft.FSharp.Core.FastFunc<Microsoft.FSharp.Text.Parsing.IParseState,object>
         {
-          internal ds() { }
+          internal StartExprReduction() { }
           public override object Invoke(Microsoft.FSharp.Text.Parsing.IParseState parseState)
           {
             // The parse engine treats AcceptException as the normal way to finish, taking the
@@ -229,7 +229,8 @@ namespace aldeTec.MathExpr.TextInternals
           internal static readonly global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId NONTERM_expr_uniq = new aldeTec.MathExpr.TextInternals.Parser.nonTerminalId(1) ;      
 
           /// <summary>
-          /// Case 2, the relation level. The reductions built by dn and dp belong here.
+          /// Case 2, the relation level. The reductions built by LessThanReduction and
+          /// EqualsReduction belong here.
           /// </summary>
           [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
           [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -264,7 +265,7 @@ namespace aldeTec.MathExpr.TextInternals
           internal static readonly global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId NONTERM_relnexpr_uniq = new aldeTec.MathExpr.TextInternals.Parser.nonTerminalId(2) ;      
 
           /// <summary>
-          /// Case 3, the sum level. Its value comes from the reduction in dq.
+          /// Case 3, the sum level. Its value comes from the reduction in SumReduction.
           /// </summary>
           [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
           [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]

@@ -12,9 +12,9 @@ namespace aldeTec.MathExpr.TextInternals
     {
         /// <summary>relnexpr -> relnexpr GT relnexpr</summary>
         [Serializable]
-        internal class dm : FastFunc<IParseState, object>
+        internal class GreaterThanReduction : FastFunc<IParseState, object>
         {
-          internal dm() { }
+          internal GreaterThanReduction() { }
           public override object Invoke(IParseState parseState)
           {
             return new CompositeExpr(WellKnownSym.greaterthan, (Expr)parseState.GetInput(1), (Expr)parseState.GetInput(3));
@@ -23,9 +23,9 @@ namespace aldeTec.MathExpr.TextInternals
 
         /// <summary>relnexpr -> relnexpr LE relnexpr</summary>
         [Serializable]
-        internal class dl : FastFunc<IParseState, object>
+        internal class LessEqualReduction : FastFunc<IParseState, object>
         {
-          internal dl() { }
+          internal LessEqualReduction() { }
           public override object Invoke(IParseState parseState)
           {
             return new CompositeExpr(WellKnownSym.lessequal, (Expr)parseState.GetInput(1), (Expr)parseState.GetInput(3));
@@ -34,9 +34,9 @@ namespace aldeTec.MathExpr.TextInternals
 
         /// <summary>relnexpr -> relnexpr GE relnexpr</summary>
         [Serializable]
-        internal class dk : FastFunc<IParseState, object>
+        internal class GreaterEqualReduction : FastFunc<IParseState, object>
         {
-          internal dk() { }
+          internal GreaterEqualReduction() { }
           public override object Invoke(IParseState parseState)
           {
             return new CompositeExpr(WellKnownSym.greaterequal, (Expr)parseState.GetInput(1), (Expr)parseState.GetInput(3));
@@ -45,9 +45,9 @@ namespace aldeTec.MathExpr.TextInternals
 
         /// <summary>relnexpr -> relnexpr NE relnexpr</summary>
         [Serializable]
-        internal class dj : FastFunc<IParseState, object>
+        internal class NotEqualReduction : FastFunc<IParseState, object>
         {
-          internal dj() { }
+          internal NotEqualReduction() { }
           public override object Invoke(IParseState parseState)
           {
             return new CompositeExpr(WellKnownSym.notequal, (Expr)parseState.GetInput(1), (Expr)parseState.GetInput(3));
@@ -56,9 +56,9 @@ namespace aldeTec.MathExpr.TextInternals
 
         /// <summary>plusexpr -> timesexpr: a one-term list holding the product.</summary>
         [Serializable]
-        internal class di : FastFunc<IParseState, object>
+        internal class SingleTermReduction : FastFunc<IParseState, object>
         {
-          internal di() { }
+          internal SingleTermReduction() { }
           public override object Invoke(IParseState parseState)
           {
             Exprs factors = LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<Exprs>(parseState.GetInput(1));
@@ -68,9 +68,9 @@ namespace aldeTec.MathExpr.TextInternals
 
         /// <summary>plusexpr -> plusexpr PLUS timesexpr</summary>
         [Serializable]
-        internal class dh : FastFunc<IParseState, object>
+        internal class PlusTermReduction : FastFunc<IParseState, object>
         {
-          internal dh() { }
+          internal PlusTermReduction() { }
           public override object Invoke(IParseState parseState)
           {
             Exprs terms = LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<Exprs>(parseState.GetInput(1));
@@ -81,9 +81,9 @@ namespace aldeTec.MathExpr.TextInternals
 
         /// <summary>plusexpr -> plusexpr MINUS timesexpr: a - b is plus(a, minus(b)).</summary>
         [Serializable]
-        internal class dg : FastFunc<IParseState, object>
+        internal class MinusTermReduction : FastFunc<IParseState, object>
         {
-          internal dg() { }
+          internal MinusTermReduction() { }
           public override object Invoke(IParseState parseState)
           {
             Exprs terms = LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<Exprs>(parseState.GetInput(1));
@@ -94,9 +94,9 @@ namespace aldeTec.MathExpr.TextInternals
 
         /// <summary>plusexpr -> plusexpr PM timesexpr</summary>
         [Serializable]
-        internal class df : FastFunc<IParseState, object>
+        internal class PlusMinusTermReduction : FastFunc<IParseState, object>
         {
-          internal df() { }
+          internal PlusMinusTermReduction() { }
           public override object Invoke(IParseState parseState)
           {
             Exprs terms = LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<Exprs>(parseState.GetInput(1));
@@ -107,9 +107,9 @@ namespace aldeTec.MathExpr.TextInternals
 
         /// <summary>plusexpr -> plusexpr MP timesexpr</summary>
         [Serializable]
-        internal class de : FastFunc<IParseState, object>
+        internal class MinusPlusTermReduction : FastFunc<IParseState, object>
         {
-          internal de() { }
+          internal MinusPlusTermReduction() { }
           public override object Invoke(IParseState parseState)
           {
             Exprs terms = LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<Exprs>(parseState.GetInput(1));
@@ -120,9 +120,9 @@ namespace aldeTec.MathExpr.TextInternals
 
         /// <summary>timesexpr -> powerexpr: a one-factor list.</summary>
         [Serializable]
-        internal class dd : FastFunc<IParseState, object>
+        internal class SingleFactorReduction : FastFunc<IParseState, object>
         {
-          internal dd() { }
+          internal SingleFactorReduction() { }
           public override object Invoke(IParseState parseState)
           {
             return new Exprs._Cons((Expr)parseState.GetInput(1), Exprs.uniq_Empty);
@@ -131,9 +131,9 @@ namespace aldeTec.MathExpr.TextInternals
 
         /// <summary>timesexpr -> timesexpr TIMES powerexpr</summary>
         [Serializable]
-        internal class dc : FastFunc<IParseState, object>
+        internal class TimesFactorReduction : FastFunc<IParseState, object>
         {
-          internal dc() { }
+          internal TimesFactorReduction() { }
           public override object Invoke(IParseState parseState)
           {
             Exprs factors = LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<Exprs>(parseState.GetInput(1));
@@ -143,9 +143,9 @@ namespace aldeTec.MathExpr.TextInternals
 
         /// <summary>timesexpr -> timesexpr DIVIDE powerexpr: a/b is times(a, divide(b)).</summary>
         [Serializable]
-        internal class db : FastFunc<IParseState, object>
+        internal class DivideFactorReduction : FastFunc<IParseState, object>
         {
-          internal db() { }
+          internal DivideFactorReduction() { }
           public override object Invoke(IParseState parseState)
           {
             Exprs factors = LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<Exprs>(parseState.GetInput(1));
@@ -155,9 +155,9 @@ namespace aldeTec.MathExpr.TextInternals
 
         /// <summary>timesexpr -> timesexpr nonpfxpowerexpr: juxtaposition multiplies.</summary>
         [Serializable]
-        internal class da : FastFunc<IParseState, object>
+        internal class JuxtaposedFactorReduction : FastFunc<IParseState, object>
         {
-          internal da() { }
+          internal JuxtaposedFactorReduction() { }
           public override object Invoke(IParseState parseState)
           {
             Exprs factors = LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<Exprs>(parseState.GetInput(1));
@@ -167,9 +167,9 @@ namespace aldeTec.MathExpr.TextInternals
 
         /// <summary>powerexpr -> prefixexpr</summary>
         [Serializable]
-        internal class cz : FastFunc<IParseState, object>
+        internal class PrefixAsPowerReduction : FastFunc<IParseState, object>
         {
-          internal cz() { }
+          internal PrefixAsPowerReduction() { }
           public override object Invoke(IParseState parseState)
           {
             return (Expr)parseState.GetInput(1);
@@ -178,9 +178,9 @@ namespace aldeTec.MathExpr.TextInternals
 
         /// <summary>powerexpr -> nonpfxpowerexpr</summary>
         [Serializable]
-        internal class cy : FastFunc<IParseState, object>
+        internal class NonPrefixPowerAsPowerReduction : FastFunc<IParseState, object>
         {
-          internal cy() { }
+          internal NonPrefixPowerAsPowerReduction() { }
           public override object Invoke(IParseState parseState)
           {
             return (Expr)parseState.GetInput(1);
@@ -189,9 +189,9 @@ namespace aldeTec.MathExpr.TextInternals
 
         /// <summary>nonpfxpowerexpr -> postfixexpr</summary>
         [Serializable]
-        internal class cx : FastFunc<IParseState, object>
+        internal class PostfixAsNonPrefixPowerReduction : FastFunc<IParseState, object>
         {
-          internal cx() { }
+          internal PostfixAsNonPrefixPowerReduction() { }
           public override object Invoke(IParseState parseState)
           {
             return (Expr)parseState.GetInput(1);
@@ -200,9 +200,9 @@ namespace aldeTec.MathExpr.TextInternals
 
         /// <summary>nonpfxpowerexpr -> postfixexpr POW powerexpr (right associative)</summary>
         [Serializable]
-        internal class cw : FastFunc<IParseState, object>
+        internal class PowerReduction : FastFunc<IParseState, object>
         {
-          internal cw() { }
+          internal PowerReduction() { }
           public override object Invoke(IParseState parseState)
           {
             return new CompositeExpr(WellKnownSym.power, (Expr)parseState.GetInput(1), (Expr)parseState.GetInput(3));
@@ -211,9 +211,9 @@ namespace aldeTec.MathExpr.TextInternals
 
         /// <summary>prefixexpr -> MINUS powerexpr</summary>
         [Serializable]
-        internal class cv : FastFunc<IParseState, object>
+        internal class PrefixMinusReduction : FastFunc<IParseState, object>
         {
-          internal cv() { }
+          internal PrefixMinusReduction() { }
           public override object Invoke(IParseState parseState)
           {
             return new CompositeExpr(WellKnownSym.minus, new Expr[]{(Expr)parseState.GetInput(2)});
@@ -222,9 +222,9 @@ namespace aldeTec.MathExpr.TextInternals
 
         /// <summary>prefixexpr -> PM powerexpr</summary>
         [Serializable]
-        internal class cu : FastFunc<IParseState, object>
+        internal class PrefixPlusMinusReduction : FastFunc<IParseState, object>
         {
-          internal cu() { }
+          internal PrefixPlusMinusReduction() { }
           public override object Invoke(IParseState parseState)
           {
             return new CompositeExpr(WellKnownSym.plusminus, new Expr[]{(Expr)parseState.GetInput(2)});
@@ -233,9 +233,9 @@ namespace aldeTec.MathExpr.TextInternals
 
         /// <summary>prefixexpr -> MP powerexpr</summary>
         [Serializable]
-        internal class ct : FastFunc<IParseState, object>
+        internal class PrefixMinusPlusReduction : FastFunc<IParseState, object>
         {
-          internal ct() { }
+          internal PrefixMinusPlusReduction() { }
           public override object Invoke(IParseState parseState)
           {
             return new CompositeExpr(WellKnownSym.minusplus, new Expr[]{(Expr)parseState.GetInput(2)});
@@ -244,9 +244,9 @@ namespace aldeTec.MathExpr.TextInternals
 
         /// <summary>postfixexpr -> primaryexpr</summary>
         [Serializable]
-        internal class cs : FastFunc<IParseState, object>
+        internal class PrimaryAsPostfixReduction : FastFunc<IParseState, object>
         {
-          internal cs() { }
+          internal PrimaryAsPostfixReduction() { }
           public override object Invoke(IParseState parseState)
           {
             return (Expr)parseState.GetInput(1);
@@ -255,9 +255,9 @@ namespace aldeTec.MathExpr.TextInternals
 
         /// <summary>postfixexpr -> postfixexpr FACT</summary>
         [Serializable]
-        internal class cr : FastFunc<IParseState, object>
+        internal class FactorialReduction : FastFunc<IParseState, object>
         {
-          internal cr() { }
+          internal FactorialReduction() { }
           public override object Invoke(IParseState parseState)
           {
             return new CompositeExpr(WellKnownSym.factorial, new Expr[]{(Expr)parseState.GetInput(1)});
@@ -266,9 +266,9 @@ namespace aldeTec.MathExpr.TextInternals
 
         /// <summary>postfixexpr -> postfixexpr LSB arglist RSB: the head applied to the arguments, sin[x].</summary>
         [Serializable]
-        internal class cq : FastFunc<IParseState, object>
+        internal class ApplicationReduction : FastFunc<IParseState, object>
         {
-          internal cq() { }
+          internal ApplicationReduction() { }
           public override object Invoke(IParseState parseState)
           {
             Exprs args = LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<Exprs>(parseState.GetInput(3));
@@ -278,9 +278,9 @@ namespace aldeTec.MathExpr.TextInternals
 
         /// <summary>primaryexpr -> primaryexprnovb</summary>
         [Serializable]
-        internal class cp : FastFunc<IParseState, object>
+        internal class PrimaryNoVbAsPrimaryReduction : FastFunc<IParseState, object>
         {
-          internal cp() { }
+          internal PrimaryNoVbAsPrimaryReduction() { }
           public override object Invoke(IParseState parseState)
           {
             return (Expr)parseState.GetInput(1);
@@ -289,9 +289,9 @@ namespace aldeTec.MathExpr.TextInternals
 
         /// <summary>primaryexpr -> VB relnexpr VB</summary>
         [Serializable]
-        internal class co : FastFunc<IParseState, object>
+        internal class AbsoluteValueReduction : FastFunc<IParseState, object>
         {
-          internal co() { }
+          internal AbsoluteValueReduction() { }
           public override object Invoke(IParseState parseState)
           {
             return new CompositeExpr(WellKnownSym.absolutevalue, new Expr[]{(Expr)parseState.GetInput(2)});
@@ -300,9 +300,9 @@ namespace aldeTec.MathExpr.TextInternals
 
         /// <summary>primaryexprnovb -> LP relnexpr RP</summary>
         [Serializable]
-        internal class cn : FastFunc<IParseState, object>
+        internal class ParenthesizedReduction : FastFunc<IParseState, object>
         {
-          internal cn() { }
+          internal ParenthesizedReduction() { }
           public override object Invoke(IParseState parseState)
           {
             return (Expr)parseState.GetInput(2);
@@ -311,9 +311,9 @@ namespace aldeTec.MathExpr.TextInternals
 
         /// <summary>primaryexprnovb -> number</summary>
         [Serializable]
-        internal class cm : FastFunc<IParseState, object>
+        internal class NumberAsPrimaryNoVbReduction : FastFunc<IParseState, object>
         {
-          internal cm() { }
+          internal NumberAsPrimaryNoVbReduction() { }
           public override object Invoke(IParseState parseState)
           {
             return (Expr)parseState.GetInput(1);
@@ -322,9 +322,9 @@ namespace aldeTec.MathExpr.TextInternals
 
         /// <summary>primaryexprnovb -> sym</summary>
         [Serializable]
-        internal class cl : FastFunc<IParseState, object>
+        internal class SymAsPrimaryNoVbReduction : FastFunc<IParseState, object>
         {
-          internal cl() { }
+          internal SymAsPrimaryNoVbReduction() { }
           public override object Invoke(IParseState parseState)
           {
             return (Expr)parseState.GetInput(1);
@@ -336,9 +336,9 @@ namespace aldeTec.MathExpr.TextInternals
         /// array and all have the same length.
         /// </summary>
         [Serializable]
-        internal class ck : FastFunc<IParseState, object>
+        internal class ArrayReduction : FastFunc<IParseState, object>
         {
-          internal ck() { }
+          internal ArrayReduction() { }
           public override object Invoke(IParseState parseState)
           {
             Expr[] elts = ArrayModule.of_list<Expr>(LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<Exprs>(parseState.GetInput(2)));
@@ -354,9 +354,9 @@ namespace aldeTec.MathExpr.TextInternals
 
         /// <summary>primaryexprnovb -> LCB RCB</summary>
         [Serializable]
-        internal class cj : FastFunc<IParseState, object>
+        internal class EmptyArrayReduction : FastFunc<IParseState, object>
         {
-          internal cj() { }
+          internal EmptyArrayReduction() { }
           public override object Invoke(IParseState parseState)
           {
             return new ArrayExpr(new Expr[0, 0]);
@@ -365,9 +365,9 @@ namespace aldeTec.MathExpr.TextInternals
 
         /// <summary>primaryexprnovb -> ERRS ID ERRE</summary>
         [Serializable]
-        internal class ci : FastFunc<IParseState, object>
+        internal class ErrorMsgReduction : FastFunc<IParseState, object>
         {
-          internal ci() { }
+          internal ErrorMsgReduction() { }
           public override object Invoke(IParseState parseState)
           {
             return new ErrorMsgExpr((string)parseState.GetInput(2));
@@ -376,9 +376,9 @@ namespace aldeTec.MathExpr.TextInternals
 
         /// <summary>primaryexprnovb -> NULL</summary>
         [Serializable]
-        internal class ch : FastFunc<IParseState, object>
+        internal class NullReduction : FastFunc<IParseState, object>
         {
-          internal ch() { }
+          internal NullReduction() { }
           public override object Invoke(IParseState parseState)
           {
             return new NullExpr();
@@ -387,9 +387,9 @@ namespace aldeTec.MathExpr.TextInternals
 
         /// <summary>arrlist -> relnexpr</summary>
         [Serializable]
-        internal class cf : FastFunc<IParseState, object>
+        internal class SingleArrListReduction : FastFunc<IParseState, object>
         {
-          internal cf() { }
+          internal SingleArrListReduction() { }
           public override object Invoke(IParseState parseState)
           {
             return new Exprs._Cons((Expr)parseState.GetInput(1), Exprs.uniq_Empty);
@@ -398,9 +398,9 @@ namespace aldeTec.MathExpr.TextInternals
 
         /// <summary>arrlist -> arrlist COMMA relnexpr</summary>
         [Serializable]
-        internal class cd : FastFunc<IParseState, object>
+        internal class AppendArrListReduction : FastFunc<IParseState, object>
         {
-          internal cd() { }
+          internal AppendArrListReduction() { }
           public override object Invoke(IParseState parseState)
           {
             Exprs elts = LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<Exprs>(parseState.GetInput(1));
@@ -410,9 +410,9 @@ namespace aldeTec.MathExpr.TextInternals
 
         /// <summary>arglist -> (empty)</summary>
         [Serializable]
-        internal class cc : FastFunc<IParseState, object>
+        internal class EmptyArgListReduction : FastFunc<IParseState, object>
         {
-          internal cc() { }
+          internal EmptyArgListReduction() { }
           public override object Invoke(IParseState parseState)
           {
             return Exprs.uniq_Empty;
@@ -421,9 +421,9 @@ namespace aldeTec.MathExpr.TextInternals
 
         /// <summary>arglist -> relnexpr</summary>
         [Serializable]
-        internal class cb : FastFunc<IParseState, object>
+        internal class SingleArgListReduction : FastFunc<IParseState, object>
         {
-          internal cb() { }
+          internal SingleArgListReduction() { }
           public override object Invoke(IParseState parseState)
           {
             return new Exprs._Cons((Expr)parseState.GetInput(1), Exprs.uniq_Empty);
@@ -432,9 +432,9 @@ namespace aldeTec.MathExpr.TextInternals
 
         /// <summary>arglist -> relnexpr COMMA arglist</summary>
         [Serializable]
-        internal class ca : FastFunc<IParseState, object>
+        internal class ConsArgListReduction : FastFunc<IParseState, object>
         {
-          internal ca() { }
+          internal ConsArgListReduction() { }
           public override object Invoke(IParseState parseState)
           {
             return new Exprs._Cons((Expr)parseState.GetInput(1), LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<Exprs>(parseState.GetInput(3)));
@@ -443,9 +443,9 @@ namespace aldeTec.MathExpr.TextInternals
 
         /// <summary>sym -> lettersym</summary>
         [Serializable]
-        internal class bz : FastFunc<IParseState, object>
+        internal class LetterSymAsSymReduction : FastFunc<IParseState, object>
         {
-          internal bz() { }
+          internal LetterSymAsSymReduction() { }
           public override object Invoke(IParseState parseState)
           {
             return (Sym)parseState.GetInput(1);
@@ -454,9 +454,9 @@ namespace aldeTec.MathExpr.TextInternals
 
         /// <summary>sym -> groupedlettersym</summary>
         [Serializable]
-        internal class bx : FastFunc<IParseState, object>
+        internal class GroupedLetterSymAsSymReduction : FastFunc<IParseState, object>
         {
-          internal bx() { }
+          internal GroupedLetterSymAsSymReduction() { }
           public override object Invoke(IParseState parseState)
           {
             return (Sym)parseState.GetInput(1);
@@ -465,9 +465,9 @@ namespace aldeTec.MathExpr.TextInternals
 
         /// <summary>sym -> wordsym</summary>
         [Serializable]
-        internal class bw : FastFunc<IParseState, object>
+        internal class WordSymAsSymReduction : FastFunc<IParseState, object>
         {
-          internal bw() { }
+          internal WordSymAsSymReduction() { }
           public override object Invoke(IParseState parseState)
           {
             return (Sym)parseState.GetInput(1);
@@ -476,9 +476,9 @@ namespace aldeTec.MathExpr.TextInternals
 
         /// <summary>sym -> wellknownsym</summary>
         [Serializable]
-        internal class bv : FastFunc<IParseState, object>
+        internal class WellKnownSymAsSymReduction : FastFunc<IParseState, object>
         {
-          internal bv() { }
+          internal WellKnownSymAsSymReduction() { }
           public override object Invoke(IParseState parseState)
           {
             return (Sym)parseState.GetInput(1);
@@ -487,9 +487,9 @@ namespace aldeTec.MathExpr.TextInternals
 
         /// <summary>sym -> sym US primaryexprnovb: sets the subscript on the new symbol, as WordSym's rule does.</summary>
         [Serializable]
-        internal class bu : FastFunc<IParseState, object>
+        internal class SubscriptedSymReduction : FastFunc<IParseState, object>
         {
-          internal bu() { }
+          internal SubscriptedSymReduction() { }
           public override object Invoke(IParseState parseState)
           {
             Sym sym = (Sym)parseState.GetInput(1);
@@ -500,9 +500,9 @@ namespace aldeTec.MathExpr.TextInternals
 
         /// <summary>number -> realnumber</summary>
         [Serializable]
-        internal class bt : FastFunc<IParseState, object>
+        internal class RealNumberAsNumberReduction : FastFunc<IParseState, object>
         {
-          internal bt() { }
+          internal RealNumberAsNumberReduction() { }
           public override object Invoke(IParseState parseState)
           {
             return (Expr)parseState.GetInput(1);
@@ -511,9 +511,9 @@ namespace aldeTec.MathExpr.TextInternals
 
         /// <summary>number -> complexnumber</summary>
         [Serializable]
-        internal class bs : FastFunc<IParseState, object>
+        internal class ComplexNumberAsNumberReduction : FastFunc<IParseState, object>
         {
-          internal bs() { }
+          internal ComplexNumberAsNumberReduction() { }
           public override object Invoke(IParseState parseState)
           {
             return (Expr)parseState.GetInput(1);
@@ -522,9 +522,9 @@ namespace aldeTec.MathExpr.TextInternals
 
         /// <summary>realnumber -> doublenumber</summary>
         [Serializable]
-        internal class br : FastFunc<IParseState, object>
+        internal class DoubleNumberAsRealNumberReduction : FastFunc<IParseState, object>
         {
-          internal br() { }
+          internal DoubleNumberAsRealNumberReduction() { }
           public override object Invoke(IParseState parseState)
           {
             return (Expr)parseState.GetInput(1);
@@ -533,9 +533,9 @@ namespace aldeTec.MathExpr.TextInternals
 
         /// <summary>realnumber -> integernumber</summary>
         [Serializable]
-        internal class bq : FastFunc<IParseState, object>
+        internal class IntegerNumberAsRealNumberReduction : FastFunc<IParseState, object>
         {
-          internal bq() { }
+          internal IntegerNumberAsRealNumberReduction() { }
           public override object Invoke(IParseState parseState)
           {
             return (Expr)parseState.GetInput(1);
@@ -544,9 +544,9 @@ namespace aldeTec.MathExpr.TextInternals
 
         /// <summary>doublenumber -> DOUBLE</summary>
         [Serializable]
-        internal class bp : FastFunc<IParseState, object>
+        internal class DoubleNumberReduction : FastFunc<IParseState, object>
         {
-          internal bp() { }
+          internal DoubleNumberReduction() { }
           public override object Invoke(IParseState parseState)
           {
             return new DoubleNumber((double)parseState.GetInput(1));
@@ -555,9 +555,9 @@ namespace aldeTec.MathExpr.TextInternals
 
         /// <summary>integernumber -> INTEGER: the token keeps its digits, parsed here.</summary>
         [Serializable]
-        internal class bo : FastFunc<IParseState, object>
+        internal class IntegerNumberReduction : FastFunc<IParseState, object>
         {
-          internal bo() { }
+          internal IntegerNumberReduction() { }
           public override object Invoke(IParseState parseState)
           {
             return new IntegerNumber(BigInt.Parse((string)parseState.GetInput(1)));
@@ -566,9 +566,9 @@ namespace aldeTec.MathExpr.TextInternals
 
         /// <summary>complexnumber -> LLT realnumber COMMA realnumber GGT: re + im * i.</summary>
         [Serializable]
-        internal class bn : FastFunc<IParseState, object>
+        internal class ComplexNumberReduction : FastFunc<IParseState, object>
         {
-          internal bn() { }
+          internal ComplexNumberReduction() { }
           public override object Invoke(IParseState parseState)
           {
             Expr im = new CompositeExpr(WellKnownSym.times, (Expr)parseState.GetInput(4), WellKnownSym.i);
@@ -578,9 +578,9 @@ namespace aldeTec.MathExpr.TextInternals
 
         /// <summary>lettersym -> ID: the letter is the name's first character, as in LETTERSYM&lt;&lt;ID&gt;&gt;.</summary>
         [Serializable]
-        internal class bm : FastFunc<IParseState, object>
+        internal class IdLetterSymReduction : FastFunc<IParseState, object>
         {
-          internal bm() { }
+          internal IdLetterSymReduction() { }
           public override object Invoke(IParseState parseState)
           {
             return new LetterSym(((string)parseState.GetInput(1))[0]);
@@ -589,9 +589,9 @@ namespace aldeTec.MathExpr.TextInternals
 
         /// <summary>lettersym -> LETTERSYM LLT ID GGT</summary>
         [Serializable]
-        internal class bl : FastFunc<IParseState, object>
+        internal class LetterSymReduction : FastFunc<IParseState, object>
         {
-          internal bl() { }
+          internal LetterSymReduction() { }
           public override object Invoke(IParseState parseState)
           {
             return new LetterSym(((string)parseState.GetInput(3))[0]);
