@@ -7,9 +7,103 @@ using Exprs = Microsoft.FSharp.Collections.FSharpList<aldeTec.MathExpr.Expr>;
 
 namespace aldeTec.MathExpr.TextInternals
 {
-    // Reductions of productions 5 to 55 (see _fsyacc_reductions); GetInput takes 1-based positions.
+    // Reductions of productions 0 to 55 (see _fsyacc_reductions); GetInput takes 1-based positions.
     public static partial class Parser
     {
+        /// <summary>
+        /// Reduction action for a rule of the form "left &lt; right", run when the parser reduces
+        /// that rule. It is marked Serializable so the action table that holds it can be serialized
+        /// along with the rest of the parser.
+        /// </summary>
+        [global::System.Serializable]
+        internal class LessThanReduction : Microsoft.FSharp.Core.FastFunc<Microsoft.FSharp.Text.Parsing.IParseState,object>
+        {
+          /// <summary>
+          /// Holds no state. One instance can be shared by every parse, so the action table only
+          /// ever needs one.
+          /// </summary>
+          internal LessThanReduction() { }
+          public override object Invoke(Microsoft.FSharp.Text.Parsing.IParseState parseState)
+          {
+            // GetInput takes 1-based positions in the rule body. Position 2 is the relation token,
+            // which carries no value needed here, so only 1 and 3 are read. The casts throw
+            // InvalidCastException if a grammar change puts something other than an Expr at either
+            // position. For "a < b" the result is a CompositeExpr headed by WellKnownSym.lessthan
+            // with arguments [a, b], in source order.
+            Expr left;left= ((global::aldeTec.MathExpr.Expr)((global::System.Object)parseState.GetInput(1)));Expr right;right= ((global::aldeTec.MathExpr.Expr)((global::System.Object)parseState.GetInput(3)));return ((object)(new aldeTec.MathExpr.CompositeExpr((Expr)aldeTec.MathExpr.WellKnownSym.lessthan, new Expr[]{left, right})));
+          }
+        }
+
+        /// <summary>
+        /// Reduction action for a rule of the form "left = right". It has the same shape as
+        /// LessThanReduction and differs only in the head symbol.
+        /// </summary>
+        [global::System.Serializable]
+        internal class EqualsReduction : Microsoft.FSharp.Core.FastFunc<Microsoft.FSharp.Text.Parsing.IParseState,object>
+        {
+          internal EqualsReduction() { }
+          public override object Invoke(Microsoft.FSharp.Text.Parsing.IParseState parseState)
+          {
+            // Positions 1 and 3 are the two operands and position 2 is the "=" token. The argument
+            // order follows the source, so for "x = 2" the arguments are [x, 2]. Swapping them
+            // would change the tree that callers receive.
+            Expr left;left= ((global::aldeTec.MathExpr.Expr)((global::System.Object)parseState.GetInput(1)));Expr right;right= ((global::aldeTec.MathExpr.Expr)((global::System.Object)parseState.GetInput(3)));return ((object)(new aldeTec.MathExpr.CompositeExpr((Expr)aldeTec.MathExpr.WellKnownSym.equals, new Expr[]{left, right})));
+          }
+        }
+
+        /// <summary>
+        /// Reduction action that turns a list of summands, gathered by another rule, into a single
+        /// sum expression.
+        /// </summary>
+        [global::System.Serializable]
+        internal class SumReduction : Microsoft.FSharp.Core.FastFunc<Microsoft.FSharp.Text.Parsing.IParseState,object>
+        {
+          internal SumReduction() { }
+          public override object Invoke(Microsoft.FSharp.Text.Parsing.IParseState parseState)
+          {
+            // The value at position 1 is an F# list, not an Expr, so it is unboxed with
+            // UnboxGeneric rather than cast. If the rule that builds it yields any other type,
+            // this throws. How the list is combined into one expression, including the empty and
+            // one-element cases, is decided entirely by makeplus.
+            FSharpList<aldeTec.MathExpr.Expr> terms;terms= global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<Microsoft.FSharp.Collections.FSharpList<aldeTec.MathExpr.Expr>>(((global::System.Object)parseState.GetInput(1)));return ((object)(global::aldeTec.MathExpr.TextInternals.Parser.makeplus(terms)));
+          }
+        }
+
+        /// <summary>
+        /// Reduction action for a unit rule that passes its single child's value up unchanged. This
+        /// lets one precedence level stand in for the level above it without wrapping.
+        /// </summary>
+        [global::System.Serializable]
+        internal class ExprReduction : Microsoft.FSharp.Core.FastFunc<Microsoft.FSharp.Text.Parsing.IParseState,object>
+        {
+          internal ExprReduction() { }
+          public override object Invoke(Microsoft.FSharp.Text.Parsing.IParseState parseState)
+          {
+            // The cast is only there to check the type. The same object is returned, so no new
+            // node is created for the pass-through.
+            Expr inner;inner= ((global::aldeTec.MathExpr.Expr)((global::System.Object)parseState.GetInput(1)));return ((object)(inner));
+          }
+        }
+
+        /// <summary>
+        /// Accept action for the start rule. It ends the whole parse and hands back the finished
+        /// expression.
+        /// </summary>
+        [global::System.Serializable]
+        internal class StartExprReduction : Microsoft.FSharp.Core.FastFunc<Microsoft.FSharp.Text.Parsing.IParseState,object>
+        {
+          internal StartExprReduction() { }
+          public override object Invoke(Microsoft.FSharp.Text.Parsing.IParseState parseState)
+          {
+            // The parse engine treats AcceptException as the normal way to finish, taking the
+            // result from the exception. This is why the expression travels inside the exception
+            // instead of being returned, and why the return is never reached. Catching
+            // AcceptException in code between the parser and this action would stop the parse from
+            // ending.
+            Expr result;result= ((global::aldeTec.MathExpr.Expr)((global::System.Object)parseState.GetInput(1)));return (object)(global::Microsoft.FSharp.Core.Operators.raise<System.Object>(((global::System.Exception)(new global::Microsoft.FSharp.Text.Parsing.AcceptException((object)result)))));
+          }
+        }
+
         /// <summary>relnexpr -> relnexpr GT relnexpr</summary>
         [Serializable]
         internal class GreaterThanReduction : FastFunc<IParseState, object>

@@ -2,9 +2,150 @@
 namespace aldeTec.MathExpr.TextInternals {
   using System;
   using Microsoft.FSharp.Core;
+  using System.Diagnostics;
+  using System.Runtime.InteropServices;
 
   public static partial class Parser {
+    [Serializable]
+    [StructLayout(LayoutKind.Auto, CharSet = CharSet.Auto)]
+    [DebuggerDisplay("{__DebugDisplay()}")]
+    [CompilationMapping(SourceConstructFlags.SumType)]
     public partial class tokenId : IStructuralEquatable, IStructuralComparable, IComparable {
+      /// <summary>
+      /// Discriminates the token case; equality, ordering and hashing in this union family
+      /// rely only on this number, so the constants below must stay distinct.
+      /// </summary>
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public int tag;
+
+      /// <summary>
+      /// Token tags run 0 to 38 in a separate numbering from the grammar symbol tags; a token
+      /// tag and a symbol tag with the same number are unrelated.
+      /// </summary>
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public const int tag_TOKEN_EOF = 0;
+
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public const int tag_TOKEN_LE = 1;
+
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public const int tag_TOKEN_GE = 2;
+
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public const int tag_TOKEN_NE = 3;
+
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public const int tag_TOKEN_PM = 4;
+
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public const int tag_TOKEN_MP = 5;
+
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public const int tag_TOKEN_ERRS = 6;
+
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public const int tag_TOKEN_ERRE = 7;
+
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public const int tag_TOKEN_LSB = 8;
+
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public const int tag_TOKEN_RSB = 9;
+
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public const int tag_TOKEN_US = 10;
+
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public const int tag_TOKEN_LT = 11;
+
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public const int tag_TOKEN_GT = 12;
+
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public const int tag_TOKEN_COMMA = 13;
+
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public const int tag_TOKEN_LP = 14;
+
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public const int tag_TOKEN_RP = 15;
+
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public const int tag_TOKEN_LCB = 16;
+
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public const int tag_TOKEN_RCB = 17;
+
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public const int tag_TOKEN_EQ = 18;
+
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public const int tag_TOKEN_FACT = 19;
+
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public const int tag_TOKEN_PLUS = 20;
+
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public const int tag_TOKEN_MINUS = 21;
+
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public const int tag_TOKEN_TIMES = 22;
+
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public const int tag_TOKEN_DIVIDE = 23;
+
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public const int tag_TOKEN_POW = 24;
+
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public const int tag_TOKEN_VB = 25;
+
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public const int tag_TOKEN_LLT = 26;
+
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public const int tag_TOKEN_GGT = 27;
+
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public const int tag_TOKEN_ID = 28;
+
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public const int tag_TOKEN_WKS = 29;
+
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public const int tag_TOKEN_LETTERSYM = 30;
+
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public const int tag_TOKEN_GROUPEDLETTERSYM = 31;
+
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public const int tag_TOKEN_WORDSYM = 32;
+
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public const int tag_TOKEN_NULL = 33;
+
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public const int tag_TOKEN_TOKEN = 34;
+
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public const int tag_TOKEN_INTEGER = 35;
+
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public const int tag_TOKEN_DOUBLE = 36;
+
+      /// <summary>
+      /// End of input has its own tag apart from TOKEN_EOF at 0, so the two are different
+      /// cases and never compare equal.
+      /// </summary>
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public const int tag_TOKEN_end_of_input = 37;
+
+      /// <summary>
+      /// Error is the highest tag, so under tag ordering it sorts after every other token.
+      /// </summary>
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public const int tag_TOKEN_error = 38;
+
       /// <summary>
       /// One shared instance per token kind is built once, when the type is first used, with tags 0
       /// to 38 in declaration order. These fields are hidden from the debugger, so a token shows
