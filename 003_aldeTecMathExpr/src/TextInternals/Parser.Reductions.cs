@@ -30,7 +30,7 @@ namespace aldeTec.MathExpr.TextInternals
             // InvalidCastException if a grammar change puts something other than an Expr at either
             // position. For "a < b" the result is a CompositeExpr headed by WellKnownSym.lessthan
             // with arguments [a, b], in source order.
-            Expr left;left= ((global::aldeTec.MathExpr.Expr)((global::System.Object)parseState.GetInput(1)));Expr right;right= ((global::aldeTec.MathExpr.Expr)((global::System.Object)parseState.GetInput(3)));return ((object)(new aldeTec.MathExpr.CompositeExpr((Expr)aldeTec.MathExpr.WellKnownSym.lessthan, new Expr[]{left, right})));
+            return new CompositeExpr(WellKnownSym.lessthan, (Expr)parseState.GetInput(1), (Expr)parseState.GetInput(3));
           }
         }
 
@@ -47,7 +47,7 @@ namespace aldeTec.MathExpr.TextInternals
             // Positions 1 and 3 are the two operands and position 2 is the "=" token. The argument
             // order follows the source, so for "x = 2" the arguments are [x, 2]. Swapping them
             // would change the tree that callers receive.
-            Expr left;left= ((global::aldeTec.MathExpr.Expr)((global::System.Object)parseState.GetInput(1)));Expr right;right= ((global::aldeTec.MathExpr.Expr)((global::System.Object)parseState.GetInput(3)));return ((object)(new aldeTec.MathExpr.CompositeExpr((Expr)aldeTec.MathExpr.WellKnownSym.equals, new Expr[]{left, right})));
+            return new CompositeExpr(WellKnownSym.equals, (Expr)parseState.GetInput(1), (Expr)parseState.GetInput(3));
           }
         }
 
@@ -65,7 +65,8 @@ namespace aldeTec.MathExpr.TextInternals
             // UnboxGeneric rather than cast. If the rule that builds it yields any other type,
             // this throws. How the list is combined into one expression, including the empty and
             // one-element cases, is decided entirely by makeplus.
-            FSharpList<aldeTec.MathExpr.Expr> terms;terms= global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<Microsoft.FSharp.Collections.FSharpList<aldeTec.MathExpr.Expr>>(((global::System.Object)parseState.GetInput(1)));return ((object)(global::aldeTec.MathExpr.TextInternals.Parser.makeplus(terms)));
+            Exprs terms = LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<Exprs>(parseState.GetInput(1));
+            return makeplus(terms);
           }
         }
 
@@ -81,7 +82,7 @@ namespace aldeTec.MathExpr.TextInternals
           {
             // The cast is only there to check the type. The same object is returned, so no new
             // node is created for the pass-through.
-            Expr inner;inner= ((global::aldeTec.MathExpr.Expr)((global::System.Object)parseState.GetInput(1)));return ((object)(inner));
+            return (Expr)parseState.GetInput(1);
           }
         }
 
@@ -100,7 +101,8 @@ namespace aldeTec.MathExpr.TextInternals
             // instead of being returned, and why the return is never reached. Catching
             // AcceptException in code between the parser and this action would stop the parse from
             // ending.
-            Expr result;result= ((global::aldeTec.MathExpr.Expr)((global::System.Object)parseState.GetInput(1)));return (object)(global::Microsoft.FSharp.Core.Operators.raise<System.Object>(((global::System.Exception)(new global::Microsoft.FSharp.Text.Parsing.AcceptException((object)result)))));
+            Expr result = (Expr)parseState.GetInput(1);
+            return Operators.raise<object>(new AcceptException(result));
           }
         }
 

@@ -21,11 +21,11 @@ namespace aldeTec.MathExpr.TextInternals
                 Parser.token obj2 = (Parser.token) obj;
                 // A null receiver sorts before anything, and a null argument sorts after this
                 // token. These checks mirror the shape F# emits for union comparison.
-                if (!(this != null ? true : false))
+                if (this == null)
                 {
                     return -1;
                 }
-                if (!(obj2 != null ? true : false))
+                if (obj2 == null)
                 {
                     return 1;
                 }
@@ -171,7 +171,6 @@ namespace aldeTec.MathExpr.TextInternals
                         Parser.token._DOUBLE _double2 = (Parser.token._DOUBLE) obj2;
                         // comp is used only when the value is NaN. That is the one case where all
                         // three ordinary comparisons below are false.
-                        System.Collections.IComparer comp2=comp;
                         double num4 = _double.dOUBLE1;
                         double num5 = _double2.dOUBLE1;
                         if (num4 < num5)
@@ -188,7 +187,7 @@ namespace aldeTec.MathExpr.TextInternals
                         }
                         // This is reached only when at least one operand is NaN. The comparer then
                         // decides how NaN is ordered, so the result can differ between comparers.
-                        return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<double>(comp2, num4, num5);
+                        return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<double>(comp, num4, num5);
                     }
                 }
                 return 0;
@@ -387,11 +386,11 @@ namespace aldeTec.MathExpr.TextInternals
             public bool Equals(object obj, System.Collections.IEqualityComparer comp)
             {
                 Parser.token obj2 = (Parser.token) obj;
-                if (!(this != null ? true : false))
+                if (this == null)
                 {
                     return false;
                 }
-                if (!(obj2 != null ? true : false))
+                if (obj2 == null)
                 {
                     // Returns false for null, not an exception. The cast above throws for a
                     // non-token argument, though.
@@ -541,11 +540,11 @@ namespace aldeTec.MathExpr.TextInternals
             /// </summary>
             internal bool Equals(Parser.token obj)
             {
-                if (!(this != null ? true : false))
+                if (this == null)
                 {
                     return false;
                 }
-                if (!(obj != null ? true : false))
+                if (obj == null)
                 {
                     return false;
                 }
@@ -691,7 +690,7 @@ namespace aldeTec.MathExpr.TextInternals
             /// </summary>
             public sealed override bool Equals(object obj)
             {
-                if (!(obj is Parser.token ? true : false))
+                if (!(obj is Parser.token))
                 {
                     return false;
                 }

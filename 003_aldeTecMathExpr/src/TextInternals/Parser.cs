@@ -736,14 +736,10 @@ namespace aldeTec.MathExpr.TextInternals
           return null;}
         
         case 28:{
-          Parser.token._ID _unpack11 = ((Parser.token._ID)((object)t));
-          string _iD1 = _unpack11.iD1;
-          return ((object)_iD1);}
+          return ((Parser.token._ID)t).iD1;}
         
         case 29:{
-          Parser.token._WKS _unpack12 = ((Parser.token._WKS)((object)t));
-          string _wKS1 = _unpack12.wKS1;
-          return ((object)_wKS1);}
+          return ((Parser.token._WKS)t).wKS1;}
         
         case 30:{
           return null;}
@@ -758,21 +754,15 @@ namespace aldeTec.MathExpr.TextInternals
           return null;}
         
         case 34:{
-          Parser.token._TOKEN _unpack13 = ((Parser.token._TOKEN)((object)t));
-          string _tOKEN1 = _unpack13.tOKEN1;
-          return ((object)_tOKEN1);}
+          return ((Parser.token._TOKEN)t).tOKEN1;}
         
         case 35:{
           // INTEGER keeps its literal text as a string rather than a parsed number, so reductions
           // receive the digits unchanged and no numeric overflow can occur at this stage.
-          Parser.token._INTEGER _unpack14 = ((Parser.token._INTEGER)((object)t));
-          string _iNTEGER1 = _unpack14.iNTEGER1;
-          return ((object)_iNTEGER1);}
+          return ((Parser.token._INTEGER)t).iNTEGER1;}
         
         case 36:{
-          Parser.token._DOUBLE _unpack15 = ((Parser.token._DOUBLE)((object)t));
-          double _dOUBLE1 = _unpack15.dOUBLE1;
-          return ((object)_dOUBLE1);}
+          return ((Parser.token._DOUBLE)t).dOUBLE1;}
       }
     }
     
@@ -861,12 +851,7 @@ namespace aldeTec.MathExpr.TextInternals
     /// come from the shared properties above.
     /// </summary>
     internal static Microsoft.FSharp.Text.Parsing.Tables<Parser.token> tables() {
-      ushort[] _fsyacc_stateToProdIdxsTableElements1 = Parser._fsyacc_stateToProdIdxsTableElements;
-      ushort[] _fsyacc_stateToProdIdxsTableRowOffsets1 = Parser._fsyacc_stateToProdIdxsTableRowOffsets;
-      int _fsyacc_tagOfErrorTerminal1 = Parser._fsyacc_tagOfErrorTerminal;
-      FastFunc<Microsoft.FSharp.Text.Parsing.ParseErrorContext<Parser.token>,Microsoft.FSharp.Core.Unit> _arg1 = new Parser.ParseErrorFunc();
-      int _fsyacc_endOfInputTag1 = Parser._fsyacc_endOfInputTag;
-      return (new Microsoft.FSharp.Text.Parsing.Tables<Parser.token>(Parser._fsyacc_reductions(), _fsyacc_endOfInputTag1, new Parser.TagOfTokenFunc(), new Parser.DataOfTokenFunc(), Parser._fsyacc_actionTableElements, Parser._fsyacc_actionTableRowOffsets, Parser._fsyacc_reductionSymbolCounts, Parser._fsyacc_immediateActions, Parser._fsyacc_gotos, Parser._fsyacc_sparseGotoTableRowOffsets, _fsyacc_stateToProdIdxsTableElements1, _fsyacc_stateToProdIdxsTableRowOffsets1, Parser._fsyacc_productionToNonTerminalTable, _arg1, 40, _fsyacc_tagOfErrorTerminal1));
+      return (new Microsoft.FSharp.Text.Parsing.Tables<Parser.token>(Parser._fsyacc_reductions(), Parser._fsyacc_endOfInputTag, new Parser.TagOfTokenFunc(), new Parser.DataOfTokenFunc(), Parser._fsyacc_actionTableElements, Parser._fsyacc_actionTableRowOffsets, Parser._fsyacc_reductionSymbolCounts, Parser._fsyacc_immediateActions, Parser._fsyacc_gotos, Parser._fsyacc_sparseGotoTableRowOffsets, Parser._fsyacc_stateToProdIdxsTableElements, Parser._fsyacc_stateToProdIdxsTableRowOffsets, Parser._fsyacc_productionToNonTerminalTable, new Parser.ParseErrorFunc(), 40, Parser._fsyacc_tagOfErrorTerminal));
     }
     
     /// <summary>
@@ -874,11 +859,11 @@ namespace aldeTec.MathExpr.TextInternals
     /// production.
     /// </summary>
     internal static object engine<TChar>(FastFunc<Microsoft.FSharp.Text.Lexing.LexBuffer<TChar>,Parser.token> lexer, Microsoft.FSharp.Text.Lexing.LexBuffer<TChar> lexbuf, int startState) {
-      return (object)Parser.tables().Interpret<TChar>(lexer, lexbuf, startState);
+      return Parser.tables().Interpret<TChar>(lexer, lexbuf, startState);
     }
     
     public static @Expr expr<TCty>(FastFunc<Microsoft.FSharp.Text.Lexing.LexBuffer<TCty>,Parser.token> lexer, Microsoft.FSharp.Text.Lexing.LexBuffer<TCty> lexbuf) {
-      return ((@Expr)((object)Parser.tables().Interpret<TCty>(lexer, lexbuf, 0)));
+      return (@Expr)Parser.tables().Interpret<TCty>(lexer, lexbuf, 0);
     }
     
     /// <summary>
@@ -887,7 +872,6 @@ namespace aldeTec.MathExpr.TextInternals
     /// </summary>
     static Parser() {
       Generated.Parser.initializationCounter = 0;
-      int initialized = Generated.Parser.initializationCounter;
     }
     
     [Serializable()]
@@ -929,8 +913,7 @@ namespace aldeTec.MathExpr.TextInternals
           Microsoft.FSharp.Text.Parsing.ParseHelpers.parse_error(ctxt.Message);
           return null;}
         else {
-          Option<FastFunc<Microsoft.FSharp.Text.Parsing.ParseErrorContext<Parser.token>,Microsoft.FSharp.Core.Unit>> _customOption13 = ((Option<FastFunc<Microsoft.FSharp.Text.Parsing.ParseErrorContext<Parser.token>,Microsoft.FSharp.Core.Unit>>)(customOption));
-          FastFunc<Microsoft.FSharp.Text.Parsing.ParseErrorContext<Parser.token>,Microsoft.FSharp.Core.Unit> f = _customOption13._value;
+          FastFunc<Microsoft.FSharp.Text.Parsing.ParseErrorContext<Parser.token>,Microsoft.FSharp.Core.Unit> f = customOption._value;
           return f.Invoke(ctxt);}
       }
     }
@@ -947,10 +930,7 @@ namespace aldeTec.MathExpr.TextInternals
       /// no WKSID member.
       /// </summary>
       public override object Invoke(Microsoft.FSharp.Text.Parsing.IParseState parseState) {
-        string _unboxed_87;
-        object _boxed_87 = parseState.GetInput(1);
-        _unboxed_87 = ((string)_boxed_87);
-        return (object)(new WellKnownSym(((WKSID)(System.Enum.Parse(typeof(WKSID), _unboxed_87)))));
+        return new WellKnownSym((WKSID)Enum.Parse(typeof(WKSID), (string)parseState.GetInput(1)));
       }
     }
     
@@ -965,15 +945,9 @@ namespace aldeTec.MathExpr.TextInternals
       /// five symbols. Positions 1, 2 and 4 are delimiter tokens with no data.
       /// </summary>
       public override object Invoke(Microsoft.FSharp.Text.Parsing.IParseState parseState) {
-        string _unboxed_88;
-        object _boxed_88 = parseState.GetInput(3);
-        _unboxed_88 = ((string)_boxed_88);
-        @Expr _unboxed_89;
-        object _boxed_89 = parseState.GetInput(5);
-        _unboxed_89 = ((@Expr)_boxed_89);
-        WordSym _wordSym1 = new WordSym(_unboxed_88);
-        _wordSym1.Subscript = _unboxed_89;
-        return (object)(_wordSym1);
+        WordSym wordSym = new WordSym((string)parseState.GetInput(3));
+        wordSym.Subscript = (@Expr)parseState.GetInput(5);
+        return wordSym;
       }
     }
     
@@ -988,10 +962,7 @@ namespace aldeTec.MathExpr.TextInternals
       /// 2.
       /// </summary>
       public override object Invoke(Microsoft.FSharp.Text.Parsing.IParseState parseState) {
-        string _unboxed_90;
-        object _boxed_90 = parseState.GetInput(3);
-        _unboxed_90 = ((string)_boxed_90);
-        return (object)(new WordSym(_unboxed_90));
+        return new WordSym((string)parseState.GetInput(3));
       }
     }
     
@@ -1007,15 +978,11 @@ namespace aldeTec.MathExpr.TextInternals
       /// appending it costs a copy of only that one item.
       /// </summary>
       public override object Invoke(Microsoft.FSharp.Text.Parsing.IParseState parseState) {
-        LetterSym _unboxed_91;
-        object _boxed_91 = parseState.GetInput(1);
-        _unboxed_91 = ((LetterSym)_boxed_91);
-        FSharpList<LetterSym> _unboxed_92;
-        object _boxed_92 = parseState.GetInput(3);
+        LetterSym head = (LetterSym)parseState.GetInput(1);
         // UnboxGeneric is used here instead of a plain cast so that an F# list value comes back
         // with its list type intact.
-        _unboxed_92 = ((FSharpList<LetterSym>)(LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<FSharpList<LetterSym>>(_boxed_92)));
-        return (object)(Operators.op_Append<LetterSym>(((FSharpList<LetterSym>)(new FSharpList<LetterSym>._Cons(_unboxed_91, FSharpList<LetterSym>.uniq_Empty))), _unboxed_92));
+        FSharpList<LetterSym> tail = LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<FSharpList<LetterSym>>(parseState.GetInput(3));
+        return Operators.op_Append<LetterSym>(new FSharpList<LetterSym>._Cons(head, FSharpList<LetterSym>.uniq_Empty), tail);
       }
     }
     
@@ -1030,10 +997,7 @@ namespace aldeTec.MathExpr.TextInternals
       /// symbol always holds at least one letter.
       /// </summary>
       public override object Invoke(Microsoft.FSharp.Text.Parsing.IParseState parseState) {
-        LetterSym _unboxed_93;
-        object _boxed_93 = parseState.GetInput(1);
-        _unboxed_93 = ((LetterSym)_boxed_93);
-        return (object)(new FSharpList<LetterSym>._Cons(_unboxed_93, FSharpList<LetterSym>.uniq_Empty));
+        return new FSharpList<LetterSym>._Cons((LetterSym)parseState.GetInput(1), FSharpList<LetterSym>.uniq_Empty);
       }
     }
     
@@ -1048,10 +1012,8 @@ namespace aldeTec.MathExpr.TextInternals
       /// converted to an array in source order.
       /// </summary>
       public override object Invoke(Microsoft.FSharp.Text.Parsing.IParseState parseState) {
-        FSharpList<LetterSym> _unboxed_94;
-        object _boxed_94 = parseState.GetInput(3);
-        _unboxed_94 = ((FSharpList<LetterSym>)(LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<FSharpList<LetterSym>>(_boxed_94)));
-        return (object)(new GroupedLetterSym(ArrayModule.of_list<LetterSym>(_unboxed_94)));
+        FSharpList<LetterSym> letters = LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<FSharpList<LetterSym>>(parseState.GetInput(3));
+        return new GroupedLetterSym(ArrayModule.of_list<LetterSym>(letters));
       }
     }
   }
