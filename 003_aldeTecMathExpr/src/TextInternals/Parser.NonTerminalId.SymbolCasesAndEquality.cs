@@ -29,7 +29,7 @@ namespace aldeTec.MathExpr.TextInternals
             {
                 // Tag 13 must match the UnionCase index on the NONTERM_sym property; renumbering
                 // one without the other breaks case tests, ordering and hashing.
-                return this.tag == 13;
+                return this.tag == tag_NONTERM_sym;
             }
 
             [DebuggerNonUserCode]
@@ -54,7 +54,7 @@ namespace aldeTec.MathExpr.TextInternals
             [DebuggerNonUserCode]
             public bool IsNONTERM_number()
             {
-                return this.tag == 14;
+                return this.tag == tag_NONTERM_number;
             }
 
             [DebuggerNonUserCode]
@@ -77,7 +77,7 @@ namespace aldeTec.MathExpr.TextInternals
             [DebuggerNonUserCode]
             public bool IsNONTERM_realnumber()
             {
-                return this.tag == 15;
+                return this.tag == tag_NONTERM_realnumber;
             }
 
             [DebuggerNonUserCode]
@@ -100,7 +100,7 @@ namespace aldeTec.MathExpr.TextInternals
             [DebuggerNonUserCode]
             public bool IsNONTERM_doublenumber()
             {
-                return this.tag == 16;
+                return this.tag == tag_NONTERM_doublenumber;
             }
 
             [DebuggerNonUserCode]
@@ -123,7 +123,7 @@ namespace aldeTec.MathExpr.TextInternals
             [DebuggerNonUserCode]
             public bool IsNONTERM_integernumber()
             {
-                return this.tag == 17;
+                return this.tag == tag_NONTERM_integernumber;
             }
 
             [DebuggerNonUserCode]
@@ -146,7 +146,7 @@ namespace aldeTec.MathExpr.TextInternals
             [DebuggerNonUserCode]
             public bool IsNONTERM_complexnumber()
             {
-                return this.tag == 18;
+                return this.tag == tag_NONTERM_complexnumber;
             }
 
             [DebuggerNonUserCode]
@@ -169,7 +169,7 @@ namespace aldeTec.MathExpr.TextInternals
             [DebuggerNonUserCode]
             public bool IsNONTERM_lettersym()
             {
-                return this.tag == 19;
+                return this.tag == tag_NONTERM_lettersym;
             }
 
             [DebuggerNonUserCode]
@@ -192,7 +192,7 @@ namespace aldeTec.MathExpr.TextInternals
             [DebuggerNonUserCode]
             public bool IsNONTERM_groupedlettersym()
             {
-                return this.tag == 20;
+                return this.tag == tag_NONTERM_groupedlettersym;
             }
 
             [DebuggerNonUserCode]
@@ -215,7 +215,7 @@ namespace aldeTec.MathExpr.TextInternals
             [DebuggerNonUserCode]
             public bool IsNONTERM_lettersymlist()
             {
-                return this.tag == 21;
+                return this.tag == tag_NONTERM_lettersymlist;
             }
 
             [DebuggerNonUserCode]
@@ -238,7 +238,7 @@ namespace aldeTec.MathExpr.TextInternals
             [DebuggerNonUserCode]
             public bool IsNONTERM_wordsym()
             {
-                return this.tag == 22;
+                return this.tag == tag_NONTERM_wordsym;
             }
 
             [DebuggerNonUserCode]
@@ -261,7 +261,7 @@ namespace aldeTec.MathExpr.TextInternals
             [DebuggerNonUserCode]
             public bool IsNONTERM_wellknownsym()
             {
-                return this.tag == 23;
+                return this.tag == tag_NONTERM_wellknownsym;
             }
 
             [DebuggerNonUserCode]

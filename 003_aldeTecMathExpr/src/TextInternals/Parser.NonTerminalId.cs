@@ -79,7 +79,7 @@ namespace aldeTec.MathExpr.TextInternals
           [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
           public bool IsNONTERM__startexpr()
           {
-            return tag == 0;
+            return tag == tag_NONTERM__startexpr;
           }
 
           /// <summary>
@@ -115,13 +115,10 @@ namespace aldeTec.MathExpr.TextInternals
             return global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId.NONTERM_expr_uniq;
           }
 
-          /// <summary>
-          /// The literal 1 must stay equal to tag_NONTERM_expr.
-          /// </summary>
           [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
           public bool IsNONTERM_expr()
           {
-            return tag == 1;
+            return tag == tag_NONTERM_expr;
           }
 
           /// <summary>
@@ -155,13 +152,10 @@ namespace aldeTec.MathExpr.TextInternals
             return global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId.NONTERM_relnexpr_uniq;
           }
 
-          /// <summary>
-          /// The literal 2 must stay equal to tag_NONTERM_relnexpr.
-          /// </summary>
           [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
           public bool IsNONTERM_relnexpr()
           {
-            return tag == 2;
+            return tag == tag_NONTERM_relnexpr;
           }
 
           [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -190,13 +184,10 @@ namespace aldeTec.MathExpr.TextInternals
             return global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId.NONTERM_plusexpr_uniq;
           }
 
-          /// <summary>
-          /// The literal 3 must stay equal to tag_NONTERM_plusexpr.
-          /// </summary>
           [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
           public bool IsNONTERM_plusexpr()
           {
-            return tag == 3;
+            return tag == tag_NONTERM_plusexpr;
           }
 
           [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -225,13 +216,10 @@ namespace aldeTec.MathExpr.TextInternals
             return global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId.NONTERM_timesexpr_uniq;
           }
 
-          /// <summary>
-          /// The literal 4 must stay equal to tag_NONTERM_timesexpr.
-          /// </summary>
           [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
           public bool IsNONTERM_timesexpr()
           {
-            return tag == 4;
+            return tag == tag_NONTERM_timesexpr;
           }
 
           [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -260,13 +248,10 @@ namespace aldeTec.MathExpr.TextInternals
             return global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId.NONTERM_powerexpr_uniq;
           }
 
-          /// <summary>
-          /// The literal 5 must stay equal to tag_NONTERM_powerexpr.
-          /// </summary>
           [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
           public bool IsNONTERM_powerexpr()
           {
-            return tag == 5;
+            return tag == tag_NONTERM_powerexpr;
           }
 
           [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -295,13 +280,10 @@ namespace aldeTec.MathExpr.TextInternals
             return global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId.NONTERM_nonpfxpowerexpr_uniq;
           }
 
-          /// <summary>
-          /// The literal 6 must stay equal to tag_NONTERM_nonpfxpowerexpr.
-          /// </summary>
           [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
           public bool IsNONTERM_nonpfxpowerexpr()
           {
-            return tag == 6;
+            return tag == tag_NONTERM_nonpfxpowerexpr;
           }
 
           [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -330,13 +312,10 @@ namespace aldeTec.MathExpr.TextInternals
             return global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId.NONTERM_prefixexpr_uniq;
           }
 
-          /// <summary>
-          /// The literal 7 must stay equal to tag_NONTERM_prefixexpr.
-          /// </summary>
           [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
           public bool IsNONTERM_prefixexpr()
           {
-            return tag == 7;
+            return tag == tag_NONTERM_prefixexpr;
           }
 
           [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -365,13 +344,10 @@ namespace aldeTec.MathExpr.TextInternals
             return global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId.NONTERM_postfixexpr_uniq;
           }
 
-          /// <summary>
-          /// The literal 8 must stay equal to tag_NONTERM_postfixexpr.
-          /// </summary>
           [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
           public bool IsNONTERM_postfixexpr()
           {
-            return tag == 8;
+            return tag == tag_NONTERM_postfixexpr;
           }
 
           [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -400,13 +376,10 @@ namespace aldeTec.MathExpr.TextInternals
             return global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId.NONTERM_primaryexpr_uniq;
           }
 
-          /// <summary>
-          /// The literal 9 must stay equal to tag_NONTERM_primaryexpr.
-          /// </summary>
           [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
           public bool IsNONTERM_primaryexpr()
           {
-            return tag == 9;
+            return tag == tag_NONTERM_primaryexpr;
           }
 
           [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -435,10 +408,6 @@ namespace aldeTec.MathExpr.TextInternals
             return global::aldeTec.MathExpr.TextInternals.Parser.nonTerminalId.NONTERM_primaryexprnovb_uniq;
           }
 
-          /// <summary>
-          /// This compares against the named constant rather than a literal. The two forms are
-          /// equivalent.
-          /// </summary>
           [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
           public bool IsNONTERM_primaryexprnovb()
           {

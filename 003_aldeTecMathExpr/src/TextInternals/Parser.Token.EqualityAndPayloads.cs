@@ -711,7 +711,7 @@ namespace aldeTec.MathExpr.TextInternals
                 [DebuggerBrowsable(DebuggerBrowsableState.Never)]
                 public readonly string iD1;
                 [DebuggerNonUserCode]
-                public _ID(string iD1) : base(0x1c)
+                public _ID(string iD1) : base(tag_ID)
                 {
                     this.iD1 = iD1;
                 }
@@ -725,7 +725,7 @@ namespace aldeTec.MathExpr.TextInternals
                 [DebuggerBrowsable(DebuggerBrowsableState.Never)]
                 public readonly string wKS1;
                 [DebuggerNonUserCode]
-                public _WKS(string wKS1) : base(0x1d)
+                public _WKS(string wKS1) : base(tag_WKS)
                 {
                     this.wKS1 = wKS1;
                 }
@@ -739,7 +739,7 @@ namespace aldeTec.MathExpr.TextInternals
                 [DebuggerBrowsable(DebuggerBrowsableState.Never)]
                 public readonly string tOKEN1;
                 [DebuggerNonUserCode]
-                public _TOKEN(string tOKEN1) : base(0x22)
+                public _TOKEN(string tOKEN1) : base(tag_TOKEN)
                 {
                     this.tOKEN1 = tOKEN1;
                 }
@@ -757,7 +757,7 @@ namespace aldeTec.MathExpr.TextInternals
                 [DebuggerBrowsable(DebuggerBrowsableState.Never)]
                 public readonly string iNTEGER1;
                 [DebuggerNonUserCode]
-                public _INTEGER(string iNTEGER1) : base(0x23)
+                public _INTEGER(string iNTEGER1) : base(tag_INTEGER)
                 {
                     this.iNTEGER1 = iNTEGER1;
                 }
@@ -775,7 +775,7 @@ namespace aldeTec.MathExpr.TextInternals
                 [DebuggerBrowsable(DebuggerBrowsableState.Never)]
                 public readonly double dOUBLE1;
                 [DebuggerNonUserCode]
-                public _DOUBLE(double dOUBLE1) : base(0x24)
+                public _DOUBLE(double dOUBLE1) : base(tag_DOUBLE)
                 {
                     this.dOUBLE1 = dOUBLE1;
                 }

@@ -270,7 +270,7 @@ namespace aldeTec.MathExpr.TextInternals {
       /// </summary>
       [global::System.Diagnostics.DebuggerNonUserCode]
       public bool IsTOKEN_EOF() {
-        return this.tag == 0;
+        return this.tag == Parser.tokenId.tag_TOKEN_EOF;
       }
       /// <summary>
       /// This property only forwards to get_uniq_TOKEN_EOF. It exists so the kind can be reached by
@@ -297,7 +297,7 @@ namespace aldeTec.MathExpr.TextInternals {
       }
       [global::System.Diagnostics.DebuggerNonUserCode]
       public bool IsTOKEN_LE() {
-        return this.tag == 1;
+        return this.tag == Parser.tokenId.tag_TOKEN_LE;
       }
       [global::System.Diagnostics.DebuggerNonUserCode]
       [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -313,7 +313,7 @@ namespace aldeTec.MathExpr.TextInternals {
       }
       [global::System.Diagnostics.DebuggerNonUserCode]
       public bool IsTOKEN_GE() {
-        return this.tag == 2;
+        return this.tag == Parser.tokenId.tag_TOKEN_GE;
       }
       [global::System.Diagnostics.DebuggerNonUserCode]
       [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -329,7 +329,7 @@ namespace aldeTec.MathExpr.TextInternals {
       }
       [global::System.Diagnostics.DebuggerNonUserCode]
       public bool IsTOKEN_NE() {
-        return this.tag == 3;
+        return this.tag == Parser.tokenId.tag_TOKEN_NE;
       }
       [global::System.Diagnostics.DebuggerNonUserCode]
       [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -348,7 +348,7 @@ namespace aldeTec.MathExpr.TextInternals {
       }
       [global::System.Diagnostics.DebuggerNonUserCode]
       public bool IsTOKEN_PM() {
-        return this.tag == 4;
+        return this.tag == Parser.tokenId.tag_TOKEN_PM;
       }
       [global::System.Diagnostics.DebuggerNonUserCode]
       [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -364,7 +364,7 @@ namespace aldeTec.MathExpr.TextInternals {
       }
       [global::System.Diagnostics.DebuggerNonUserCode]
       public bool IsTOKEN_MP() {
-        return this.tag == 5;
+        return this.tag == Parser.tokenId.tag_TOKEN_MP;
       }
       [global::System.Diagnostics.DebuggerNonUserCode]
       [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -380,7 +380,7 @@ namespace aldeTec.MathExpr.TextInternals {
       }
       [global::System.Diagnostics.DebuggerNonUserCode]
       public bool IsTOKEN_ERRS() {
-        return this.tag == 6;
+        return this.tag == Parser.tokenId.tag_TOKEN_ERRS;
       }
       [global::System.Diagnostics.DebuggerNonUserCode]
       [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -396,7 +396,7 @@ namespace aldeTec.MathExpr.TextInternals {
       }
       [global::System.Diagnostics.DebuggerNonUserCode]
       public bool IsTOKEN_ERRE() {
-        return this.tag == 7;
+        return this.tag == Parser.tokenId.tag_TOKEN_ERRE;
       }
       [global::System.Diagnostics.DebuggerNonUserCode]
       [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -415,7 +415,7 @@ namespace aldeTec.MathExpr.TextInternals {
       }
       [global::System.Diagnostics.DebuggerNonUserCode]
       public bool IsTOKEN_LSB() {
-        return this.tag == 8;
+        return this.tag == Parser.tokenId.tag_TOKEN_LSB;
       }
       [global::System.Diagnostics.DebuggerNonUserCode]
       [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -431,7 +431,7 @@ namespace aldeTec.MathExpr.TextInternals {
       }
       [global::System.Diagnostics.DebuggerNonUserCode]
       public bool IsTOKEN_RSB() {
-        return this.tag == 9;
+        return this.tag == Parser.tokenId.tag_TOKEN_RSB;
       }
       [global::System.Diagnostics.DebuggerNonUserCode]
       [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -446,9 +446,9 @@ namespace aldeTec.MathExpr.TextInternals {
         return Parser.tokenId.TOKEN_US_uniq;
       }
       /// <summary>
-      /// From this kind on, the checks compare with the named constant tag_TOKEN_US rather than a
-      /// literal. That constant must equal 10, the number given to TOKEN_US_uniq and to the mapping
-      /// attribute, or the check and the shared instance disagree.
+      /// The check compares with the named constant tag_TOKEN_US. That constant must equal 10, the
+      /// number given to TOKEN_US_uniq and to the mapping attribute, or the check and the shared
+      /// instance disagree.
       /// </summary>
       [global::System.Diagnostics.DebuggerNonUserCode]
       public bool IsTOKEN_US() {
@@ -469,8 +469,8 @@ namespace aldeTec.MathExpr.TextInternals {
       }
       [global::System.Diagnostics.DebuggerNonUserCode]
       public bool IsTOKEN_LT() {
-        // This compares with tag_TOKEN_LT, which must equal 11. The rule about named constants
-        // applies to every check from here on.
+        // This compares with tag_TOKEN_LT, which must equal 11. The same rule about named
+        // constants applies to every check.
         return this.tag == Parser.tokenId.tag_TOKEN_LT;
       }
       [global::System.Diagnostics.DebuggerNonUserCode]
