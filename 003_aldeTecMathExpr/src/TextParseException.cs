@@ -1,5 +1,4 @@
 using System;
-using VectorId = System.Tuple<string, bool, int, int>;
 
 namespace aldeTec.MathExpr {
     /// <summary>

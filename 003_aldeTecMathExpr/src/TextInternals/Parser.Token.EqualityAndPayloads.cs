@@ -29,14 +29,14 @@ namespace aldeTec.MathExpr.TextInternals
                 {
                     return 1;
                 }
-                int num2 = this.tag;
-                int num3 = obj2.tag;
-                if (num2 != num3)
+                int tag1 = this.tag;
+                int tag2 = obj2.tag;
+                if (tag1 != tag2)
                 {
                     // Subtracting the tags is safe from overflow because every tag lies in
                     // 0..0x24, so the result keeps the sign of the tag order. For example, ID
                     // (0x1c) against INTEGER (0x23) gives 28 - 35 = -7.
-                    return num2 - num3;
+                    return tag1 - tag2;
                 }
                 switch (this.tag)
                 {
@@ -171,23 +171,23 @@ namespace aldeTec.MathExpr.TextInternals
                         Parser.token._DOUBLE _double2 = (Parser.token._DOUBLE) obj2;
                         // comp is used only when the value is NaN. That is the one case where all
                         // three ordinary comparisons below are false.
-                        double num4 = _double.dOUBLE1;
-                        double num5 = _double2.dOUBLE1;
-                        if (num4 < num5)
+                        double mine = _double.dOUBLE1;
+                        double other = _double2.dOUBLE1;
+                        if (mine < other)
                         {
                             return -1;
                         }
-                        if (num4 > num5)
+                        if (mine > other)
                         {
                             return 1;
                         }
-                        if (num4 == num5)
+                        if (mine == other)
                         {
                             return 0;
                         }
                         // This is reached only when at least one operand is NaN. The comparer then
                         // decides how NaN is ordered, so the result can differ between comparers.
-                        return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<double>(comp, num4, num5);
+                        return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<double>(comp, mine, other);
                     }
                 }
                 return 0;

@@ -862,8 +862,8 @@ namespace aldeTec.MathExpr.TextInternals
       return Parser.tables().Interpret<TChar>(lexer, lexbuf, startState);
     }
     
-    public static @Expr expr<TCty>(FastFunc<Microsoft.FSharp.Text.Lexing.LexBuffer<TCty>,Parser.token> lexer, Microsoft.FSharp.Text.Lexing.LexBuffer<TCty> lexbuf) {
-      return (@Expr)Parser.tables().Interpret<TCty>(lexer, lexbuf, 0);
+    public static @Expr expr<TChar>(FastFunc<Microsoft.FSharp.Text.Lexing.LexBuffer<TChar>,Parser.token> lexer, Microsoft.FSharp.Text.Lexing.LexBuffer<TChar> lexbuf) {
+      return (@Expr)Parser.tables().Interpret<TChar>(lexer, lexbuf, 0);
     }
     
     /// <summary>
